@@ -900,7 +900,7 @@ protected Cocina_desafio_data(long id, System.Collections.Generic.List<Fields> f
                     {
                         _concurrencyArray = GetSerializedObject(this);
                     }
-                } catch (System.Exception ex) { if (ex.Message.Contains("is full")) {  SqliteDatabase.HandleDiskFullException((SqliteException)ex); } else { throw new System.Exception("SQL: " + cmd.CommandText, ex); } } }
+                } catch (System.Exception ex) { if (ex.Message.Contains("is full")) {  SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)ex); } else { throw new System.Exception("SQL: " + cmd.CommandText, ex); } } }
             }
             else {
                 string sql = @"UPDATE [cocina_desafio_data] SET [combo]=@val1,[dificultad]=@val2,[fecha_creacion]=@val3,[grabar_video]=@val4,[id_organizador]=@val5,[jugadores]=@val6,[paciencia_tipo]=@val7,[platos]=@val8,[puntuacion]=@val9,[puntuacion_a_superar]=@val10,[refresco]=@val11,[tema_del_dia]=@val12 WHERE id=@val13";
@@ -941,7 +941,7 @@ protected Cocina_desafio_data(long id, System.Collections.Generic.List<Fields> f
                     {
                         _concurrencyArray = GetSerializedObject(this);
                     }
-                } catch (System.Exception ex) { if (ex.Message.Contains("is full")) {  SqliteDatabase.HandleDiskFullException((SqliteException)ex); } else {throw new System.Exception("SQL: " + cmd.CommandText, ex); } } }
+                } catch (System.Exception ex) { if (ex.Message.Contains("is full")) {  SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)ex); } else {throw new System.Exception("SQL: " + cmd.CommandText, ex); } } }
             }
         }
         

@@ -454,7 +454,7 @@ namespace DAOData {
 			}
 			if (_isReadOnly) {
 				if (!forceSave) {
-					throw new ReadOnlyException("gaming_platforms_owned is in a read-only state because only partial fields have been loaded!");
+					throw new DAO.ReadOnlyException("gaming_platforms_owned is in a read-only state because only partial fields have been loaded!");
 				}
 			}
 

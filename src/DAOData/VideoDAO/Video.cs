@@ -6,8 +6,7 @@ using Mono.Data.Sqlite;
 
 namespace DAOData
 {
-	[Serializable()]
-	public abstract class Video
+	public abstract partial class Video
 	{
 
 		/// <summary>

@@ -1413,7 +1413,7 @@ namespace DAOData
 				SetNull(DAO.Video.Fields.Money_spent);
 			}
 
-			if ((int) _concurrency != (int) DALC.Concurrency.None)
+			if ((int) _concurrency != (int) DAO.Video.ConcurrencyOptions.Ignore)
 			{
 				_concurrencyArray = GetSerializedObject(this);
 			}

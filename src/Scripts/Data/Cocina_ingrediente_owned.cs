@@ -675,7 +675,7 @@ namespace DAOData {
                     }
                     catch (Exception e) {
                         if(e.Message.Contains("is full")) {
-                            SqliteDatabase.HandleDiskFullException((SqliteException)e);
+                            SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)e);
                         }
                         else {
                             throw new Exception("SQL: " + command.CommandText, e);
@@ -712,7 +712,7 @@ namespace DAOData {
                     }
                     catch (Exception e) {
                         if(e.Message.Contains("is full")) {
-                            SqliteDatabase.HandleDiskFullException((SqliteException)e);
+                            SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)e);
                         }
                         else {
                             throw new Exception("SQL: " + command.CommandText, e);

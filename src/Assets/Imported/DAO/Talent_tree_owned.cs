@@ -80,14 +80,14 @@ namespace DAO
 	/// Create a new instance of this class.  The value of the Id property will be the default value of the Id field.
 	/// </summary>
 	/// <param name="concurrency">Specify how to handle database concurrency conflicts.</param>
-	public Talent_tree_owned(ConcurrencyOptions concurrency): base((DAOData.Talent_tree_owned.ConcurrencyOptions)concurrency) { /*empty constructor*/ }
+	public Talent_tree_owned(ConcurrencyOptions concurrency): base((ConcurrencyOptions)concurrency) { /*empty constructor*/ }
 	
 	/// <summary>
 	/// Create a new instance of this class.
 	/// </summary>
 	/// <param name="id">The new value of the Id property.</param>
 	/// <param name="concurrency">Specify how to handle database concurrency conflicts.</param>
-	public Talent_tree_owned(long id, ConcurrencyOptions concurrency):base(id,(DAOData.Talent_tree_owned.ConcurrencyOptions)concurrency) { /*empty constructor*/ }
+	public Talent_tree_owned(long id, ConcurrencyOptions concurrency):base(id,(ConcurrencyOptions)concurrency) { /*empty constructor*/ }
 	
 	/// <summary>
 	/// Create a new instance of this class.
@@ -95,13 +95,13 @@ namespace DAO
 	/// <param name="id">The new value of the Id property.</param>
 	/// <param name="fields">A list containing the fields that are initialized.  All other fields are initialized to their defaults.</param>
 	/// <param name="concurrency">Specify how to handle database concurrency conflicts.</param>
-	public Talent_tree_owned(long id, List<Fields> fields, ConcurrencyOptions concurrency):base(id,fields,(DAOData.Talent_tree_owned.ConcurrencyOptions)concurrency) { /*empty constructor*/ }
+	public Talent_tree_owned(long id, List<Fields> fields, ConcurrencyOptions concurrency):base(id,fields,(ConcurrencyOptions)concurrency) { /*empty constructor*/ }
 	
 	/// <summary>
 	/// Create a new instance of this class based on the specified DataRow.
 	/// </summary>
 	/// <param name="dr">A DataRow representing Talent_tree_owned.</param>
 	/// <param name="concurrency">Specify how to handle database concurrency conflicts.</param>
-	protected internal Talent_tree_owned(System.Data.DataRow dr, ConcurrencyOptions concurrency) : base(dr,(DAOData.Talent_tree_owned.ConcurrencyOptions)concurrency) { }
+	protected internal Talent_tree_owned(System.Data.DataRow dr, ConcurrencyOptions concurrency) : base(dr,(ConcurrencyOptions)concurrency) { }
     }
 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.SqlClient;
 using UnityEngine;
-using DAOUtils;
 using DAOData;
 namespace DAO
 {

@@ -23,25 +23,25 @@ namespace DAO
         public enum ConcurrencyOptions { Ignore, Strict }
 
         public Music_song_price_data(ConcurrencyOptions concurrency)
-            : base((DAOData.Music_song_price_data.ConcurrencyOptions)concurrency)
+            : base((ConcurrencyOptions)concurrency)
         {
             
         }
 
         public Music_song_price_data(long id, ConcurrencyOptions concurrency)
-            : base(id, (DAOData.Music_song_price_data.ConcurrencyOptions)concurrency)
+            : base(id, (ConcurrencyOptions)concurrency)
         {
 
         }
 
         public Music_song_price_data(long id, System.Collections.Generic.List<Fields> fields, ConcurrencyOptions concurrency)
-            : base(id, fields, (DAOData.Music_song_price_data.ConcurrencyOptions)concurrency)
+            : base(id, fields, (ConcurrencyOptions)concurrency)
         {
 
         }
 
         protected internal Music_song_price_data(System.Data.DataRow dr, ConcurrencyOptions concurrency)
-            : base(dr, (DAOData.Music_song_price_data.ConcurrencyOptions)concurrency)
+            : base(dr, (ConcurrencyOptions)concurrency)
         {
         }
         #endregion

@@ -541,7 +541,7 @@ namespace DAOData
 
             if (_isReadOnly && !forceSave)
             {
-                throw new ReadOnlyException("post_tutorial_state is in a read-only state because only partial fields have been loaded!");
+                throw new DAO.ReadOnlyException("post_tutorial_state is in a read-only state because only partial fields have been loaded!");
             }
 
 			if (!_isUpdate)

@@ -623,7 +623,7 @@ namespace DAOData
 				    catch(Exception ex)
                     {
                         if (ex.Message.Contains("is full"))
-                            SqliteDatabase.HandleDiskFullException((global::SqliteException)ex);
+                            SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)ex);
                         else
                             throw new Exception("SQL: " + cmd.CommandText, ex);
                     }
@@ -660,7 +660,7 @@ namespace DAOData
 					catch(Exception ex)
                     {
                         if (ex.Message.Contains("is full"))
-                            SqliteDatabase.HandleDiskFullException((global::SqliteException)ex);
+                            SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)ex);
                         else
                             throw new Exception("SQL: " + cmd.CommandText, ex);
                     }

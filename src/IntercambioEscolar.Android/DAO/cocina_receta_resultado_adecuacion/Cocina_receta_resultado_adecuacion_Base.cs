@@ -1151,7 +1151,7 @@ namespace DAOData
 				    catch(Exception ex)
                     {
                         if (ex.Message.Contains("is full"))
-                            SqliteDatabase.HandleDiskFullException((global::SqliteException)ex);
+                            SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)ex);
                         else
                             throw new Exception("SQL: " + cmd.CommandText, ex);
                     }
@@ -1196,7 +1196,7 @@ namespace DAOData
 					catch(Exception ex)
                     {
                         if (ex.Message.Contains("is full"))
-                            SqliteDatabase.HandleDiskFullException((global::SqliteException)ex);
+                            SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)ex);
                         else
                             throw new Exception("SQL: " + cmd.CommandText, ex);
                     }

@@ -67,6 +67,27 @@ namespace DAO
 		{
 			get{ return LayerGenPrimaryKey; }
 		}
+
+		public enum ConcurrencyOptions
+		{
+			Ignore = 0,
+			Strict = 1
+		}
+
+		public enum Fields
+		{
+			Id = 0,
+			Enum_type = 1,
+			Type = 2,
+			Variation = 3,
+			Color = 4,
+			Default_type = 5,
+			Default_variation = 6,
+			Default_color = 7,
+			Id_savegame = 8,
+			Id_youtuber = 9,
+			Id_cloth = 10
+		}
 	}
 
 

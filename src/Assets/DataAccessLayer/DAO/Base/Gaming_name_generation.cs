@@ -350,7 +350,7 @@ namespace DAOData
                   }
                   catch (Exception error) {
                      if (error.Message.Contains("is full")) {
-                        SqliteDatabase.HandleDiskFullException((SqliteException)error);
+                        SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)error);
                      }
                      else {
                         throw new Exception("SQL: " + cmd.CommandText, error);
@@ -392,7 +392,7 @@ namespace DAOData
                       }
                       catch (Exception error) {
                          if (error.Message.Contains("is full")) {
-                            SqliteDatabase.HandleDiskFullException((SqliteException)error);
+                            SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)error);
                          }
                          else {
                             throw new Exception("SQL: " + cmd.CommandText, error);

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using DAO;
-using DAOFactory;
 using System.Data.SqlClient;
 using System.Collections.Generic; 
 using Mono.Data.Sqlite;

@@ -746,7 +746,7 @@ namespace DAOData
 			if (!_isDirty) { return; }
 			if (_isReadOnly && !forceSave)
 			{
-				throw new ReadOnlyException("cocina_utensilio_data is in a read-only state because only partial fields have been loaded!");
+				throw new DAO.ReadOnlyException("cocina_utensilio_data is in a read-only state because only partial fields have been loaded!");
 			}
 			if (!_isUpdate)
 			{

@@ -762,7 +762,7 @@ namespace DAOData
 			return true;
 		}
 
-		private Byte[] ObjectToByteArray(Object obj) 
+		private Byte[] ObjectToByteArray(object obj) 
 		{ 
 			if(obj == null) 
 				return new Byte[0];

@@ -1421,7 +1421,7 @@ namespace DAOData {
 			if (!_isDirty) return;
 			if (_isReadOnly && !forceSave)
 			{
-				throw new ReadOnlyException("cocina_receta is in a read-only state because only partial fields have been loaded!");
+				throw new DAO.ReadOnlyException("cocina_receta is in a read-only state because only partial fields have been loaded!");
 			}
 			if (!this._isUpdate)
 			{

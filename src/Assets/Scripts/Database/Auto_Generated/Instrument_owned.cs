@@ -229,7 +229,7 @@ namespace DAOData
                 SetNull(DAO.Instrument_owned.Fields.Id_savegame);
             }
 
-            if (_concurrency == DAO.Instrument_owned.ConcurrencyOptions.Optimistic)
+            if (_concurrency == DAO.Instrument_owned.ConcurrencyOptions.Strict)
             {
                 _concurrencyArray = GetSerializedObject(this);
             }
@@ -317,7 +317,7 @@ namespace DAOData
                             else
                                 SetNull(DAO.Instrument_owned.Fields.Id_savegame);
                         }
-                        if (_concurrency == DAO.Instrument_owned.ConcurrencyOptions.Optimistic)
+                        if (_concurrency == DAO.Instrument_owned.ConcurrencyOptions.Strict)
                         {
                             _concurrencyArray = GetSerializedObject(this);
                         }
@@ -436,7 +436,7 @@ namespace DAOData
                         _oldPrimaryKeyValue = _id;
                         _isUpdate = true;
                         _isDirty = false;
-                        if (_concurrency == DAO.Instrument_owned.ConcurrencyOptions.Optimistic)
+                        if (_concurrency == DAO.Instrument_owned.ConcurrencyOptions.Strict)
                         {
                             _concurrencyArray = GetSerializedObject(this);
                         }
@@ -479,7 +479,7 @@ namespace DAOData
                         cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = _purchase_state });
 
                     cmd.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);
-                    if (_concurrency == DAO.Instrument_owned.ConcurrencyOptions.Optimistic && !IsDataEqual())
+                    if (_concurrency == DAO.Instrument_owned.ConcurrencyOptions.Strict && !IsDataEqual())
                     {
                         throw new DAO.OutOfSyncException(LayerGenTableName + ": Row is out of sync with database! Changes not written to database!");
                     }
@@ -489,7 +489,7 @@ namespace DAOData
                         _oldPrimaryKeyValue = _id;
                         _isUpdate = true;
                         _isDirty = false;
-                        if (_concurrency == DAO.Instrument_owned.ConcurrencyOptions.Optimistic)
+                        if (_concurrency == DAO.Instrument_owned.ConcurrencyOptions.Strict)
                         {
                             _concurrencyArray = GetSerializedObject(this);
                         }

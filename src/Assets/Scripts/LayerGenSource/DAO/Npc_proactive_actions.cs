@@ -10,7 +10,7 @@ namespace DAO
     {
         public Npc_proactive_actions() { }
         public Npc_proactive_actions(long id) : base(id) { }
-        public Npc_proactive_actions(long id, List<global::DAOData.Npc_proactive_actions.Fields> fields) : base(id, fields) { }
+        public Npc_proactive_actions(long id, List<Fields> fields) : base(id, fields) { }
         protected internal Npc_proactive_actions(DataRow dr) : base(dr) { }
         public new enum ConcurrencyOptions
         {
@@ -35,10 +35,10 @@ namespace DAO
 
         #region constructors that define the concurrency behavior for edit ops
 
-        public Npc_proactive_actions(ConcurrencyOptions concurrency) : base((global::DAOData.Npc_proactive_actions.ConcurrencyOptions)concurrency) { }
-        public Npc_proactive_actions(long id, ConcurrencyOptions concurrency) : base(id, (global::DAOData.Npc_proactive_actions.ConcurrencyOptions)concurrency) { }
-        public Npc_proactive_actions(long id, List<global::DAOData.Npc_proactive_actions.Fields> fields, ConcurrencyOptions concurrency) : base(id, fields, (global::DAOData.Npc_proactive_actions.ConcurrencyOptions)concurrency) { }
-        protected internal Npc_proactive_actions(DataRow dr, ConcurrencyOptions concurrency) : base(dr, (global::DAOData.Npc_proactive_actions.ConcurrencyOptions)concurrency) { }
+        public Npc_proactive_actions(ConcurrencyOptions concurrency) : base((ConcurrencyOptions)concurrency) { }
+        public Npc_proactive_actions(long id, ConcurrencyOptions concurrency) : base(id, (ConcurrencyOptions)concurrency) { }
+        public Npc_proactive_actions(long id, List<Fields> fields, ConcurrencyOptions concurrency) : base(id, fields, (ConcurrencyOptions)concurrency) { }
+        protected internal Npc_proactive_actions(DataRow dr, ConcurrencyOptions concurrency) : base(dr, (ConcurrencyOptions)concurrency) { }
 
         #endregion
 

@@ -15,7 +15,7 @@ namespace DAOData {
       
       if (_isReadOnly && !forceSave)
       {
-        throw new ReadOnlyException("video is in a read-only state because only partial fields have been loaded!");
+        throw new DAO.ReadOnlyException("video is in a read-only state because only partial fields have been loaded!");
       }      
       
       SqliteConnection cnn = SingletonConnection.getConnection(_connectionString);
@@ -264,8 +264,8 @@ namespace DAOData {
             _oldPrimaryKeyValue = _id;
             _isUpdate = true;
             _isDirty = false;
-            if (_concurrency != Concurrency.None)
-              _concurrencyArray = Video.GetSerializedObject(this);
+            if (_concurrency != DAO.Video.ConcurrencyOptions.Ignore)
+              _concurrencyArray = GetSerializedObject(this);
           }
           catch (Exception err)
           {
@@ -518,7 +518,7 @@ namespace DAOData {
           : new SqliteParameter("@val76",DbType.Single){ Value = _virality });
         cmd.Parameters.AddWithValue("@val77", _oldPrimaryKeyValue);
 
-        if (_concurrency != Concurrency.None && !IsDataEqual())
+        if (_concurrency != DAO.Video.ConcurrencyOptions.Ignore && !IsDataEqual())
           throw new OutOfSyncException("video: Row is out of sync with database! Changes not written to database!");
 
         try
@@ -527,8 +527,8 @@ namespace DAOData {
           _oldPrimaryKeyValue = _id;
           _isUpdate = true;
           _isDirty = false;
-          if (_concurrency != Concurrency.None)
-            _concurrencyArray = Video.GetSerializedObject(this);
+          if (_concurrency != DAO.Video.ConcurrencyOptions.Ignore)
+            _concurrencyArray = GetSerializedObject(this);
         }
         catch (Exception err)
         {

@@ -5,7 +5,7 @@ using System.Data;
 namespace DAO 
 {
 	[Serializable]
-	public class Mini_historia : DAO.DAOData.Mini_historia
+	public class Mini_historia : DAOData.Mini_historia
 	{
 		public Mini_historia() : base()
 		{

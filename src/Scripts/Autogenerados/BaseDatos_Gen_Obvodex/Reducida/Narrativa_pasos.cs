@@ -25,7 +25,7 @@ namespace DAO
 		/// <summary>
 		/// Gets a DAO.Narrativa_pasos object for the associated database row.
 		/// </summary>
-		public Narrativa_pasos(long id, System.Collections.Generic.List<DAOData.Narrativa_pasos.Fields> fields)
+		public Narrativa_pasos(long id, System.Collections.Generic.List<Fields> fields)
 			:
 			base(id, fields)
 		{
@@ -57,28 +57,28 @@ namespace DAO
 		#region Constructors for Concurrency support...
 		public Narrativa_pasos(ConcurrencyOptions concurrency)
 			:
-			base((DAOData.Narrativa_pasos.ConcurrencyOptions)concurrency)
+			base((ConcurrencyOptions)concurrency)
 		{
 			// No implementation other than base class.
 		}
 
 		public Narrativa_pasos(long id, ConcurrencyOptions concurrency)
 			:
-			base(id, (DAOData.Narrativa_pasos.ConcurrencyOptions)concurrency)
+			base(id, (ConcurrencyOptions)concurrency)
 		{
 			// No implementation other than base class.
 		}
 
-		public Narrativa_pasos(long id, System.Collections.Generic.List<DAOData.Narrativa_pasos.Fields> fields, ConcurrencyOptions concurrency)
+		public Narrativa_pasos(long id, System.Collections.Generic.List<Fields> fields, ConcurrencyOptions concurrency)
 			:
-			base(id, fields, (DAOData.Narrativa_pasos.ConcurrencyOptions)concurrency)
+			base(id, fields, (ConcurrencyOptions)concurrency)
 		{
 			// No implementation other than base class.
 		}
         
 		protected internal Narrativa_pasos(System.Data.DataRow dr, ConcurrencyOptions concurrency)
 			: 
-			base(dr, (DAOData.Narrativa_pasos.ConcurrencyOptions)concurrency)
+			base(dr, (ConcurrencyOptions)concurrency)
 		{
 	        // No implementation other than base class.
 		}

@@ -829,7 +829,7 @@ namespace DAOData
 							}
 						}
 
-						if( _concurrency != DAO.Video.ConcurrencyOptions.None ) 
+						if( _concurrency != DAO.Video.ConcurrencyOptions.Ignore ) 
 						{
 							_concurrencyArray = GetSerializedObject(this);
 						}

@@ -1256,7 +1256,7 @@ namespace DAOData
 				return;
             }
 			if(_isReadOnly && !forceSave) {
-				throw new ReadOnlyException("mini_historia is in a read-only state because only partial fields have been loaded!");
+				throw new DAO.ReadOnlyException("mini_historia is in a read-only state because only partial fields have been loaded!");
 			}
 			if(!_isUpdate) {
 				string sql = "INSERT INTO [mini_historia] ("+LayerGenFieldNames+") VALUES ("+LayerGenValueNames+"); SELECT last_insert_rowid();";

@@ -1,12 +1,11 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using DAOData = DAOData.Cocina_minijuego_tema_alimento; 
 
 namespace DAO
 {
 	[Serializable]
-	public class Cocina_minijuego_tema_alimento : DAOData
+	public class Cocina_minijuego_tema_alimento : DAOData.Cocina_minijuego_tema_alimento
 	    // <descriptor>Tabla que refiere los alimentos de cada juego de cocina con su tema.</descriptor>
 	{
 		#region Constructors
@@ -16,7 +15,7 @@ namespace DAO
 		public Cocina_minijuego_tema_alimento( long id ) : base( id )
 		{
 		}
-		public Cocina_minijuego_tema_alimento( long id, List<DAOData.Fields> fields ) : base( id, fields )
+		public Cocina_minijuego_tema_alimento( long id, List<Fields> fields ) : base( id, fields )
 		{
 		}
 		protected internal Cocina_minijuego_tema_alimento( DataRow dr ) : base( dr )
@@ -28,7 +27,7 @@ namespace DAO
 		public Cocina_minijuego_tema_alimento( long id, ConcurrencyOptions concurrency ) : base( id, concurrency )
 		{
 		}
-		public Cocina_minijuego_tema_alimento( long id, List<DAOData.Fields> fields, ConcurrencyOptions concurrency ) : base( id, fields, concurrency )
+		public Cocina_minijuego_tema_alimento( long id, List<Fields> fields, ConcurrencyOptions concurrency ) : base( id, fields, concurrency )
 		{
 		}
 		protected internal Cocina_minijuego_tema_alimento( DataRow dr, ConcurrencyOptions concurrency ) : base( dr, concurrency )
@@ -55,6 +54,20 @@ namespace DAO
 		public static string LgPrimaryKeyName
 		{
 			get { return LayerGenPrimaryKey; }
+		}
+		public enum ConcurrencyOptions
+		{
+			Ignore = 0,
+			Strict = 1
+		}
+
+		public enum Fields
+		{
+			Id = 0,
+			Tema = 1,
+			Alimento = 2,
+			Booster = 3,
+			Detractor = 4
 		}
 		#endregion
 		
