@@ -307,6 +307,7 @@ namespace DAOData {
 		/// </summary>
 		protected Cocina_receta(long id, ConcurrencyOptions concurrency)
 		{
+			_concurrency = concurrency;
 			this._isUpdate = true;
 			this._isDirty = false;
 			this._isReadOnly = false;
@@ -355,7 +356,6 @@ namespace DAOData {
 			_internalNameDictionary.Add(Fields.Special_image_id, "special_image_id");
 			Get(id);
 			_oldPrimaryKeyValue = this._id;
-			_concurrency = concurrency;
 		}
 		
 		/// <summary>
@@ -364,6 +364,7 @@ namespace DAOData {
 		/// </summary>
 		protected Cocina_receta(long id, List<Fields> fields, ConcurrencyOptions concurrency)
 		{
+			_concurrency = concurrency;
 			this._isUpdate = true;
 			this._isDirty = false;
 			if (fields != null && fields.Count > 0) this._isReadOnly = true;
@@ -413,7 +414,6 @@ namespace DAOData {
 			_internalNameDictionary.Add(Fields.Special_image_id, "special_image_id");
 			Get(id, fields);
 			_oldPrimaryKeyValue = this._id;
-			_concurrency = concurrency;
 		}
 
 		/// <summary>
@@ -422,6 +422,7 @@ namespace DAOData {
 		/// </summary>
 		protected Cocina_receta(DataRow dr, ConcurrencyOptions concurrency)
 		{
+			_concurrency = concurrency;
 			this._isUpdate = true;
 			_isReadOnly = false;
 			_connectionString = ConnectionString;
@@ -470,7 +471,6 @@ namespace DAOData {
 			Fill(dr);
 			_isDirty = false;
 			_oldPrimaryKeyValue = this._id;
-			_concurrency = concurrency;
 		}
 
 		private const string LayerGenFieldNames = "[adecuacion],[hype],[id_gastronomia],[id_ingrediente1],[id_ingrediente2],[id_ingrediente3],[id_ingrediente4],[launch_date],[name],[peso],[retire_date],[special_image_id],[trending_current],[trending_date_change],[trending_decrease],[trending_grow],[trending_start],[user_created],[valoracion]";
