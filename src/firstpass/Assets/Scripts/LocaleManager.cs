@@ -160,13 +160,13 @@ public class LocaleManager {
 	public static DateTime getDateTime(float current_date){
     	int d = (int)current_date;
         current_date -= d;
-        current_date /= 24;
+        current_date *= 24;
         int h = (int)current_date;
         current_date -= h;
-        current_date /= 60;
+        current_date *= 60;
         int m = (int)current_date;
         current_date -= m;
-        current_date /= 60;
+        current_date *= 60;
         int s = (int)current_date;
 
 		DateTime date = default_stating_date.Add(new TimeSpan(d, h, m, s));
@@ -178,13 +178,13 @@ public class LocaleManager {
 		
     	int d = (int)current_date;
         current_date -= d;
-        current_date /= 24;
+        current_date *= 24;
         int h = (int)current_date;
         current_date -= h;
-        current_date /= 60;
+        current_date *= 60;
         int m = (int)current_date;
         current_date -= m;
-        current_date /= 60;
+        current_date *= 60;
         int s = (int)current_date;
 		
 		DateTime date = default_stating_date.Add(new TimeSpan(d, h, m, s));

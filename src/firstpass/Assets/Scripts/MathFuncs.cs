@@ -139,7 +139,7 @@ public class MathFuncs {
         for (int i = 0; i < count; i++) {
             if (i > 0)
                 str.Append(",");
-            str.Append("0");
+            str.Append(val);
         }
 
         return str.ToString();
