@@ -117,5 +117,8 @@ public class LocaleTests
         replacer.format = LocaleTextReplacer.TextFormat.UpperCase;
         header.SetActive(true);
         Assert.Equal("< MARCH", upper.text);
+
+        title.transform.parent = header.transform;
+        Assert.Equal("/Header/Title", LocaleTextReplacer.GetGameObjectPath(title));
     }
 }

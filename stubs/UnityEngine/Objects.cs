@@ -24,21 +24,16 @@ namespace UnityEngine
         public static Object Load(string path)
         {
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", path + ".txt");
-            return File.Exists(file) ? new TextAsset(File.ReadAllText(file)) { name = Path.GetFileName(path) } : null;
+            return File.Exists(file) ? new TextAsset(File.ReadAllText(file)) : null;
         }
     }
 
     public class Component : Object
     {
         public GameObject gameObject { get; internal set; }
-        public Transform transform { get { return gameObject.transform; } }
-
-        public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
     }
 
-    public class Behaviour : Component { }
-
-    public class MonoBehaviour : Behaviour
+    public class MonoBehaviour : Component
     {
         internal bool awoken;
     }
