@@ -379,6 +379,7 @@ namespace DAOData
 							
 
 						}
+						_isDirty = false;
 						
 			            if (_concurrency != ConcurrencyOptions.Ignore)
 			            {
