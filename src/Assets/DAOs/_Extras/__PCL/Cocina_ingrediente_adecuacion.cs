@@ -423,6 +423,7 @@ namespace DAOData
                                 UnsetNull(Fields.Adecuacion);
                             }
                         }
+                        _isDirty = false;
 
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
