@@ -246,6 +246,7 @@ namespace DAOData
                            { this.SetNull(Fields.Group); }
                            else { this.Group = (Int64)reader["group"]; this.UnsetNull(Fields.Group); }
                       }
+                      this._isDirty = false;
                       if (this._concurrency != ConcurrencyOptions.Ignore) {
                          _concurrencyArray = GetSerializedObject(this);
                       }
