@@ -613,6 +613,7 @@ namespace DAOData
 									this.UnsetNull(Fields.Money);
 								}
 							}
+							this._isDirty = false;
 							if (this._concurrency != ConcurrencyOptions.Ignore)
 								this._concurrencyArray = GetSerializedObject(this);
 						}
