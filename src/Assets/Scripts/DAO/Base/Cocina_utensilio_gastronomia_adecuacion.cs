@@ -478,6 +478,7 @@ namespace DAOData
 
 						}
 		
+						_isDirty = false;
 						if (_concurrency != DAO.Cocina_utensilio_gastronomia_adecuacion.ConcurrencyOptions.Ignore)
 						{
 							_concurrencyArray = GetSerializedObject(this);
