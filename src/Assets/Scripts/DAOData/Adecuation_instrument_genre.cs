@@ -405,6 +405,7 @@ namespace DAOData
                                 UnsetNull(Fields.Adecuation);
                             }
                         }
+                        _isDirty = false;
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
                             _concurrencyArray = GetSerializedObject(this);
