@@ -860,6 +860,7 @@ namespace DAOData
 								SetNull(DAO.Situation_card.Fields.Emotion_bad);
 							}
 						}
+						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
 							_concurrencyArray = GetSerializedObject(this);
