@@ -154,6 +154,7 @@ namespace DAOData
 			_internalNameDictionary.Add(Fields.Core_data, "core_data");
 			
 			Get(id);
+			_isDirty = false;
 			_oldPrimaryKeyValue = _id;
 		}
 
@@ -207,6 +208,7 @@ namespace DAOData
 			_internalNameDictionary.Add(Fields.Core_data, "core_data");
 			
 			Get(id, fields);
+			_isDirty = false;
 			_oldPrimaryKeyValue = _id;
 		}
 		protected Music_song_default (DataRow dr) {
@@ -362,6 +364,7 @@ namespace DAOData
 			_internalNameDictionary.Add(Fields.Core_data, "core_data");
 			
 			Get(id);
+			_isDirty = false;
 			_oldPrimaryKeyValue = _id;
 		}
 
@@ -415,6 +418,7 @@ namespace DAOData
 			_internalNameDictionary.Add(Fields.Core_data, "core_data");
 			
 			Get(id, fields);
+			_isDirty = false;
 			_oldPrimaryKeyValue = _id;
 		}
 		protected Music_song_default (DataRow dr, ConcurrencyOptions concurrency) {
