@@ -511,6 +511,7 @@ namespace DAOData
                             SetNull(Fields.Id_royalty);
                         }
                         }
+                        _isDirty = false;
 
                         ///concurrency based
                         if (_concurrency != ConcurrencyOptions.Ignore)
