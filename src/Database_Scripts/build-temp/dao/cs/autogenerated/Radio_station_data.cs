@@ -677,6 +677,11 @@ namespace DAOData
 		/// </summary>
 		public void Delete()
 		{
+            if (_concurrency != ConcurrencyOptions.Ignore && !IsDataEqual())
+            {
+                throw new OutOfSyncException("radio_station_data: Row is out of sync with database! Row not deleted!");
+            }
+
             string sql = "DELETE FROM [" + LayerGenTableName + "] WHERE [id]="+_id;
 
 			SqliteConnection conn = SingletonConnection.getConnection(_connectionString);
