@@ -476,6 +476,7 @@ namespace DAOData
 							Quantity = (long) reader["quantity"];
 							UnsetNull( DAO.Food_owned.Fields.Quantity );
 						}
+						this._isDirty = false;
 
 						}
 	
