@@ -30,7 +30,7 @@ namespace DAO
 				}
 				else
 				{
-					sql = sql.Replace("{" + counter + "}", obj.ToString());
+					sql = sql.Replace("{" + counter + "}", Convert.ToString(obj, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				counter += 1;
 			}
