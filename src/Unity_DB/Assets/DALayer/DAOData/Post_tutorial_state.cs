@@ -184,7 +184,7 @@ namespace DAOData
             }
             else
             {
-                _isReadOnly = true;
+                if (!HasField(_internalNameDictionary[DAO.Post_tutorial_state.Fields.Id_savegame], dr)) _isReadOnly = true;
                 SetNull(DAO.Post_tutorial_state.Fields.Id_savegame);
             }
             if (HasField(_internalNameDictionary[DAO.Post_tutorial_state.Fields.Step], dr) && dr[_internalNameDictionary[DAO.Post_tutorial_state.Fields.Step]] != DBNull.Value)
@@ -194,7 +194,7 @@ namespace DAOData
             }
             else
             {
-                _isReadOnly = true;
+                if (!HasField(_internalNameDictionary[DAO.Post_tutorial_state.Fields.Step], dr)) _isReadOnly = true;
                 SetNull(DAO.Post_tutorial_state.Fields.Step);
             }
             if (_concurrency != DAO.Post_tutorial_state.ConcurrencyOptions.Ignore) 
