@@ -256,7 +256,7 @@ public class LocaleManager {
 		
 		string[] numbers;
 		if (decimals == 0) {
-			numbers = Mathf.Floor(number).ToString().Split(".,".ToCharArray());
+			numbers = Mathf.Floor(number).ToString("0").Split(".,".ToCharArray());
 		} else {
 			numbers = number.ToString(formatedPrice).Split(".,".ToCharArray());
 		}
