@@ -317,7 +317,7 @@ namespace DAOData
 						
 						while (sqliteDataReader.Read())
 						{
-                            Id_situation = (long)sqliteDataReader[(LayerGenPrimaryKey)];
+                            _id_situation = (long)sqliteDataReader[(LayerGenPrimaryKey)];
 							UnsetNull(DAO.Situation_card_discovery.Fields.Id_situation);
 						}
 						if (_concurrency != DAO.Situation_card_discovery.ConcurrencyOptions.Ignore) _concurrencyArray = GetSerializedObject(this);
@@ -440,7 +440,7 @@ namespace DAOData
 					{
 						cmd.Connection = conn;
 						cmd.CommandType = CommandType.Text;
-                        cmd.CommandText = "INSERT INTO [situation_card_discovery] () VALUES (); SELECT last_insert_rowid();";
+                        cmd.CommandText = "INSERT INTO [situation_card_discovery] DEFAULT VALUES; SELECT last_insert_rowid();";
 						var scalar = cmd.ExecuteScalar();
                         _id_situation = (long)(scalar);
                         _oldPrimaryKeyValue = _id_situation;
@@ -465,7 +465,7 @@ namespace DAOData
 				{
 					cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = "UPDATE [situation_card_discovery] SET  WHERE id_situation=@val1";
+                    cmd.CommandText = "UPDATE [situation_card_discovery] SET [id_situation]=@val1 WHERE id_situation=@val1";
                     cmd.Parameters.AddWithValue("@val1", _oldPrimaryKeyValue);
 
 					if (_concurrency != DAO.Situation_card_discovery.ConcurrencyOptions.Ignore && !IsDataEqual())
