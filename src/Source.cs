@@ -778,6 +778,7 @@ namespace DAOData
                                 SetNull(Fields.Platform_type);
                             }
                         }
+                        _isDirty = false;
                         if (_concurrency != ConcurrencyOptions.Ignore) {
                             _concurrencyArray = GetSerializedObject(this);
                         }

@@ -405,6 +405,7 @@ namespace DAOData
 								UnsetNull(Fields.Available);
 							}
 						}
+						_isDirty = false;
 						if (_concurrency != DAO.Npc_cross_actions.ConcurrencyOptions.Ignore)
 						{
 							_concurrencyArray = GetSerializedObject(this);

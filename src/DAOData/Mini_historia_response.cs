@@ -482,6 +482,7 @@ namespace DAOData
 						    }
 						
 					    }
+					    _isDirty = false;
 					    if(_concurrency != DAO.Mini_historia_response.ConcurrencyOptions.Ignore)
 					    {
 					        _concurrencyArray = GetSerializedObject(this);

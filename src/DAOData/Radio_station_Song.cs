@@ -392,6 +392,7 @@ namespace DAOData
                                 UnsetNull(DAO.Radio_station_song.Fields.Date_added);
                             }
                         }
+                        _isDirty = false;
                         if (_concurrency != DAO.Radio_station_song.ConcurrencyOptions.Ignore) {
                             _concurrencyArray = GetSerializedObject(this);
                         }

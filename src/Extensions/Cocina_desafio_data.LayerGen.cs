@@ -793,6 +793,7 @@ protected Cocina_desafio_data(long id, System.Collections.Generic.List<Fields> f
                         }
                         
                         
+                        _isDirty = false;
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
                             _concurrencyArray = GetSerializedObject(this);

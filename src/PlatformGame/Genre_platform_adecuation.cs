@@ -415,6 +415,7 @@ namespace DAOData
 						    UnsetNull(DAO.Genre_platform_adecuation.Fields.Score);
 						}
 					}
+					_isDirty = false;
 					if(_concurrency != DAO.Genre_platform_adecuation.ConcurrencyOptions.Ignore) {
 						_concurrencyArray = GetSerializedObject(this);
 					}

@@ -415,6 +415,7 @@ public abstract class Cloth_owned
 						}
 					}
 
+                    _isDirty = false;
                     if (_concurrency != DAO.Cloth_owned.ConcurrencyOptions.Ignore) 
                     {
                         _concurrencyArray = GetSerializedObject(this);

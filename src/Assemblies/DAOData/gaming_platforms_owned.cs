@@ -369,6 +369,7 @@ namespace DAOData {
 							} // end of while
 						} // end of if
 
+						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore) {
 							_concurrencyArray = GetSerializedObject(this);
 						}

@@ -506,6 +506,7 @@ namespace DAOData
 	                            UnsetNull(Fields.Skill_cap);
 	                        }
 	                    }
+	                    _isDirty = false;
 	                    if(_concurrency != ConcurrencyOptions.Ignore)
 	                    {
 	                        _concurrencyArray = GetSerializedObject(this);

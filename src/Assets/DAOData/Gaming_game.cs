@@ -1462,6 +1462,7 @@ namespace DAOData {
 							}
 						}	
 									
+						this._isDirty = false;
 						if (this._concurrency != DAO.Gaming_game.ConcurrencyOptions.Ignore) {
 							this._concurrencyArray = GetSerializedObject(this);
 						}

@@ -1047,6 +1047,7 @@ Emotion = (long)dr["emotion"];
 UnsetNull(DAO.Action_card.Fields.Emotion);
 }
 }
+_isDirty = false;
 if (_concurrency != ConcurrencyOptions.Ignore)
 {
 _concurrencyArray = GetSerializedObject(this);

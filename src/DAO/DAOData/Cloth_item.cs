@@ -2226,6 +2226,7 @@ namespace DAOData
 							}
 						}
 
+						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore) 
 						{ 
 							_concurrencyArray = GetSerializedObject(this); 

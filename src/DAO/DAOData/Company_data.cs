@@ -709,6 +709,7 @@ namespace DAOData {
 					throw new System.Exception("SQL: " + cmd.CommandText, ex);
 				}
 			}
+			_isDirty = false;
 		}
 
 		/// <summary>

@@ -750,6 +750,7 @@ namespace DAOData
                                 UnsetNull(Fields.Rewardxp_perc);
                             }
                         }
+                        _isDirty = false;
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
                             _concurrencyArray = GetSerializedObject(this);

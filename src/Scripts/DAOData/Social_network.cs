@@ -624,6 +624,7 @@ namespace DAOData
 							
 						}
 						
+						_isDirty = false;
 						if(_concurrency != DAO.Social_network.ConcurrencyOptions.Ignore)
 						{
 							_concurrencyArray = GetSerializedObject(this);

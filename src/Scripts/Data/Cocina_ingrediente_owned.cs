@@ -536,6 +536,7 @@ namespace DAOData {
                             }
                         }
     
+                        _isDirty = false;
                         // Populate our concurrency array since we just pulled the data from the database.
                         if(_concurrency != DAO.Cocina_ingrediente_owned.ConcurrencyOptions.Ignore) {
                             _concurrencyArray = GetSerializedObject(this);

@@ -271,6 +271,7 @@ public abstract class Cocina_minijuego_tema_alimento{
 						SetNull(Fields.Detractor);
 					
 				}
+				_isDirty = false;
 				if(_concurrency != ConcurrencyOptions.Ignore)
 				{
 					_concurrencyArray = GetSerializedObject(this);

@@ -1930,6 +1930,7 @@ namespace DAOData
 								SetNull(Fields.Voice_type);
 							}
 						}
+						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
 							_concurrencyArray = GetSerializedObject(this);

@@ -853,6 +853,7 @@ namespace DAOData {
 							}
 						}
 
+						_isDirty = false;
 						if(_concurrency != DAO.Gaming_platform.ConcurrencyOptions.Ignore) {
 							_concurrencyArray = GetSerializedObject(this);
 						}

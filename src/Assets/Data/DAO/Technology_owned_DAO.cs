@@ -979,6 +979,7 @@ namespace DAOData
 								}
 							}
 
+							_isDirty = false;
 							// This sets up the concurrency for the object
 							if (_concurrency != DAO.Technology_owned.ConcurrencyOptions.Ignore)
 							{

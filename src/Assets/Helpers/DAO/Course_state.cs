@@ -322,6 +322,7 @@ namespace DAOData {
 	
 			       }
 
+				_isDirty = false;
 				if(_concurrency != DAO.Course_state.ConcurrencyOptions.Ignore) {
 					_concurrencyArray = GetSerializedObject(this);
 				}

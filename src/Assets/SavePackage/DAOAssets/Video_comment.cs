@@ -618,6 +618,7 @@ namespace DAOData
                                 UnsetNull(Fields.Extra_info);
                             }
                         }
+                        _isDirty = false;
                         // serialize reference object if concurrency is on
                         if (_concurrency != ConcurrencyOptions.Ignore)
                             _concurrencyArray = GetSerializedObject(this);

@@ -579,6 +579,7 @@ namespace DAOData
 							else 
 							{ Id_companyia = (long)dr["id_companyia"]; UnsetNull(DAO.Cocina_ingrediente_data.Fields.Id_companyia); }
 						}
+						_isDirty = false;
 						if (_concurrency != DAO.Cocina_ingrediente_data.ConcurrencyOptions.Ignore)
 						{ _concurrencyArray = GetSerializedObject(this); }
 					}

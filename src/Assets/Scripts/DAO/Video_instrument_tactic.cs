@@ -471,6 +471,7 @@ namespace DAOData
 
 						}
 						
+						_isDirty = false;
 						if(_concurrency != ConcurrencyOptions.Ignore) {
 							_concurrencyArray = GetSerializedObject(this);
 						}

@@ -455,6 +455,7 @@ namespace DAOData
 
 						}
 
+						_isDirty = false;
 						if (_concurrency != DAO.Tickets_price_followers.ConcurrencyOptions.Ignore)  // Store off concurrency array
 						{
 							_concurrencyArray = GetSerializedObject(this);

@@ -328,6 +328,7 @@ namespace DAOData
                         }
                     }
                         
+                    this._isDirty = false;
                     if (this._concurrency != DAO.Radio_station_subscribed.ConcurrencyOptions.Ignore)
                         this._concurrencyArray = this.GetSerializedObject(this);
                 }

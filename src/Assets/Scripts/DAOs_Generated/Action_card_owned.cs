@@ -461,6 +461,7 @@ public abstract class Action_card_owned
                         }
                     }
 
+                    _isDirty = false;
                     if (_concurrency != ConcurrencyOptions.Ignore)
                     {
                         _concurrencyArray = GetSerializedObject(this);

@@ -455,6 +455,7 @@ namespace DAOData
 							}
 
 						}
+						_isDirty = false;
 						if(_concurrency != ConcurrencyOptions.Ignore)
 						{
 							_concurrencyArray = GetSerializedObject(this);

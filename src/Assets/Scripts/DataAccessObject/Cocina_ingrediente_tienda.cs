@@ -453,6 +453,7 @@ namespace DAOData
 								SetNull(DAO.Cocina_ingrediente_tienda.Fields.Id_savegame);
 						}
 						
+						_isDirty = false;
 						if (_concurrency != DAO.Cocina_ingrediente_tienda.ConcurrencyOptions.Ignore)
 						{
 							_concurrencyArray = GetSerializedObject(this);

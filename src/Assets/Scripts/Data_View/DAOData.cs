@@ -661,6 +661,7 @@ namespace DAOData {
 										UnsetNull(Fields.Mom_appeared_after);
 									}
 						}
+						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore) {
 							_concurrencyArray = GetSerializedObject(this);
 						}

@@ -771,6 +771,7 @@ namespace DAOData
                                 }
                                 else SetNull(Fields.Season);
                             }
+                            _isDirty = false;
                             if (_concurrency != ConcurrencyOptions.Ignore)
                                 _concurrencyArray = GetSerializedObject(this);
                         }

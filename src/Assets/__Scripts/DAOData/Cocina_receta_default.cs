@@ -1280,6 +1280,7 @@ namespace DAOData
 					
 						}
 
+						this._isDirty = false;
 						if(this._concurrency != ConcurrencyOptions.Ignore)
 						{
 							this._concurrencyArray = this.GetSerializedObject(this);

@@ -456,6 +456,7 @@ namespace DAOData
 							}
                         }
 
+                        _isDirty = false;
                         if (_concurrency != DAO.Post_tutorial_state.ConcurrencyOptions.Ignore)
                         {
                            _concurrencyArray = GetSerializedObject(this);

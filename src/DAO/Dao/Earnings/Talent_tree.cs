@@ -531,6 +531,7 @@ namespace DAOData
                             }
 
 						}
+						this._isDirty = false;
 						if (this._concurrency != ConcurrencyOptions.Ignore)
 						{
 							this._concurrencyArray = GetSerializedObject(this);

@@ -612,6 +612,7 @@ namespace DAOData
 					throw new Exception("SQL: " + cmd.CommandText, ex);
 				}
 			}
+			_isDirty = false;
 		}
 
         /// <summary>

@@ -465,6 +465,7 @@ namespace DAOData
                                 UnsetNull(DAO.Royalty_data.Fields.Views);
                             }
                         }
+                        _isDirty = false;
                         if (_concurrency != DAO.Royalty_data.ConcurrencyOptions.Ignore)
                             _concurrencyArray = GetSerializedObject(this);
                     }

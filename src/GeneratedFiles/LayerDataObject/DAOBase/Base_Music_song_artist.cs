@@ -345,6 +345,7 @@ namespace DAOData {
                                 	UnsetNull (DAO.Music_song_artist.Fields.Name);
             					}
                             }
+                            _isDirty = false;
                             if(_concurrency != DAO.Music_song_artist.ConcurrencyOptions.Ignore)
                                 _concurrencyArray = this.GetSerializedObject(this); 
                         }

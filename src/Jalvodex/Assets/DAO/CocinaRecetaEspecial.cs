@@ -517,6 +517,7 @@ namespace DAOData
                                 UnsetNull(Fields.Valoracion);
                             }                                
                         }
+                        _isDirty = false;
                         if (_concurrency != ConcurrencyOptions.Ignore) _concurrencyArray = GetSerializedObject(this);
                     }
                 } catch (Exception e) {

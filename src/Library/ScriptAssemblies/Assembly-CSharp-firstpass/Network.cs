@@ -607,6 +607,7 @@ namespace DAOData {
                                 UnsetNull(DAO.Network.Fields.Encargos);
                             }
                         }
+                        this._isDirty = false;
                         if(DAO.Network.ConcurrencyOptions.Ignore != this._concurrency)
                             _concurrencyArray = GetSerializedObject(this);
                     }

@@ -712,6 +712,7 @@ namespace DAOData
 							}
 							
 						}
+						_isDirty = false;
 						if(_concurrency != DAO.Mission.ConcurrencyOptions.Ignore)
 						{
 							_concurrencyArray = GetSerializedObject(this);

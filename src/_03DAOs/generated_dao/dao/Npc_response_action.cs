@@ -500,6 +500,7 @@ namespace DAOData
               }
             }
             
+            _isDirty = false;
             if (_concurrency != DAO.Npc_response_action.ConcurrencyOptions.Ignore)
               _concurrencyArray = GetSerializedObject(this);
           }

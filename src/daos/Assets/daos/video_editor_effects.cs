@@ -603,6 +603,7 @@ namespace DAOData
 							else SetNull(Fields.Improvement);
 						}
 
+                        _isDirty = false;
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
                             _concurrencyArray = GetSerializedObject(this);

@@ -700,6 +700,7 @@ namespace DAOData
 								UnsetNull(DAO.Friend_data.Fields.Orders_failed);
 							}
 						}
+						_isDirty = false;
 						if (_concurrency != DAO.Friend_data.ConcurrencyOptions.Ignore)
 						{
 							_concurrencyArray = GetSerializedObject(this);

@@ -945,6 +945,7 @@ public abstract class Network_user
 							UnsetNull(Fields.Join_date);
 						}
 					}
+					this._isDirty = false;
 					if (this._concurrency != ConcurrencyOptions.Ignore)
 					{
 						this._concurrencyArray = GetSerializedObject(this);

@@ -660,6 +660,7 @@ namespace DAOData
 								UnsetNull(Fields.Id_companyia);
 							}
 						}
+						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
 							_concurrencyArray = GetSerializedObject(this);

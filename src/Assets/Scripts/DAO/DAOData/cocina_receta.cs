@@ -1326,6 +1326,7 @@ namespace DAOData {
 								UnsetNull(Fields.Special_image_id);
 							}
 						}
+						this._isDirty = false;
 						if (this._concurrency != ConcurrencyOptions.Ignore)
 						{
 							_concurrencyArray = GetSerializedObject(this);

@@ -507,6 +507,7 @@ namespace DAOData {
 							}
 						}
 
+						_isDirty = false;
 						if (_concurrency != DAO.Life_objective_count.ConcurrencyOptions.Ignore) {
 							_concurrencyArray = GetSerializedObject(this);
 						}

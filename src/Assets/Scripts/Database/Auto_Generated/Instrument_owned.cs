@@ -328,6 +328,7 @@ namespace DAOData
                     throw new Exception("SQL: " + cmd.CommandText, e);
                 }
             }
+            _isDirty = false;
         }
         private void Get(long id)
         {

@@ -323,6 +323,7 @@ namespace DAOData
 									}
 									}
 
+						_isDirty = false;
 						if(_concurrency != ConcurrencyOptions.Ignore) //For concurrency checking, save off snapshot of object
 						{
 							_concurrencyArray = GetSerializedObject(this);

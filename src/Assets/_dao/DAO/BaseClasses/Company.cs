@@ -446,6 +446,7 @@ namespace DAOData
 								}
 							}
 
+			_isDirty = false;
 			if (_concurrency != DAO.Company.ConcurrencyOptions.Ignore)
 			{
 				_concurrencyArray = GetSerializedObject(this);

@@ -719,6 +719,7 @@ namespace DAOData
                         	}
 						}
 
+                        _isDirty = false;
                         if(_concurrency != ConcurrencyOptions.Ignore) _concurrencyArray = GetSerializedObject(this);
                     }
                 } catch (Exception sqlExc) {

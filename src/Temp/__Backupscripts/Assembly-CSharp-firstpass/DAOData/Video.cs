@@ -829,6 +829,7 @@ namespace DAOData
 							}
 						}
 
+						_isDirty = false;
 						if( _concurrency != DAO.Video.ConcurrencyOptions.Ignore ) 
 						{
 							_concurrencyArray = GetSerializedObject(this);

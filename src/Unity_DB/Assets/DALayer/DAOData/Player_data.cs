@@ -278,6 +278,7 @@ namespace DAOData
                 }
             }
 
+            _isDirty = false;
         }
         private void Get(long id)
         {

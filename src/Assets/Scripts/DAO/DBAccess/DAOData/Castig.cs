@@ -420,6 +420,7 @@ namespace DAOData
                                 UnsetNull(Fields.End_date);
                             }
                         }
+                        _isDirty = false;
                         if (_concurrency != ConcurrencyOptions.Ignore)
                             _concurrencyArray = GetSerializedObject(this);
                     }

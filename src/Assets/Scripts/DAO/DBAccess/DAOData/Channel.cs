@@ -675,6 +675,7 @@ namespace DAOData
                                     SetValue(column.Key, reader[column.Value]);
                             }
                         }
+                        _isDirty = false;
                         if (_concurrency != ConcurrencyOptions.Ignore)
                             _concurrencyArray = GetSerializedObject(this);
                     }

@@ -1069,6 +1069,7 @@ namespace DAOData
                                 UnsetNull(Fields.Id_company);
 							}
 						}
+						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
 							_concurrencyArray = GetSerializedObject(this);

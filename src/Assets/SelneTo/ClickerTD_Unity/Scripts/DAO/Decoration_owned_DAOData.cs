@@ -357,6 +357,7 @@ namespace DAOData {
 								UnsetNull(DAO.Decoration_owned.Fields.Purchasestate);
 							}
 						}
+						_isDirty = false;
 						if (_concurrency != DAO.Decoration_owned.ConcurrencyOptions.Ignore) {
 						_concurrencyArray = GetSerializedObject(this);
 						}

@@ -401,6 +401,7 @@ namespace DAOData
 					        }
 
                         }
+                        _isDirty = false;
                         if (_concurrency != DAO.Social_network_friend.ConcurrencyOptions.Ignore)
                         {
                             _concurrencyArray = GetSerializedObject(this);

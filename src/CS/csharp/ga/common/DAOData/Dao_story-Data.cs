@@ -1041,6 +1041,7 @@ namespace DAOData
 					        }
 
                         }
+                        _isDirty = false;
                         if (_concurrency != DAO.Story.ConcurrencyOptions.Ignore)
                         {
                             _concurrencyArray = GetSerializedObject(this);

@@ -857,6 +857,7 @@ namespace DAOData {
 
 						}
 
+						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore) {
 							byte[] concurrencyArray = GetSerializedObject(this);
 							_concurrencyArray = concurrencyArray;

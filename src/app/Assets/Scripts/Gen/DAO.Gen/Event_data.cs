@@ -1234,6 +1234,7 @@ namespace DAOData
                     throw new Exception("SQL: " + sql_cmd.CommandText, ex);
                 }
             }
+            _isDirty = false;
         }
 
         private void Get(long id)

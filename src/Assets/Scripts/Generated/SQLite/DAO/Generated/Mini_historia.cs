@@ -1133,6 +1133,7 @@ namespace DAOData
                             }
 						}
 
+						this._isDirty = false;
 						if(this._concurrency != ConcurrencyOptions.Ignore) {
 							this._concurrencyArray = GetSerializedObject(this);
 						}

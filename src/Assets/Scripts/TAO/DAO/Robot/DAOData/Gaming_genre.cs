@@ -603,6 +603,7 @@ namespace DAOData
 				}
 			}
 
+			_isDirty = false;
 		}
 
 		private void Get (long id)
