@@ -145,6 +145,11 @@ public class DaoTableTests
             AssertRow(table, table.New(id), 3);
         }
 
+        // A row loaded with some of its fields and left unchanged saves without complaint.
+        IList someFields = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(table.Fields));
+        someFields.Add(Enum.Parse(table.Fields, (table.Columns.Count > 0 ? table.Columns[0] : table.Key).Name));
+        table.Call(table.New(id, someFields), "Save");
+
         table.Call(table.New(id), "Delete");
         Exception missing = Assert.ThrowsAny<Exception>(() => table.New(id));
         Assert.IsType<DAO.RowNotFoundException>(Innermost<DAO.RowNotFoundException>(missing));
