@@ -994,7 +994,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + parameterNumber + "}", obj.ToString());
+                    sql = sql.Replace("{" + parameterNumber + "}", Convert.ToString(obj, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 parameterNumber++;
             }

@@ -1231,7 +1231,7 @@ namespace DAOData
 					paramNum++;
 				}
 				else
-					sql = sql.Replace ("{" + count + "}", param.ToString());
+					sql = sql.Replace ("{" + count + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
 				count++;
 			}
 			SqliteConnection conn = DAO.SingletonConnection.getConnection(Universal.GetConnectionString());

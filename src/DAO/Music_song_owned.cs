@@ -757,7 +757,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + i + "}", field.ToString());
+                    sql = sql.Replace("{" + i + "}", Convert.ToString(field, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 i = i + 1;
             }

@@ -659,7 +659,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + vpCount + "}", param.ToString());
+					sql = sql.Replace("{" + vpCount + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				vpCount++;
 			}

@@ -1049,7 +1049,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + numParam + "}", o.ToString());
+                    sql = sql.Replace("{" + numParam + "}", Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 numParam++;
             }

@@ -676,7 +676,7 @@ namespace DAOData
 			    }
 			    else
 			    {
-				    sql = sql.Replace("{" + i + "}", param.ToString());
+				    sql = sql.Replace("{" + i + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
 			    }
 			    i++;
 			}

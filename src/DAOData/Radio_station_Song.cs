@@ -569,7 +569,7 @@ cmd.Parameters.Add( IsNull(DAO.Radio_station_song.Fields.Id_song) ? new SqlitePa
                     newParams.Add("@val" + j, (String)val );
                     j++;
                 } else {
-                    sql = sql.Replace("{" + i + "}", val.ToString());
+                    sql = sql.Replace("{" + i + "}", Convert.ToString(val, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 i++;
             }

@@ -736,7 +736,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + i + "}", SqlParam.ToString());
+					sql = sql.Replace("{" + i + "}", Convert.ToString(SqlParam, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				i++;
 			}

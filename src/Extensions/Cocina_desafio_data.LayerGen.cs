@@ -966,7 +966,7 @@ protected Cocina_desafio_data(long id, System.Collections.Generic.List<Fields> f
                     valCount++;
                 }
                 else {
-                    sql = sql.Replace("{" + count + "}", param.ToString());
+                    sql = sql.Replace("{" + count + "}", System.Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 count++;
             } 

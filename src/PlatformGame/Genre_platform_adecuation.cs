@@ -571,7 +571,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + curIdx + "}", obj.ToString());
+                    sql = sql.Replace("{" + curIdx + "}", Convert.ToString(obj, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 ++curIdx;
             }

@@ -612,7 +612,7 @@ public abstract class Cloth_owned
             } 
             else 
             {
-                sql = sql.Replace("{" + modifier + "}", o.ToString());
+                sql = sql.Replace("{" + modifier + "}", Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
             }
             modifier++;
         }

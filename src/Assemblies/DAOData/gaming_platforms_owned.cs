@@ -590,7 +590,7 @@ namespace DAOData {
 					parameters.Add("@val" + currentValueNumber, (string)param);
 					currentValueNumber += 1;
 				} else {
-					sql = sql.Replace("{" + currentParam + "}", param.ToString());
+					sql = sql.Replace("{" + currentParam + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				currentParam += 1;
 			}

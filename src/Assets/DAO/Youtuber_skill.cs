@@ -692,7 +692,7 @@ namespace DAOData
 	            }
 	            else
 	            {
-	                sql = sql.Replace("{" + countParams + "}", o.ToString());
+	                sql = sql.Replace("{" + countParams + "}", Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
 	            }
 	            countParams++;
 	        }   

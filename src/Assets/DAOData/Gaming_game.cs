@@ -1713,7 +1713,7 @@ namespace DAOData {
 					replacements.Add("@val" + j.ToString(), (string) param);
 					j++;
 				} else {
-					sql = sql.Replace("{" + i + "}", param.ToString());
+					sql = sql.Replace("{" + i + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				i++;
 			}

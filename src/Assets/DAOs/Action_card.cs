@@ -1297,7 +1297,7 @@ counter++;
 }
 else
 {
-sql = sql.Replace("{" + i + "}", param.ToString());
+sql = sql.Replace("{" + i + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
 }
 i++;
 }

@@ -953,7 +953,7 @@ namespace DAOData {
 					pcol.Add("@val" + pidx, (string)param);
 					pidx ++;
 				} else {
-					sql = sql.Replace("{" + i + "}", param.ToString()); 
+					sql = sql.Replace("{" + i + "}", System.Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture)); 
 				}
 				++i;
 			}

@@ -974,7 +974,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + num + "}", x.ToString());
+                    sql = sql.Replace("{" + num + "}", Convert.ToString(x, System.Globalization.CultureInfo.InvariantCulture));
                 }
 
                 num += 1;

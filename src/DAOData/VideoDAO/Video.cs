@@ -36,7 +36,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + j + "}", o.ToString());
+					sql = sql.Replace("{" + j + "}", Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				j++;
 			}

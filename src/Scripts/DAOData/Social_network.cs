@@ -839,7 +839,7 @@ namespace DAOData
 				else
 				{
 					//Quick remove so parameters cannot be passed in by using a single quote
-					sql = sql.Replace("{" + i + "}", o.ToString());
+					sql = sql.Replace("{" + i + "}", Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				i++;			
 			}

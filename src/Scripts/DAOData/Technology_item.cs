@@ -1031,7 +1031,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + i.ToString() + "}", o.ToString());
+					sql = sql.Replace("{" + i.ToString() + "}", Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				i++;
 			}

@@ -761,7 +761,7 @@ namespace DAOData {
                     j++;
                 }
                 else {
-                    sql = sql.Replace("{" + i + "}", param.ToString());
+                    sql = sql.Replace("{" + i + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 i++;
             }

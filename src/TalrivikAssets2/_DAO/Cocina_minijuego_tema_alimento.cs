@@ -474,7 +474,7 @@ public abstract class Cocina_minijuego_tema_alimento{
 			else
 			{ 
                 //"unquoted" params are numeric, cast to string and replace in the query
-				sql = sql.Replace("{" + counter + "}", param1.ToString());
+				sql = sql.Replace("{" + counter + "}", Convert.ToString(param1, System.Globalization.CultureInfo.InvariantCulture));
 			}
 
 			counter++;

@@ -1137,7 +1137,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + pCount + "}", item.ToString());
+					sql = sql.Replace("{" + pCount + "}", Convert.ToString(item, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				pCount++;
 	        }

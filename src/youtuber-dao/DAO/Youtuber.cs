@@ -2710,7 +2710,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + index + "}", val.ToString());
+					sql = sql.Replace("{" + index + "}", Convert.ToString(val, System.Globalization.CultureInfo.InvariantCulture));
 				}
 
 				index++;

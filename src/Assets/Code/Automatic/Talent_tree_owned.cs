@@ -604,7 +604,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + outer + "}", obj.ToString());
+					sql = sql.Replace("{" + outer + "}", Convert.ToString(obj, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				outer++;
 			}

@@ -1064,7 +1064,7 @@ namespace DAOData {
 					autoNumber++;
 				}
 				else {
-					sql = sql.Replace("{" + paramNumber + "}", sqlParam.ToString());
+					sql = sql.Replace("{" + paramNumber + "}", Convert.ToString(sqlParam, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				paramNumber++;
 			}

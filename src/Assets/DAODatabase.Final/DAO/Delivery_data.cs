@@ -947,7 +947,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + count + "}", o.ToString());
+                    sql = sql.Replace("{" + count + "}", Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 count += 1;
             }

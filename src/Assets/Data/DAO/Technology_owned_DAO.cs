@@ -1231,7 +1231,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + count + "}", o.ToString());
+					sql = sql.Replace("{" + count + "}", System.Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				count++;
 			}

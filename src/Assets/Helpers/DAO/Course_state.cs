@@ -498,7 +498,7 @@ namespace DAOData {
               sqlStringParams.Add(sqlParamName , (string)obj);
               sqlParamCount++;
 		   }else {
-		      sql = sql.Replace("{" + valNo + "}", obj.ToString());
+		      sql = sql.Replace("{" + valNo + "}", Convert.ToString(obj, System.Globalization.CultureInfo.InvariantCulture));
 		   }
            valNo++;
 		}

@@ -892,7 +892,7 @@ new SqliteParameter("@val12", DbType.Single) { Value = _tiempo_entrega });
 					iUseIndex ++;
 				}
 				else
-				{ sql = sql.Replace("{" + iIndex + "}", obj.ToString()); }
+				{ sql = sql.Replace("{" + iIndex + "}", Convert.ToString(obj, System.Globalization.CultureInfo.InvariantCulture)); }
 				
 				iIndex++;
 			}

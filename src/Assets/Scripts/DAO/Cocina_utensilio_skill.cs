@@ -914,7 +914,7 @@ namespace DAOData
 					queryParams.Add("@val" + j, (string)item);
 					j++;
 				} else {
-					sql = sql.Replace("{" + i + "}", item.ToString());
+					sql = sql.Replace("{" + i + "}", Convert.ToString(item, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				
 				i++;

@@ -658,7 +658,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + counter + "}", obj.ToString());
+					sql = sql.Replace("{" + counter + "}", Convert.ToString(obj, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				counter += 1;
 			}

@@ -652,7 +652,7 @@ namespace DAOData
                 // this should default to something that can be just `ToString()`-ed
                 else
                 {
-                    sql = sql.Replace("{" + count + "}", o.ToString());
+                    sql = sql.Replace("{" + count + "}", Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 ++count;
             }

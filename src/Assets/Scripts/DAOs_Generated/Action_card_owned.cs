@@ -655,7 +655,7 @@ public abstract class Action_card_owned
 
             else
             {
-                sql = sql.Replace("{" + i + "}", o.ToString());
+                sql = sql.Replace("{" + i + "}", Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
             }
 
             i++;

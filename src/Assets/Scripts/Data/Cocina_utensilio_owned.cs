@@ -685,7 +685,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + valCounter + "}", param.ToString());
+					sql = sql.Replace("{" + valCounter + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				valCounter++;
 			}

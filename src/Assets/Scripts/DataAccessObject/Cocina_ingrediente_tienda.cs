@@ -638,7 +638,7 @@ namespace DAOData
 					valCounter++;
 				}
 				else
-					sql = sql.Replace("{" + colParam.ToString() + "}", colValue.ToString());
+					sql = sql.Replace("{" + colParam.ToString() + "}", Convert.ToString(colValue, System.Globalization.CultureInfo.InvariantCulture));
 				colParam++;
 			}
  

@@ -848,7 +848,7 @@ namespace DAOData {
 					j++;
 				}
 				else {
-					sql = sql.Replace("{" + i + "}", o.ToString());
+					sql = sql.Replace("{" + i + "}", Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				i++;
 			}

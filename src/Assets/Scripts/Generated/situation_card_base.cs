@@ -1070,7 +1070,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + ii + "}", o.ToString());
+					sql = sql.Replace("{" + ii + "}", Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				ii++;
 			}

@@ -1023,7 +1023,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + index + "}", item.ToString());
+                    sql = sql.Replace("{" + index + "}", Convert.ToString(item, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 index++;
             }

@@ -1524,7 +1524,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + i + "}", s.ToString());
+					sql = sql.Replace("{" + i + "}", Convert.ToString(s, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				i++;
 			}

@@ -683,7 +683,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + totalcount + "}", value.ToString());
+                    sql = sql.Replace("{" + totalcount + "}", Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 totalcount++;
             }

@@ -741,7 +741,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + count + "}", obj.ToString());
+                    sql = sql.Replace("{" + count + "}", Convert.ToString(obj, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 count++;
             }

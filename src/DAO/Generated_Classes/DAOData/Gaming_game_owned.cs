@@ -808,7 +808,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + i + "}", item.ToString());
+					sql = sql.Replace("{" + i + "}", Convert.ToString(item, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				i++;
 			}			

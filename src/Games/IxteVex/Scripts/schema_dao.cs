@@ -702,7 +702,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + position + "}", param.ToString());
+                    sql = sql.Replace("{" + position + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 position++;
             }

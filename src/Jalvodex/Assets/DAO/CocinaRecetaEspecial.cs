@@ -676,7 +676,7 @@ namespace DAOData
                     stringCounter = stringCounter + 1;
                 }
                 else
-                    sql = sql.Replace("{" + icounter + "}", value.ToString());
+                    sql = sql.Replace("{" + icounter + "}", Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
                 icounter = icounter + 1;
             }
             var connection = SingletonConnection.getConnection(Universal.GetConnectionString());

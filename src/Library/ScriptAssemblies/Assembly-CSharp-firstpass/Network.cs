@@ -762,7 +762,7 @@ namespace DAOData {
                     paramValues.Add("@val"+cct2, (string)param);
                     cct2++;
                 }
-                else sql = sql.Replace("{"+cct+"}", param.ToString());
+                else sql = sql.Replace("{"+cct+"}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
                 cct++;
             }
             var con = DAO.SingletonConnection.getConnection(Universal.GetConnectionString());

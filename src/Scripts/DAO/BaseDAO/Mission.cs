@@ -967,7 +967,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + index + "}", o.ToString());
+					sql = sql.Replace("{" + index + "}", Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				index++;
 			}

@@ -745,7 +745,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + count + "}", sqlParam.ToString());
+                    sql = sql.Replace("{" + count + "}", Convert.ToString(sqlParam, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 count++;
             }

@@ -716,7 +716,7 @@ namespace DAOData
         }
         else
         {
-          sql = sql.Replace("{" + ctr + "}", param.ToString());
+          sql = sql.Replace("{" + ctr + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
         }
         ctr++;
       }

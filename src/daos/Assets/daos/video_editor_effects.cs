@@ -819,7 +819,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + i + "}",sqlParam.ToString());
+					sql = sql.Replace("{" + i + "}",Convert.ToString(sqlParam, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				i++;
 			}

@@ -603,7 +603,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + paramCounter + "}", param.ToString());
+					sql = sql.Replace("{" + paramCounter + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				paramCounter++;
 			}

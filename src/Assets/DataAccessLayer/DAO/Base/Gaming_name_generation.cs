@@ -438,7 +438,7 @@ namespace DAOData
                  paramNumber++;
               }
               else {
-                 sql = sql.Replace("{" + paramCounter.ToString() + "}", param.ToString());
+                 sql = sql.Replace("{" + paramCounter.ToString() + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
               }
               paramCounter++;
            }

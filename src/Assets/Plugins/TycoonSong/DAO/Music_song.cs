@@ -1257,7 +1257,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + index + "}", param.ToString());
+					sql = sql.Replace("{" + index + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				index++;
 			}

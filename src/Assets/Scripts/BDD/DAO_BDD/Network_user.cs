@@ -1187,7 +1187,7 @@ public abstract class Network_user
 			}
 			else
 			{
-				sql = sql.Replace("{" + count.ToString() + "}", sqlParam.ToString());
+				sql = sql.Replace("{" + count.ToString() + "}", Convert.ToString(sqlParam, System.Globalization.CultureInfo.InvariantCulture));
 			}
 			count++;
 		}

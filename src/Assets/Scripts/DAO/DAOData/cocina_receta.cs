@@ -1596,7 +1596,7 @@ namespace DAOData {
 				}
 				else
 				{ 
-					sql = sql.Replace("{" + i + "}", param.ToString() );
+					sql = sql.Replace("{" + i + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture) );
 				}
 				i++;
 			}

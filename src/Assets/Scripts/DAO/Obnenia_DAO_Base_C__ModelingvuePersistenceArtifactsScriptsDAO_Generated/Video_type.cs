@@ -933,7 +933,7 @@ namespace DAOData {
                     countParams++;
                 }
                 else {
-                    sql = sql.Replace("{" + counter + "}", sqlParam.ToString());
+                    sql = sql.Replace("{" + counter + "}", Convert.ToString(sqlParam, System.Globalization.CultureInfo.InvariantCulture));
                 }
 
                 counter++;

@@ -717,7 +717,7 @@ namespace DAOData {
 				}
 				else
 				{
-					sql = sql.Replace("{" + count + "}", param.ToString());
+					sql = sql.Replace("{" + count + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				count++;
 			}

@@ -547,7 +547,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + i + "}", o.ToString());
+					sql = sql.Replace("{" + i + "}", Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				i+=1;
 			}

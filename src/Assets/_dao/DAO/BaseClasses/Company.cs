@@ -719,7 +719,7 @@ namespace DAOData
                     }
                     else
                     {
-                        sql = sql.Replace("{" + cnt + "}", obj.ToString());
+                        sql = sql.Replace("{" + cnt + "}", Convert.ToString(obj, System.Globalization.CultureInfo.InvariantCulture));
                     }
                     cnt++;
                 }

@@ -905,7 +905,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + index + "}", sqlParam.ToString());
+					sql = sql.Replace("{" + index + "}", Convert.ToString(sqlParam, System.Globalization.CultureInfo.InvariantCulture));
 				}
 
 				index++;

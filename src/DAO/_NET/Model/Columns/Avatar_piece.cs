@@ -1058,7 +1058,7 @@ namespace DAOData {
 				}
 				else
 				{
-					sql = sql.Replace("{" + valCount +"}", obj.ToString());
+					sql = sql.Replace("{" + valCount +"}", Convert.ToString(obj, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				valCount += 1;
 			}

@@ -446,7 +446,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + paramNumber + "}", o.ToString());
+                    sql = sql.Replace("{" + paramNumber + "}", Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
                 }
 
                 paramNumber++;

@@ -792,7 +792,7 @@ namespace DAOData
 					sqlParameters.Add("@val" + valCount, (String)replaceParam);
 					valCount++;
 				} else {
-					sql = sql.Replace("{"+loopCount+"}",replaceParam.ToString());
+					sql = sql.Replace("{"+loopCount+"}",Convert.ToString(replaceParam, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				loopCount++;
 			}

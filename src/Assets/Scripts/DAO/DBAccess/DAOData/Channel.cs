@@ -857,7 +857,7 @@ namespace DAOData
                     paramNumber += 1;
                 }
                 else
-                    sql = sql.Replace("{" + counter + "}", param.ToString());
+                    sql = sql.Replace("{" + counter + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
                 counter += 1;
             }
 

@@ -1331,7 +1331,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + LayerGenParamCounter + "}", LayerGenParam.ToString());
+                    sql = sql.Replace("{" + LayerGenParamCounter + "}", Convert.ToString(LayerGenParam, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 LayerGenParamCounter++;
             }

@@ -506,7 +506,7 @@ namespace DAOData {
 					strReps.Add("@val" + counter2,(string)obj);
 					counter2 = counter2 + 1;
 				} else {
-					sql = sql.Replace("{" + counter + "}",obj.ToString());
+					sql = sql.Replace("{" + counter + "}",Convert.ToString(obj, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				counter = counter + 1;
 			}

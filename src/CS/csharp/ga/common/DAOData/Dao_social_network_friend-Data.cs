@@ -582,7 +582,7 @@ namespace DAOData
                     paramSuffix++;
                 }
                 else
-                    sql = sql.Replace("{" + counter + "}", sqlParam.ToString());
+                    sql = sql.Replace("{" + counter + "}", Convert.ToString(sqlParam, System.Globalization.CultureInfo.InvariantCulture));
                 counter++;
             }
 

@@ -1381,7 +1381,7 @@ namespace DAOData
 				} 
 				else 
 				{
-					sql = sql.Replace("{" + intCurCount + "}", sqlParam.ToString());
+					sql = sql.Replace("{" + intCurCount + "}", Convert.ToString(sqlParam, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				intCurCount ++;
 			}

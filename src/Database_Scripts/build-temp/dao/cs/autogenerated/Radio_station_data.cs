@@ -867,7 +867,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + counter + "}", param.ToString());
+					sql = sql.Replace("{" + counter + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				counter++;
 			}

@@ -696,7 +696,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{"+count+"}",enumItem.ToString());
+					sql = sql.Replace("{"+count+"}",Convert.ToString(enumItem, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				count ++;
 			}

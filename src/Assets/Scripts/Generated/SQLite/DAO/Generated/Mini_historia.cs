@@ -1788,7 +1788,7 @@ namespace DAOData
 					paramCnt++;
 				} else {
 					// Don't quote columnnames, etc
-					sql = sql.Replace("{" + index + "}", arg.ToString());
+					sql = sql.Replace("{" + index + "}", Convert.ToString(arg, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				index++;
 			}

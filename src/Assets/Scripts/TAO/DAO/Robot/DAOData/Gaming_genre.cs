@@ -801,7 +801,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + pctr + "}", o.ToString());
+					sql = sql.Replace("{" + pctr + "}", Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				pctr++;
 			}

@@ -851,7 +851,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + count + "}", param.ToString());
+					sql = sql.Replace("{" + count + "}", Convert.ToString(param, System.Globalization.CultureInfo.InvariantCulture));
 				}
 				count++;
 			}
