@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using Xunit;
 
@@ -31,6 +32,25 @@ public class DaoErrorTests
         savegames.GetBySqlStatement("SELECT * FROM [savegame] WHERE [name]='{0}'", "O'Brien's save");
 
         Assert.Equal("O'Brien's save", Assert.Single(savegames).Name);
+    }
+
+    [Fact]
+    public void SqlWritesAFractionWithAPointInEveryCulture()
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("es-ES");
+        try
+        {
+            DAO.SQL.ExecuteNonQuery("INSERT INTO [savegame] ([name], [money]) VALUES ('{0}', {1})", "fraction", 2.5f);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+
+        DAO.Savegames savegames = new DAO.Savegames();
+        savegames.GetBySqlStatement("SELECT * FROM [savegame] WHERE [name]='{0}'", "fraction");
+        Assert.Equal(2.5f, Assert.Single(savegames).Money);
     }
 
     [Fact]

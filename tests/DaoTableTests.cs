@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using Xunit;
@@ -135,6 +136,23 @@ public class DaoTableTests
             string column = table.Columns[text].Name.ToLowerInvariant();
             IList byText = table.Load("GetBySqlStatement", "SELECT * FROM [" + table.Name + "] WHERE [" + column + "]='{0}'", new object[] { Value(typeof(string), 2, text) });
             Assert.Equal(id, table.Id(Assert.Single(byText)));
+        }
+        int fraction = table.Columns.FindIndex(c => c.PropertyType == typeof(float));
+        if (fraction >= 0)
+        {
+            // A fraction reaches the SQL with a point under a culture that writes a comma.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("es-ES");
+            try
+            {
+                string column = table.Columns[fraction].Name.ToLowerInvariant();
+                IList byFraction = table.Load("GetBySqlStatement", "SELECT * FROM [" + table.Name + "] WHERE [" + column + "]={0}", new object[] { Value(typeof(float), 2, fraction) });
+                Assert.Equal(id, table.Id(Assert.Single(byFraction)));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         object strict = table.New(id, table.Strict);
