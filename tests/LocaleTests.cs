@@ -75,6 +75,7 @@ public class LocaleTests
     {
         Load("en");
         Assert.Equal("$12,345.50", LocaleManager.formatMoney(12345.5f));
+        Assert.Equal("25,000,000", LocaleManager.formatNumber(25000000f));
 
         Load("es");
         Assert.Equal("-1.234.567", LocaleManager.formatNumber(-1234567L));
