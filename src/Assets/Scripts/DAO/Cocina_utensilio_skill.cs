@@ -953,19 +953,19 @@ namespace DAOData
 		/// <returns>An array of bytes containing the serialized class.</returns>
 		private byte[] GetSerializedObject(Cocina_utensilio_skill cls)
 		{
-			byte[] brid      = ObjectToByteArray(cls.Id);
-			byte[] brfchcrea = ObjectToByteArray(cls.Id_utensilio);
-			byte[] brchnom   = ObjectToByteArray(cls.Id_skill);
-			byte[] brn       = ObjectToByteArray(cls.Skill_amount);
-			byte[] brdsc     = ObjectToByteArray(cls.Skill_bonus);
+			byte[] bytesId = ObjectToByteArray(cls.Id);
+			byte[] bytesId_utensilio = ObjectToByteArray(cls.Id_utensilio);
+			byte[] bytesId_skill = ObjectToByteArray(cls.Id_skill);
+			byte[] bytesSkill_amount = ObjectToByteArray(cls.Skill_amount);
+			byte[] bytesSkill_bonus = ObjectToByteArray(cls.Skill_bonus);
 			
-			byte[] combinedBytes = new byte[brid.Length + brfchcrea.Length + brchnom.Length + brn.Length + brdsc.Length];
+			byte[] combinedBytes = new byte[bytesId.Length + bytesId_utensilio.Length + bytesId_skill.Length + bytesSkill_amount.Length + bytesSkill_bonus.Length];
 			
-			Array.Copy(brid, 0, combinedBytes, 0, brid.Length);
-			Array.Copy(brfchcrea, 0, combinedBytes, 0 + brid.Length, brfchcrea.Length);
-			Array.Copy(brchnom, 0, combinedBytes, 0 + brid.Length + brfchcrea.Length, brchnom.Length);
-			Array.Copy(brn, 0, combinedBytes, 0 + brid.Length + brfchcrea.Length + brchnom.Length, brn.Length);
-			Array.Copy(brdsc, 0, combinedBytes, 0 + brid.Length + brfchcrea.Length + brchnom.Length + brn.Length, brdsc.Length);
+			Array.Copy(bytesId, 0, combinedBytes, 0, bytesId.Length);
+			Array.Copy(bytesId_utensilio, 0, combinedBytes, 0 + bytesId.Length, bytesId_utensilio.Length);
+			Array.Copy(bytesId_skill, 0, combinedBytes, 0 + bytesId.Length + bytesId_utensilio.Length, bytesId_skill.Length);
+			Array.Copy(bytesSkill_amount, 0, combinedBytes, 0 + bytesId.Length + bytesId_utensilio.Length + bytesId_skill.Length, bytesSkill_amount.Length);
+			Array.Copy(bytesSkill_bonus, 0, combinedBytes, 0 + bytesId.Length + bytesId_utensilio.Length + bytesId_skill.Length + bytesSkill_amount.Length, bytesSkill_bonus.Length);
 			
 			return combinedBytes;
 		}

@@ -972,8 +972,8 @@ namespace DAOData
 
 		}
 		protected bool HasField(string fieldName, SqliteDataReader reader) {
-			for (int ekus = 0; ekus < reader.FieldCount; ekus++) {
-				if (reader.GetName(ekus) == fieldName) return true;
+			for (int i = 0; i < reader.FieldCount; i++) {
+				if (reader.GetName(i) == fieldName) return true;
 			}
 			return false;
 		}
