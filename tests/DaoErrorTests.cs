@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using Xunit;
 
@@ -37,16 +36,8 @@ public class DaoErrorTests
     [Fact]
     public void SqlWritesAFractionWithAPointInEveryCulture()
     {
-        CultureInfo culture = CultureInfo.CurrentCulture;
-        CultureInfo.CurrentCulture = new CultureInfo("es-ES");
-        try
-        {
-            DAO.SQL.ExecuteNonQuery("INSERT INTO [savegame] ([name], [money]) VALUES ('{0}', {1})", "fraction", 2.5f);
-        }
-        finally
-        {
-            CultureInfo.CurrentCulture = culture;
-        }
+        TestDatabase.InCulture("es-ES", () =>
+            DAO.SQL.ExecuteNonQuery("INSERT INTO [savegame] ([name], [money]) VALUES ('{0}', {1})", "fraction", 2.5f));
 
         DAO.Savegames savegames = new DAO.Savegames();
         savegames.GetBySqlStatement("SELECT * FROM [savegame] WHERE [name]='{0}'", "fraction");

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using Xunit;
@@ -141,18 +140,10 @@ public class DaoTableTests
         if (fraction >= 0)
         {
             // A fraction reaches the SQL with a point under a culture that writes a comma.
-            CultureInfo culture = CultureInfo.CurrentCulture;
-            CultureInfo.CurrentCulture = new CultureInfo("es-ES");
-            try
-            {
-                string column = table.Columns[fraction].Name.ToLowerInvariant();
-                IList byFraction = table.Load("GetBySqlStatement", "SELECT * FROM [" + table.Name + "] WHERE [" + column + "]={0}", new object[] { Value(typeof(float), 2, fraction) });
-                Assert.Equal(id, table.Id(Assert.Single(byFraction)));
-            }
-            finally
-            {
-                CultureInfo.CurrentCulture = culture;
-            }
+            string column = table.Columns[fraction].Name.ToLowerInvariant();
+            IList byFraction = null;
+            TestDatabase.InCulture("es-ES", () => byFraction = table.Load("GetBySqlStatement", "SELECT * FROM [" + table.Name + "] WHERE [" + column + "]={0}", new object[] { Value(typeof(float), 2, fraction) }));
+            Assert.Equal(id, table.Id(Assert.Single(byFraction)));
         }
 
         object strict = table.New(id, table.Strict);
