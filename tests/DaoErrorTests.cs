@@ -76,7 +76,7 @@ public class DaoErrorTests
     }
 
     [Fact]
-    public void SetNullSavesTheColumnsDefault()
+    public void SetNullSavesDatabaseNull()
     {
         DAO.Savegame savegame = new DAO.Savegame(NewSavegame("named", 25.5f));
         savegame.SetNull(DAO.Savegame.Fields.Name);
@@ -84,7 +84,9 @@ public class DaoErrorTests
         savegame.Save();
 
         DAO.Savegame loaded = new DAO.Savegame(savegame.Id);
-        Assert.Equal(string.Empty, loaded.Name);
+        Assert.True(loaded.IsNull(DAO.Savegame.Fields.Name));
+        Assert.True(loaded.IsNull(DAO.Savegame.Fields.Money));
+        Assert.Null(loaded.Name);
         Assert.Equal(0f, loaded.Money);
     }
 

@@ -152,6 +152,18 @@ public class DaoTableTests
             Write(table, strict, 3);
             table.Call(strict, "Save");
             AssertRow(table, table.New(id), 3);
+
+            // A column marked null is stored as NULL and reads back as null; the row stays writable.
+            object nulled = table.New(id);
+            object firstColumn = Enum.Parse(table.Fields, table.Columns[0].Name);
+            table.Call(nulled, "SetNull", firstColumn);
+            table.Call(nulled, "Save");
+            Assert.Single(table.Load("GetBySqlStatement", "SELECT * FROM [" + table.Name + "] WHERE [" + table.PrimaryKey + "]={0} AND [" + table.Columns[0].Name.ToLowerInvariant() + "] IS NULL", new object[] { id }));
+            object reloaded = table.New(id);
+            Assert.True((bool)table.Row.GetMethod("IsNull").Invoke(reloaded, new[] { firstColumn }), table.Name + " reads its NULL column back as not null");
+            Write(table, reloaded, 3);
+            table.Call(reloaded, "Save");
+            AssertRow(table, table.New(id), 3);
         }
 
         // A row loaded with some of its fields and left unchanged saves without complaint.

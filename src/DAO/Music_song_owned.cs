@@ -627,10 +627,10 @@ namespace DAOData
                         cmd.Connection = conn;
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = "INSERT INTO [music_song_owned] ([id_royalty],[id_song],[purchasestate],[remaining_views]) VALUES (@val1,@val2,@val3,@val4); SELECT last_insert_rowid();";
-                        cmd.Parameters.Add((IsNull(Fields.Id_royalty) == true) ? new SqliteParameter("@val1", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val1", DbType.Int64) { Value = (object)this._id_royalty });
-                        cmd.Parameters.Add((IsNull(Fields.Id_song) == true) ? new SqliteParameter("@val2", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val2", DbType.Int64) { Value = (object)this._id_song });
-                        cmd.Parameters.Add((IsNull(Fields.Purchasestate) == true) ? new SqliteParameter("@val3", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val3", DbType.Int64) { Value = (object)this._purchasestate });
-                        cmd.Parameters.Add((IsNull(Fields.Remaining_views) == true) ? new SqliteParameter("@val4", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val4", DbType.Int64) { Value = (object)this._remaining_views });
+                        cmd.Parameters.Add((IsNull(Fields.Id_royalty) == true) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = (object)this._id_royalty });
+                        cmd.Parameters.Add((IsNull(Fields.Id_song) == true) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = (object)this._id_song });
+                        cmd.Parameters.Add((IsNull(Fields.Purchasestate) == true) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = (object)this._purchasestate });
+                        cmd.Parameters.Add((IsNull(Fields.Remaining_views) == true) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = (object)this._remaining_views });
 
                         object val = cmd.ExecuteScalar();
 
@@ -667,10 +667,10 @@ namespace DAOData
                         cmd.Connection = conn;
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = "UPDATE [music_song_owned] SET [id_royalty]=@val1,[id_song]=@val2,[purchasestate]=@val3,[remaining_views]=@val4 WHERE id=@val5";
-                        cmd.Parameters.Add((IsNull(Fields.Id_royalty) == true) ? new SqliteParameter("@val1", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val1", DbType.Int64) { Value = (object)this._id_royalty });
-                        cmd.Parameters.Add((IsNull(Fields.Id_song) == true) ? new SqliteParameter("@val2", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val2", DbType.Int64) { Value = (object)this._id_song });
-                        cmd.Parameters.Add((IsNull(Fields.Purchasestate) == true) ? new SqliteParameter("@val3", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val3", DbType.Int64) { Value = (object)this._purchasestate });
-                        cmd.Parameters.Add((IsNull(Fields.Remaining_views) == true) ? new SqliteParameter("@val4", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val4", DbType.Int64) { Value = (object)this._remaining_views });
+                        cmd.Parameters.Add((IsNull(Fields.Id_royalty) == true) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = (object)this._id_royalty });
+                        cmd.Parameters.Add((IsNull(Fields.Id_song) == true) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = (object)this._id_song });
+                        cmd.Parameters.Add((IsNull(Fields.Purchasestate) == true) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = (object)this._purchasestate });
+                        cmd.Parameters.Add((IsNull(Fields.Remaining_views) == true) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = (object)this._remaining_views });
                         cmd.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);
 
                         ///concurrency based

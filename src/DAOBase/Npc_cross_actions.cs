@@ -527,10 +527,10 @@ namespace DAOData
             insertClause.Connection = connection;
 						insertClause.CommandType = CommandType.Text;
 						insertClause.CommandText = "INSERT INTO [npc_cross_actions] ([action],[available],[relation],[via]) VALUES (@val1,@val2,@val3,@val4); SELECT last_insert_rowid();";
-						insertClause.Parameters.Add(IsNull(Fields.Action) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _action });
-						insertClause.Parameters.Add(IsNull(Fields.Available) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _available });
-						insertClause.Parameters.Add(IsNull(Fields.Relation) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _relation });
-						insertClause.Parameters.Add(IsNull(Fields.Via) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _via });
+						insertClause.Parameters.Add(IsNull(Fields.Action) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _action });
+						insertClause.Parameters.Add(IsNull(Fields.Available) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _available });
+						insertClause.Parameters.Add(IsNull(Fields.Relation) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _relation });
+						insertClause.Parameters.Add(IsNull(Fields.Via) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _via });
             object scalar = insertClause.ExecuteScalar();
             _id = (System.Int64)scalar;
 						_oldPrimaryKeyValue = this._id;
@@ -564,10 +564,10 @@ namespace DAOData
             updateClause.Connection = connection;
 						updateClause.CommandType = CommandType.Text;
 						updateClause.CommandText = "UPDATE [npc_cross_actions] SET [action]=@val1,[available]=@val2,[relation]=@val3,[via]=@val4 WHERE id=@val5";
-						updateClause.Parameters.Add(IsNull(Fields.Action) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _action });
-						updateClause.Parameters.Add(IsNull(Fields.Available) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _available });
-						updateClause.Parameters.Add(IsNull(Fields.Relation) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _relation });
-						updateClause.Parameters.Add(IsNull(Fields.Via) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _via });
+						updateClause.Parameters.Add(IsNull(Fields.Action) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _action });
+						updateClause.Parameters.Add(IsNull(Fields.Available) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _available });
+						updateClause.Parameters.Add(IsNull(Fields.Relation) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _relation });
+						updateClause.Parameters.Add(IsNull(Fields.Via) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _via });
 						updateClause.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);
 
 						if (_concurrency != DAO.Npc_cross_actions.ConcurrencyOptions.Ignore && !IsDataEqual())

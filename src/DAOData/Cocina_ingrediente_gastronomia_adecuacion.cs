@@ -645,11 +645,11 @@ namespace DAOData
                         command.CommandType = CommandType.Text;
                         command.CommandText =
                             "INSERT INTO [cocina_ingrediente_gastronomia_adecuacion] ([adecuacion],[id_familia],[id_gastronomia]) VALUES (@val1,@val2,@val3); SELECT last_insert_rowid();";
-                        command.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion });
+                        command.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion });
 
-                        command.Parameters.Add(IsNull(Fields.Id_familia) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_familia });
+                        command.Parameters.Add(IsNull(Fields.Id_familia) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_familia });
 
-                        command.Parameters.Add(IsNull(Fields.Id_gastronomia) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_gastronomia });
+                        command.Parameters.Add(IsNull(Fields.Id_gastronomia) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_gastronomia });
 
                         object newId = command.ExecuteScalar(); _id = (long)newId;  _oldPrimaryKeyValue = _id;
 
@@ -684,11 +684,11 @@ namespace DAOData
                     command.CommandType = CommandType.Text;
                     command.CommandText =
                         "UPDATE [cocina_ingrediente_gastronomia_adecuacion] SET [adecuacion]=@val1,[id_familia]=@val2,[id_gastronomia]=@val3 WHERE id=@val4";
-                    command.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion });
+                    command.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion });
 
-                    command.Parameters.Add(IsNull(Fields.Id_familia) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_familia });
+                    command.Parameters.Add(IsNull(Fields.Id_familia) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_familia });
 
-                    command.Parameters.Add(IsNull(Fields.Id_gastronomia) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_gastronomia });
+                    command.Parameters.Add(IsNull(Fields.Id_gastronomia) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_gastronomia });
 
                     command.Parameters.AddWithValue("@val4", _oldPrimaryKeyValue);
                     if (_concurrency != ConcurrencyOptions.Ignore && !IsDataEqual())

@@ -369,10 +369,10 @@ public abstract class Cocina_minijuego_tema_alimento{
 					cmd.Connection = connection;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
-					cmd.Parameters.Add(IsNull(Fields.Alimento) ? new SqliteParameter("@val1", DbType.Int64){Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = this._alimento});
-					cmd.Parameters.Add(IsNull(Fields.Booster) ? new SqliteParameter("@val2", DbType.Int64){Value = 0} : new SqliteParameter("@val2", DbType.Int64){Value = this._booster});
-					cmd.Parameters.Add(IsNull(Fields.Detractor) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = this._detractor});
-					cmd.Parameters.Add(IsNull(Fields.Tema) ? new SqliteParameter("@val4", DbType.Int64){Value = 0} : new SqliteParameter("@val4", DbType.Int64){Value = this._tema});
+					cmd.Parameters.Add(IsNull(Fields.Alimento) ? new SqliteParameter("@val1", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = this._alimento});
+					cmd.Parameters.Add(IsNull(Fields.Booster) ? new SqliteParameter("@val2", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value = this._booster});
+					cmd.Parameters.Add(IsNull(Fields.Detractor) ? new SqliteParameter("@val3", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = this._detractor});
+					cmd.Parameters.Add(IsNull(Fields.Tema) ? new SqliteParameter("@val4", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value = this._tema});
 					long result = (long)cmd.ExecuteScalar();
 
 					_id = (long)result;
@@ -404,10 +404,10 @@ public abstract class Cocina_minijuego_tema_alimento{
 				cmd.CommandType = CommandType.Text;
 				cmd.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET [alimento]=" + "@val1" + ",[booster]=" + "@val2" + ",[detractor]=" + "@val3" + ",[tema]=" + "@val4" + " WHERE " + LayerGenPrimaryKey + "=" + "@val5" + "";
 				
-				cmd.Parameters.Add(IsNull(Fields.Alimento) ? new SqliteParameter("@val1", DbType.Int64){Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = this._alimento});
-				cmd.Parameters.Add(IsNull(Fields.Booster) ? new SqliteParameter("@val2", DbType.Int64){Value = 0} : new SqliteParameter("@val2", DbType.Int64){Value = this._booster});
-				cmd.Parameters.Add(IsNull(Fields.Detractor) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = this._detractor});
-				cmd.Parameters.Add(IsNull(Fields.Tema) ? new SqliteParameter("@val4", DbType.Int64){Value = 0} : new SqliteParameter("@val4", DbType.Int64){Value = this._tema});
+				cmd.Parameters.Add(IsNull(Fields.Alimento) ? new SqliteParameter("@val1", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = this._alimento});
+				cmd.Parameters.Add(IsNull(Fields.Booster) ? new SqliteParameter("@val2", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value = this._booster});
+				cmd.Parameters.Add(IsNull(Fields.Detractor) ? new SqliteParameter("@val3", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = this._detractor});
+				cmd.Parameters.Add(IsNull(Fields.Tema) ? new SqliteParameter("@val4", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value = this._tema});
 				cmd.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);
 				
 				if (this._concurrency != ConcurrencyOptions.Ignore && !IsDataEqual()) {

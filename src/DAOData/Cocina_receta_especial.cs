@@ -596,13 +596,13 @@ namespace DAOData
 	                    command.Connection = connection;
 	                    command.CommandType = CommandType.Text;
 	                    command.CommandText = "INSERT INTO [cocina_receta_especial] ([gastronomia],[ingrediente1],[ingrediente2],[ingrediente3],[ingrediente4],[nombre],[valoracion]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7); SELECT last_insert_rowid();";
-	                    command.Parameters.Add(IsNull(Fields.Gastronomia) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _gastronomia });
-	                    command.Parameters.Add(IsNull(Fields.Ingrediente1) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _ingrediente1 });
-	                    command.Parameters.Add(IsNull(Fields.Ingrediente2) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _ingrediente2 });
-	                    command.Parameters.Add(IsNull(Fields.Ingrediente3) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _ingrediente3 });
-	                    command.Parameters.Add(IsNull(Fields.Ingrediente4) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _ingrediente4 });
-	                    command.Parameters.Add(IsNull(Fields.Nombre) ? new SqliteParameter("@val6", DbType.String) { Value = string.Empty } : new SqliteParameter("@val6", DbType.String) { Value = _nombre });
-	                    command.Parameters.Add(IsNull(Fields.Valoracion) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _valoracion });
+	                    command.Parameters.Add(IsNull(Fields.Gastronomia) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _gastronomia });
+	                    command.Parameters.Add(IsNull(Fields.Ingrediente1) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _ingrediente1 });
+	                    command.Parameters.Add(IsNull(Fields.Ingrediente2) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _ingrediente2 });
+	                    command.Parameters.Add(IsNull(Fields.Ingrediente3) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _ingrediente3 });
+	                    command.Parameters.Add(IsNull(Fields.Ingrediente4) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _ingrediente4 });
+	                    command.Parameters.Add(IsNull(Fields.Nombre) ? new SqliteParameter("@val6", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.String) { Value = _nombre });
+	                    command.Parameters.Add(IsNull(Fields.Valoracion) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _valoracion });
 	                    
                         var insertedId = command.ExecuteScalar();
                         _id = (long)insertedId;
@@ -624,13 +624,13 @@ namespace DAOData
 	                command.Connection = connection;
 	                command.CommandType = CommandType.Text;
 	                command.CommandText = "UPDATE [cocina_receta_especial] SET [gastronomia]=@val1,[ingrediente1]=@val2,[ingrediente2]=@val3,[ingrediente3]=@val4,[ingrediente4]=@val5,[nombre]=@val6,[valoracion]=@val7 WHERE id=@val8";
-	                command.Parameters.Add(IsNull(Fields.Gastronomia) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _gastronomia });
-	                command.Parameters.Add(IsNull(Fields.Ingrediente1) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _ingrediente1 });
-	                command.Parameters.Add(IsNull(Fields.Ingrediente2) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _ingrediente2 });
-	                command.Parameters.Add(IsNull(Fields.Ingrediente3) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _ingrediente3 });
-	                command.Parameters.Add(IsNull(Fields.Ingrediente4) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _ingrediente4 });
-	                command.Parameters.Add(IsNull(Fields.Nombre) ? new SqliteParameter("@val6", DbType.String) { Value = string.Empty } : new SqliteParameter("@val6", DbType.String) { Value = _nombre });
-	                command.Parameters.Add(IsNull(Fields.Valoracion) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _valoracion });
+	                command.Parameters.Add(IsNull(Fields.Gastronomia) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _gastronomia });
+	                command.Parameters.Add(IsNull(Fields.Ingrediente1) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _ingrediente1 });
+	                command.Parameters.Add(IsNull(Fields.Ingrediente2) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _ingrediente2 });
+	                command.Parameters.Add(IsNull(Fields.Ingrediente3) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _ingrediente3 });
+	                command.Parameters.Add(IsNull(Fields.Ingrediente4) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _ingrediente4 });
+	                command.Parameters.Add(IsNull(Fields.Nombre) ? new SqliteParameter("@val6", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.String) { Value = _nombre });
+	                command.Parameters.Add(IsNull(Fields.Valoracion) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _valoracion });
 	                
                     command.Parameters.AddWithValue("@val8", _oldPrimaryKeyValue);
                     // If ConcurrencyOption is not Ignore, then check for changes in row since

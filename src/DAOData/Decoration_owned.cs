@@ -431,9 +431,9 @@ namespace DAOData {
 						cmd.Connection = conn;
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = "INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
-						cmd.Parameters.Add(IsNull(DAO.Decoration_owned.Fields.Id_decoration) ? new SqliteParameter("@val1",DbType.Int64) { Value = 0 } : new SqliteParameter("@val1",DbType.Int64) { Value = _id_decoration });
-						cmd.Parameters.Add(IsNull(DAO.Decoration_owned.Fields.Id_savegame) ? new SqliteParameter("@val2",DbType.Int64) { Value = 0 } : new SqliteParameter("@val2",DbType.Int64) { Value = _id_savegame });
-						cmd.Parameters.Add(IsNull(DAO.Decoration_owned.Fields.Purchasestate) ? new SqliteParameter("@val3",DbType.Int64) { Value = 0 } : new SqliteParameter("@val3",DbType.Int64) { Value = _purchasestate });
+						cmd.Parameters.Add(IsNull(DAO.Decoration_owned.Fields.Id_decoration) ? new SqliteParameter("@val1",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1",DbType.Int64) { Value = _id_decoration });
+						cmd.Parameters.Add(IsNull(DAO.Decoration_owned.Fields.Id_savegame) ? new SqliteParameter("@val2",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2",DbType.Int64) { Value = _id_savegame });
+						cmd.Parameters.Add(IsNull(DAO.Decoration_owned.Fields.Purchasestate) ? new SqliteParameter("@val3",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3",DbType.Int64) { Value = _purchasestate });
 						Int64 newId = (Int64)cmd.ExecuteScalar();
 						_id = newId;
 						_oldPrimaryKeyValue = _id;
@@ -458,9 +458,9 @@ namespace DAOData {
 					cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET [id_decoration]=@val1,[id_savegame]=@val2,[purchasestate]=@val3 WHERE " + LayerGenPrimaryKey + "=@val4";
-					cmd.Parameters.Add(IsNull(DAO.Decoration_owned.Fields.Id_decoration) ? new SqliteParameter("@val1",DbType.Int64) { Value = 0 } : new SqliteParameter("@val1",DbType.Int64) { Value = _id_decoration });
-					cmd.Parameters.Add(IsNull(DAO.Decoration_owned.Fields.Id_savegame) ? new SqliteParameter("@val2",DbType.Int64) { Value = 0 } : new SqliteParameter("@val2",DbType.Int64) { Value = _id_savegame });
-					cmd.Parameters.Add(IsNull(DAO.Decoration_owned.Fields.Purchasestate) ? new SqliteParameter("@val3",DbType.Int64) { Value = 0 } : new SqliteParameter("@val3",DbType.Int64) { Value = _purchasestate });
+					cmd.Parameters.Add(IsNull(DAO.Decoration_owned.Fields.Id_decoration) ? new SqliteParameter("@val1",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1",DbType.Int64) { Value = _id_decoration });
+					cmd.Parameters.Add(IsNull(DAO.Decoration_owned.Fields.Id_savegame) ? new SqliteParameter("@val2",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2",DbType.Int64) { Value = _id_savegame });
+					cmd.Parameters.Add(IsNull(DAO.Decoration_owned.Fields.Purchasestate) ? new SqliteParameter("@val3",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3",DbType.Int64) { Value = _purchasestate });
 					cmd.Parameters.AddWithValue("@val4",_oldPrimaryKeyValue);
 					if (_concurrency != DAO.Decoration_owned.ConcurrencyOptions.Ignore) {
 						if (!IsDataEqual()) {

@@ -588,9 +588,9 @@ namespace DAOData
 								cmd.Connection = conn;
 								cmd.CommandType = CommandType.Text;
 								cmd.CommandText = sql;
-                                cmd.Parameters.Add(IsNull(DAO.Food_owned.Fields.Id_food) ? new SqliteParameter("@val1", DbType.String) {Value = 0} : new SqliteParameter("@val1", DbType.String) {Value = _id_food});
-                                cmd.Parameters.Add(IsNull(DAO.Food_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.String) {Value = 0} : new SqliteParameter("@val2", DbType.String) {Value = _id_savegame});
-                                cmd.Parameters.Add(IsNull(DAO.Food_owned.Fields.Quantity) ? new SqliteParameter("@val3", DbType.String) {Value = 0} : new SqliteParameter("@val3", DbType.String) {Value = _quantity});    
+                                cmd.Parameters.Add(IsNull(DAO.Food_owned.Fields.Id_food) ? new SqliteParameter("@val1", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.String) {Value = _id_food});
+                                cmd.Parameters.Add(IsNull(DAO.Food_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.String) {Value = _id_savegame});
+                                cmd.Parameters.Add(IsNull(DAO.Food_owned.Fields.Quantity) ? new SqliteParameter("@val3", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.String) {Value = _quantity});    
 								object insertId = cmd.ExecuteScalar();
 								_id = (long)insertId;  
 								
@@ -629,9 +629,9 @@ namespace DAOData
 					cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = sql;
-                                cmd.Parameters.Add(IsNull(DAO.Food_owned.Fields.Id_food) ? new SqliteParameter("@val1", DbType.String) {Value = 0} : new SqliteParameter("@val1", DbType.String) {Value = _id_food});
-                                cmd.Parameters.Add(IsNull(DAO.Food_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.String) {Value = 0} : new SqliteParameter("@val2", DbType.String) {Value = _id_savegame});
-                                cmd.Parameters.Add(IsNull(DAO.Food_owned.Fields.Quantity) ? new SqliteParameter("@val3", DbType.String) {Value = 0} : new SqliteParameter("@val3", DbType.String) {Value = _quantity});                  
+                                cmd.Parameters.Add(IsNull(DAO.Food_owned.Fields.Id_food) ? new SqliteParameter("@val1", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.String) {Value = _id_food});
+                                cmd.Parameters.Add(IsNull(DAO.Food_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.String) {Value = _id_savegame});
+                                cmd.Parameters.Add(IsNull(DAO.Food_owned.Fields.Quantity) ? new SqliteParameter("@val3", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.String) {Value = _quantity});                  
 					cmd.Parameters.AddWithValue("@val4", _oldPrimaryKeyValue);
 					
 					if( this._concurrency != DAO.Food_owned.ConcurrencyOptions.Ignore && !IsDataEqual() )

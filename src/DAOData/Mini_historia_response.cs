@@ -579,9 +579,9 @@ namespace DAOData
 						command.Connection = connection;
 						command.CommandType = CommandType.Text;
 						command.CommandText = "INSERT INTO [mini_historia_response] ([date_response],[id_minihistoria],[response]) VALUES (@val1,@val2,@val3); SELECT last_insert_rowid();";
-					    command.Parameters.Add(IsNull(DAO.Mini_historia_response.Fields.Date_response) ? new SqliteParameter("@val1", DbType.Single) { Value = 0.0f } : new SqliteParameter("@val1", DbType.Single) { Value = _date_response });
-			            command.Parameters.Add(IsNull(DAO.Mini_historia_response.Fields.Id_minihistoria) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_minihistoria });
-			            command.Parameters.Add(IsNull(DAO.Mini_historia_response.Fields.Response) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _response });
+					    command.Parameters.Add(IsNull(DAO.Mini_historia_response.Fields.Date_response) ? new SqliteParameter("@val1", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Single) { Value = _date_response });
+			            command.Parameters.Add(IsNull(DAO.Mini_historia_response.Fields.Id_minihistoria) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_minihistoria });
+			            command.Parameters.Add(IsNull(DAO.Mini_historia_response.Fields.Response) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _response });
 
 						object obj = command.ExecuteScalar();
 						_id = (Int64) obj;
@@ -614,9 +614,9 @@ namespace DAOData
 					command.Connection = connection;
 			        command.CommandType = CommandType.Text;
 			        command.CommandText = "UPDATE [mini_historia_response] SET [date_response]=@val1,[id_minihistoria]=@val2,[response]=@val3 WHERE id=@val4";
-					command.Parameters.Add(IsNull(DAO.Mini_historia_response.Fields.Date_response) ? new SqliteParameter("@val1", DbType.Single) { Value = 0.0f } : new SqliteParameter("@val1", DbType.Single) { Value = _date_response });
-			        command.Parameters.Add(IsNull(DAO.Mini_historia_response.Fields.Id_minihistoria) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_minihistoria });
-			        command.Parameters.Add(IsNull(DAO.Mini_historia_response.Fields.Response) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _response });
+					command.Parameters.Add(IsNull(DAO.Mini_historia_response.Fields.Date_response) ? new SqliteParameter("@val1", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Single) { Value = _date_response });
+			        command.Parameters.Add(IsNull(DAO.Mini_historia_response.Fields.Id_minihistoria) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_minihistoria });
+			        command.Parameters.Add(IsNull(DAO.Mini_historia_response.Fields.Response) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _response });
 					command.Parameters.AddWithValue("@val4", _oldPrimaryKeyValue); //PK Value
 
 					if(_concurrency != DAO.Mini_historia_response.ConcurrencyOptions.Ignore && !IsDataEqual())

@@ -603,13 +603,13 @@ namespace DAOData
             cmd.CommandType = CommandType.Text;
             cmd.CommandText = "INSERT INTO [npc_response_action] ([dispersion_affinity],[inc_affinity_constant],[inc_affinity_per_day],[inc_relation],[inc_social_life],[min_affinity],[name]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7); SELECT last_insert_rowid();";
 
-            cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Dispersion_affinity)) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _dispersion_affinity });
-            cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_affinity_constant)) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _inc_affinity_constant });
-            cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_affinity_per_day)) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _inc_affinity_per_day });
-            cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_relation)) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _inc_relation });
-            cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_social_life)) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _inc_social_life });
-            cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Min_affinity)) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _min_affinity });
-            cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Name)) ? new SqliteParameter("@val7", DbType.String) { Value = string.Empty } : new SqliteParameter("@val7", DbType.String) { Value = _name });
+            cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Dispersion_affinity)) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _dispersion_affinity });
+            cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_affinity_constant)) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _inc_affinity_constant });
+            cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_affinity_per_day)) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _inc_affinity_per_day });
+            cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_relation)) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _inc_relation });
+            cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_social_life)) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _inc_social_life });
+            cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Min_affinity)) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _min_affinity });
+            cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Name)) ? new SqliteParameter("@val7", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.String) { Value = _name });
 
             Object objID = cmd.ExecuteScalar();
             _id = (long)objID;
@@ -645,13 +645,13 @@ namespace DAOData
           cmd.CommandType = CommandType.Text;
           cmd.CommandText = "UPDATE [npc_response_action] SET [dispersion_affinity]=@val1,[inc_affinity_constant]=@val2,[inc_affinity_per_day]=@val3,[inc_relation]=@val4,[inc_social_life]=@val5,[min_affinity]=@val6,[name]=@val7 WHERE id=@val8";
 
-          cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Dispersion_affinity)) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _dispersion_affinity });
-          cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_affinity_constant)) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _inc_affinity_constant });
-          cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_affinity_per_day)) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _inc_affinity_per_day });
-          cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_relation)) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _inc_relation });
-          cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_social_life)) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _inc_social_life });
-          cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Min_affinity)) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _min_affinity });
-          cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Name)) ? new SqliteParameter("@val7", DbType.String) { Value = string.Empty } : new SqliteParameter("@val7", DbType.String) { Value = _name });
+          cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Dispersion_affinity)) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _dispersion_affinity });
+          cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_affinity_constant)) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _inc_affinity_constant });
+          cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_affinity_per_day)) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _inc_affinity_per_day });
+          cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_relation)) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _inc_relation });
+          cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Inc_social_life)) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _inc_social_life });
+          cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Min_affinity)) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _min_affinity });
+          cmd.Parameters.Add((IsNull(DAO.Npc_response_action.Fields.Name)) ? new SqliteParameter("@val7", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.String) { Value = _name });
 
           cmd.Parameters.AddWithValue("@val8", _oldPrimaryKeyValue);
 

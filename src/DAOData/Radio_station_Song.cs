@@ -480,9 +480,9 @@ namespace DAOData
                         cmd.Connection = conn;
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = "INSERT INTO [radio_station_song] ([date_added],[id_radio],[id_song]) VALUES (@val1,@val2,@val3); SELECT last_insert_rowid();";
-cmd.Parameters.Add( IsNull(DAO.Radio_station_song.Fields.Date_added) ? new SqliteParameter("@val1", DbType.Single) {Value = 0f} : new SqliteParameter("@val1", DbType.Single) {Value = _date_added} );
-cmd.Parameters.Add( IsNull(DAO.Radio_station_song.Fields.Id_radio) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_radio} );
-cmd.Parameters.Add( IsNull(DAO.Radio_station_song.Fields.Id_song) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_song} );
+cmd.Parameters.Add( IsNull(DAO.Radio_station_song.Fields.Date_added) ? new SqliteParameter("@val1", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Single) {Value = _date_added} );
+cmd.Parameters.Add( IsNull(DAO.Radio_station_song.Fields.Id_radio) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_radio} );
+cmd.Parameters.Add( IsNull(DAO.Radio_station_song.Fields.Id_song) ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_song} );
                         object idVal = cmd.ExecuteScalar();
                         _id = (Int64) idVal;
                         _oldPrimaryKeyValue = _id;
@@ -510,9 +510,9 @@ cmd.Parameters.Add( IsNull(DAO.Radio_station_song.Fields.Id_song) ? new SqlitePa
 					cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
                     cmd.CommandText = "UPDATE [radio_station_song] SET [date_added]=@val1,[id_radio]=@val2,[id_song]=@val3 WHERE id=@val4";
-                    cmd.Parameters.Add( IsNull(DAO.Radio_station_song.Fields.Date_added) ? new SqliteParameter("@val1", DbType.Single) {Value = 0f} : new SqliteParameter("@val1", DbType.Single) {Value = _date_added} );
-                    cmd.Parameters.Add( IsNull(DAO.Radio_station_song.Fields.Id_radio) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_radio} );
-                    cmd.Parameters.Add( IsNull(DAO.Radio_station_song.Fields.Id_song) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_song} );
+                    cmd.Parameters.Add( IsNull(DAO.Radio_station_song.Fields.Date_added) ? new SqliteParameter("@val1", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Single) {Value = _date_added} );
+                    cmd.Parameters.Add( IsNull(DAO.Radio_station_song.Fields.Id_radio) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_radio} );
+                    cmd.Parameters.Add( IsNull(DAO.Radio_station_song.Fields.Id_song) ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_song} );
                     cmd.Parameters.AddWithValue("@val4", _oldPrimaryKeyValue);
 
                     if (_concurrency != DAO.Radio_station_song.ConcurrencyOptions.Ignore)

@@ -562,26 +562,26 @@ namespace DAOData
 
                         // id_icon
                         if (IsNull(DAO.Royalty_data.Fields.Id_icon))
-                            command.Parameters.Add(new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0});
+                            command.Parameters.Add(new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = DBNull.Value});
                         else
                             command.Parameters.Add(new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _id_icon});
 
                         // name
                         if (IsNull(DAO.Royalty_data.Fields.Name))
                             command.Parameters.Add(new SqliteParameter("@val2", System.Data.DbType.String)
-                                                       {Value = string.Empty});
+                                                       {Value = DBNull.Value});
                         else
                             command.Parameters.Add(new SqliteParameter("@val2", System.Data.DbType.String) {Value = _name});
 
                         // price
                         if (IsNull(DAO.Royalty_data.Fields.Price))
-                            command.Parameters.Add(new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0});
+                            command.Parameters.Add(new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = DBNull.Value});
                         else
                             command.Parameters.Add(new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _price});
 
                         // views
                         if (IsNull(DAO.Royalty_data.Fields.Views))
-                            command.Parameters.Add(new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = 0});
+                            command.Parameters.Add(new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = DBNull.Value});
                         else
                             command.Parameters.Add(new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = _views});
 
@@ -617,26 +617,26 @@ namespace DAOData
 
                     // id_icon
                     if (IsNull(DAO.Royalty_data.Fields.Id_icon))
-                        command.Parameters.Add(new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0});
+                        command.Parameters.Add(new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = DBNull.Value});
                     else
                         command.Parameters.Add(new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _id_icon});
 
                     // name
                     if (IsNull(DAO.Royalty_data.Fields.Name))
                         command.Parameters.Add(new SqliteParameter("@val2", System.Data.DbType.String)
-                                                   {Value = string.Empty});
+                                                   {Value = DBNull.Value});
                     else
                         command.Parameters.Add(new SqliteParameter("@val2", System.Data.DbType.String) {Value = _name});
 
                     // price
                     if (IsNull(DAO.Royalty_data.Fields.Price))
-                        command.Parameters.Add(new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0});
+                        command.Parameters.Add(new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = DBNull.Value});
                     else
                         command.Parameters.Add(new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _price});
 
                     // views
                     if (IsNull(DAO.Royalty_data.Fields.Views))
-                        command.Parameters.Add(new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = 0});
+                        command.Parameters.Add(new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = DBNull.Value});
                     else
                         command.Parameters.Add(new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = _views});
 

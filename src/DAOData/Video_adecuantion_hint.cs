@@ -605,17 +605,17 @@ namespace DAOData
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = sql;
 						var p1 = IsNull(Fields.Id_channel)
-							? new SqliteParameter("@val1", DbType.Int64) {Value = 0}
+							? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value}
 							: new SqliteParameter("@val1", DbType.Int64) {Value = _id_channel};
 						cmd.Parameters.Add(p1);
 
 						var p2 = IsNull(Fields.Id_genre)
-							? new SqliteParameter("@val2", DbType.Int64) {Value = 0}
+							? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value}
 							: new SqliteParameter("@val2", DbType.Int64) {Value = _id_genre};
 						cmd.Parameters.Add(p2);
 
 						var p3 = IsNull(Fields.Item_type)
-							? new SqliteParameter("@val3", DbType.Int64) {Value = 0}
+							? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value}
 							: new SqliteParameter("@val3", DbType.Int64) {Value = _item_type};
 						cmd.Parameters.Add(p3);
 
@@ -658,17 +658,17 @@ namespace DAOData
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = sql;
 					var p1 = IsNull(Fields.Id_channel)
-						? new SqliteParameter("@val1", DbType.Int64) {Value = 0}
+						? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value}
 						: new SqliteParameter("@val1", DbType.Int64) {Value = _id_channel};
 					cmd.Parameters.Add(p1);
 
 					var p2 = IsNull(Fields.Id_genre)
-						? new SqliteParameter("@val2", DbType.Int64) {Value = 0}
+						? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value}
 						: new SqliteParameter("@val2", DbType.Int64) {Value = _id_genre};
 					cmd.Parameters.Add(p2);
 
 					var p3 = IsNull(Fields.Item_type)
-						? new SqliteParameter("@val3", DbType.Int64) {Value = 0}
+						? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value}
 						: new SqliteParameter("@val3", DbType.Int64) {Value = _item_type};
 					cmd.Parameters.Add(p3);
 

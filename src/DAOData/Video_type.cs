@@ -836,17 +836,17 @@ namespace DAOData {
                     command.CommandType = CommandType.Text;
                     command.CommandText = "INSERT INTO [video_type] ([acting],[audio],[best_background_music],[best_sound_set],[channel_type],[chroma_required],[max_videos_per_item],[name],[requires_channel_item],[script],[video]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11); SELECT last_insert_rowid();";
 
-                    command.Parameters.Add(IsNull(Fields.Acting)              ? new SqliteParameter("@val1", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val1", DbType.Int64) { Value = (object)_acting }              );
-                    command.Parameters.Add(IsNull(Fields.Audio)               ? new SqliteParameter("@val2", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val2", DbType.Int64) { Value = (object)_audio }               );
-                    command.Parameters.Add(IsNull(Fields.Best_background_music) ? new SqliteParameter("@val3", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val3", DbType.Int64) { Value = (object)_best_background_music } );
-                    command.Parameters.Add(IsNull(Fields.Best_sound_set)      ? new SqliteParameter("@val4", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val4", DbType.Int64) { Value = (object)_best_sound_set }      );
-                    command.Parameters.Add(IsNull(Fields.Channel_type)        ? new SqliteParameter("@val5", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val5", DbType.Int64) { Value = (object)_channel_type }        );
-                    command.Parameters.Add(IsNull(Fields.Chroma_required)     ? new SqliteParameter("@val6", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val6", DbType.Int64) { Value = (object)_chroma_required }     );
-                    command.Parameters.Add(IsNull(Fields.Max_videos_per_item) ? new SqliteParameter("@val7", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val7", DbType.Int64) { Value = (object)_max_videos_per_item } );
-                    command.Parameters.Add(IsNull(Fields.Name)                ? new SqliteParameter("@val8", DbType.String) { Value = (object)(String.Empty) } : new SqliteParameter("@val8", DbType.String) { Value = (object)_name }                );
-                    command.Parameters.Add(IsNull(Fields.Requires_channel_item) ? new SqliteParameter("@val9", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val9", DbType.Int64) { Value = (object)_requires_channel_item } );
-                    command.Parameters.Add(IsNull(Fields.Script)              ? new SqliteParameter("@val10", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val10", DbType.Int64) { Value = (object)_script }               );
-                    command.Parameters.Add(IsNull(Fields.Video)               ? new SqliteParameter("@val11", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val11", DbType.Int64) { Value = (object)_video }                );
+                    command.Parameters.Add(IsNull(Fields.Acting)              ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = (object)_acting }              );
+                    command.Parameters.Add(IsNull(Fields.Audio)               ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = (object)_audio }               );
+                    command.Parameters.Add(IsNull(Fields.Best_background_music) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = (object)_best_background_music } );
+                    command.Parameters.Add(IsNull(Fields.Best_sound_set)      ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = (object)_best_sound_set }      );
+                    command.Parameters.Add(IsNull(Fields.Channel_type)        ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = (object)_channel_type }        );
+                    command.Parameters.Add(IsNull(Fields.Chroma_required)     ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = (object)_chroma_required }     );
+                    command.Parameters.Add(IsNull(Fields.Max_videos_per_item) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = (object)_max_videos_per_item } );
+                    command.Parameters.Add(IsNull(Fields.Name)                ? new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.String) { Value = (object)_name }                );
+                    command.Parameters.Add(IsNull(Fields.Requires_channel_item) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = (object)_requires_channel_item } );
+                    command.Parameters.Add(IsNull(Fields.Script)              ? new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Int64) { Value = (object)_script }               );
+                    command.Parameters.Add(IsNull(Fields.Video)               ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = (object)_video }                );
 
                     Object newID = command.ExecuteScalar();
                     _id = (long)newID;
@@ -875,17 +875,17 @@ namespace DAOData {
                     command.CommandType = CommandType.Text;
                     command.CommandText = "UPDATE [video_type] SET [acting]=@val1,[audio]=@val2,[best_background_music]=@val3,[best_sound_set]=@val4,[channel_type]=@val5,[chroma_required]=@val6,[max_videos_per_item]=@val7,[name]=@val8,[requires_channel_item]=@val9,[script]=@val10,[video]=@val11 WHERE id=@val12";
 
-                    command.Parameters.Add(IsNull(Fields.Acting)              ? new SqliteParameter("@val1", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val1", DbType.Int64) { Value = (object)_acting }              );
-                    command.Parameters.Add(IsNull(Fields.Audio)               ? new SqliteParameter("@val2", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val2", DbType.Int64) { Value = (object)_audio }               );
-                    command.Parameters.Add(IsNull(Fields.Best_background_music) ? new SqliteParameter("@val3", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val3", DbType.Int64) { Value = (object)_best_background_music } );
-                    command.Parameters.Add(IsNull(Fields.Best_sound_set)      ? new SqliteParameter("@val4", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val4", DbType.Int64) { Value = (object)_best_sound_set }      );
-                    command.Parameters.Add(IsNull(Fields.Channel_type)        ? new SqliteParameter("@val5", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val5", DbType.Int64) { Value = (object)_channel_type }        );
-                    command.Parameters.Add(IsNull(Fields.Chroma_required)     ? new SqliteParameter("@val6", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val6", DbType.Int64) { Value = (object)_chroma_required }     );
-                    command.Parameters.Add(IsNull(Fields.Max_videos_per_item) ? new SqliteParameter("@val7", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val7", DbType.Int64) { Value = (object)_max_videos_per_item } );
-                    command.Parameters.Add(IsNull(Fields.Name)                ? new SqliteParameter("@val8", DbType.String) { Value = (object)(String.Empty) } : new SqliteParameter("@val8", DbType.String) { Value = (object)_name }                );
-                    command.Parameters.Add(IsNull(Fields.Requires_channel_item) ? new SqliteParameter("@val9", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val9", DbType.Int64) { Value = (object)_requires_channel_item } );
-                    command.Parameters.Add(IsNull(Fields.Script)              ? new SqliteParameter("@val10", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val10", DbType.Int64) { Value = (object)_script }               );
-                    command.Parameters.Add(IsNull(Fields.Video)               ? new SqliteParameter("@val11", DbType.Int64) { Value = (object)0 } : new SqliteParameter("@val11", DbType.Int64) { Value = (object)_video }                );
+                    command.Parameters.Add(IsNull(Fields.Acting)              ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = (object)_acting }              );
+                    command.Parameters.Add(IsNull(Fields.Audio)               ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = (object)_audio }               );
+                    command.Parameters.Add(IsNull(Fields.Best_background_music) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = (object)_best_background_music } );
+                    command.Parameters.Add(IsNull(Fields.Best_sound_set)      ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = (object)_best_sound_set }      );
+                    command.Parameters.Add(IsNull(Fields.Channel_type)        ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = (object)_channel_type }        );
+                    command.Parameters.Add(IsNull(Fields.Chroma_required)     ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = (object)_chroma_required }     );
+                    command.Parameters.Add(IsNull(Fields.Max_videos_per_item) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = (object)_max_videos_per_item } );
+                    command.Parameters.Add(IsNull(Fields.Name)                ? new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.String) { Value = (object)_name }                );
+                    command.Parameters.Add(IsNull(Fields.Requires_channel_item) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = (object)_requires_channel_item } );
+                    command.Parameters.Add(IsNull(Fields.Script)              ? new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Int64) { Value = (object)_script }               );
+                    command.Parameters.Add(IsNull(Fields.Video)               ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = (object)_video }                );
 
                     command.Parameters.AddWithValue("@val12", _oldPrimaryKeyValue);
                 

@@ -491,13 +491,13 @@ namespace DAOData
                     cmd.Connection = cnn;
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = "INSERT INTO [genre_platform_adecuation] ([channel_type],[genre],[platform],[score]) VALUES (@val1,@val2,@val3,@val4); SELECT last_insert_rowid();";
-                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _channel_type });
+                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _channel_type });
 
-                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Genre) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _genre });
+                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Genre) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _genre });
 
-                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Platform) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _platform });
+                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Platform) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _platform });
 
-                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Score) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _score });
+                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Score) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _score });
 
                     var retLastInsertRowId = cmd.ExecuteScalar();
 
@@ -520,13 +520,13 @@ namespace DAOData
                     cmd.Connection = cnn;
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = "UPDATE [genre_platform_adecuation] SET [channel_type]=@val1,[genre]=@val2,[platform]=@val3,[score]=@val4 WHERE id=@val5";
-                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _channel_type });
+                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _channel_type });
 
-                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Genre) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _genre });
+                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Genre) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _genre });
 
-                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Platform) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _platform });
+                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Platform) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _platform });
 
-                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Score) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _score });
+                    cmd.Parameters.Add(IsNull(DAO.Genre_platform_adecuation.Fields.Score) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _score });
 
 
                     cmd.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);

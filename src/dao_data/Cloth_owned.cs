@@ -508,8 +508,8 @@ public abstract class Cloth_owned
 					cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = _sql;
-					cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_cloth) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) {Value = _id_cloth});
-					cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_savegame});
+					cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_cloth) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) {Value = _id_cloth});
+					cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_savegame});
 					Int64 count = (Int64)cmd.ExecuteScalar();
 					_id = count;
 					_oldPrimaryKeyValue = _id;
@@ -545,8 +545,8 @@ public abstract class Cloth_owned
 				cmd.Connection = conn;
 				cmd.CommandType = CommandType.Text;
 				cmd.CommandText = _sql;
-				cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_cloth) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) {Value = _id_cloth});
-				cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_savegame});
+				cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_cloth) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) {Value = _id_cloth});
+				cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_savegame});
 				cmd.Parameters.AddWithValue("@val3", _oldPrimaryKeyValue);
 
                 if (_concurrency != DAO.Cloth_owned.ConcurrencyOptions.Ignore) 

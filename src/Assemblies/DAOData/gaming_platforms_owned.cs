@@ -472,11 +472,11 @@ namespace DAOData {
 						command.CommandText = "INSERT INTO [gaming_platforms_owned] ([active],[id_group],[id_platform],[id_savegame],[purchasestate]) VALUES (@val1,@val2,@val3,@val4,@val5); SELECT last_insert_rowid();";
 
 						#region Parameters
-                        command.Parameters.Add(IsNull(Fields.Active) ? new SqliteParameter("@val1", System.Data.DbType.String) { Value = 0 } : new SqliteParameter("@val1", System.Data.DbType.String) { Value = _active });
-                        command.Parameters.Add(IsNull(Fields.Id_group) ? new SqliteParameter("@val2", System.Data.DbType.String) { Value = 0 } : new SqliteParameter("@val2", System.Data.DbType.String) { Value = _id_group });
-                        command.Parameters.Add(IsNull(Fields.Id_platform) ? new SqliteParameter("@val3", System.Data.DbType.String) { Value = 0 } : new SqliteParameter("@val3", System.Data.DbType.String) { Value = _id_platform });
-                        command.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", System.Data.DbType.String) { Value = 0 } : new SqliteParameter("@val4", System.Data.DbType.String) { Value = _id_savegame });
-                        command.Parameters.Add(IsNull(Fields.Purchasestate) ? new SqliteParameter("@val5", System.Data.DbType.String) { Value = 0 } : new SqliteParameter("@val5", System.Data.DbType.String) { Value = _purchasestate });
+                        command.Parameters.Add(IsNull(Fields.Active) ? new SqliteParameter("@val1", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val1", System.Data.DbType.String) { Value = _active });
+                        command.Parameters.Add(IsNull(Fields.Id_group) ? new SqliteParameter("@val2", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2", System.Data.DbType.String) { Value = _id_group });
+                        command.Parameters.Add(IsNull(Fields.Id_platform) ? new SqliteParameter("@val3", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val3", System.Data.DbType.String) { Value = _id_platform });
+                        command.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val4", System.Data.DbType.String) { Value = _id_savegame });
+                        command.Parameters.Add(IsNull(Fields.Purchasestate) ? new SqliteParameter("@val5", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", System.Data.DbType.String) { Value = _purchasestate });
                         #endregion Parameters
 
 						Int64 pk = (Int64)(command.ExecuteScalar());
@@ -515,11 +515,11 @@ namespace DAOData {
 					command.CommandText = "UPDATE [gaming_platforms_owned] SET [active]=@val1,[id_group]=@val2,[id_platform]=@val3,[id_savegame]=@val4,[purchasestate]=@val5 WHERE id=@val6";
 
 					#region Parameters
-                    command.Parameters.Add(IsNull(Fields.Active) ? new SqliteParameter("@val1", System.Data.DbType.String) { Value = 0 } : new SqliteParameter("@val1", System.Data.DbType.String) { Value = _active });
-                    command.Parameters.Add(IsNull(Fields.Id_group) ? new SqliteParameter("@val2", System.Data.DbType.String) { Value = 0 } : new SqliteParameter("@val2", System.Data.DbType.String) { Value = _id_group });
-                    command.Parameters.Add(IsNull(Fields.Id_platform) ? new SqliteParameter("@val3", System.Data.DbType.String) { Value = 0 } : new SqliteParameter("@val3", System.Data.DbType.String) { Value = _id_platform });
-                    command.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", System.Data.DbType.String) { Value = 0 } : new SqliteParameter("@val4", System.Data.DbType.String) { Value = _id_savegame });
-                    command.Parameters.Add(IsNull(Fields.Purchasestate) ? new SqliteParameter("@val5", System.Data.DbType.String) { Value = 0 } : new SqliteParameter("@val5", System.Data.DbType.String) { Value = _purchasestate });
+                    command.Parameters.Add(IsNull(Fields.Active) ? new SqliteParameter("@val1", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val1", System.Data.DbType.String) { Value = _active });
+                    command.Parameters.Add(IsNull(Fields.Id_group) ? new SqliteParameter("@val2", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2", System.Data.DbType.String) { Value = _id_group });
+                    command.Parameters.Add(IsNull(Fields.Id_platform) ? new SqliteParameter("@val3", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val3", System.Data.DbType.String) { Value = _id_platform });
+                    command.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val4", System.Data.DbType.String) { Value = _id_savegame });
+                    command.Parameters.Add(IsNull(Fields.Purchasestate) ? new SqliteParameter("@val5", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", System.Data.DbType.String) { Value = _purchasestate });
                     command.Parameters.AddWithValue("@val6", _oldPrimaryKeyValue);
                     #endregion Parameters
 

@@ -596,10 +596,10 @@ namespace DAOData
 	                    cmd.Connection = cn;
 	                    cmd.CommandType = CommandType.Text;
 	                    cmd.CommandText = sql;
-	                    cmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val1", DbType.Int64){Value=0} : new SqliteParameter("@val1", DbType.Int64){Value=_id_youtuber});
-	                    cmd.Parameters.Add(IsNull(Fields.Skill_amount) ? new SqliteParameter("@val2", DbType.Single){Value=0f} : new SqliteParameter("@val2", DbType.Single){Value=_skill_amount});
-	                    cmd.Parameters.Add(IsNull(Fields.Skill_cap) ? new SqliteParameter("@val3", DbType.Int64){Value=0} : new SqliteParameter("@val3", DbType.Int64){Value=_skill_cap});
-	                    cmd.Parameters.Add(IsNull(Fields.Skill_type) ? new SqliteParameter("@val4", DbType.Int64){Value=0} : new SqliteParameter("@val4", DbType.Int64){Value=_skill_type});
+	                    cmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val1", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value=_id_youtuber});
+	                    cmd.Parameters.Add(IsNull(Fields.Skill_amount) ? new SqliteParameter("@val2", DbType.Single){Value=DBNull.Value} : new SqliteParameter("@val2", DbType.Single){Value=_skill_amount});
+	                    cmd.Parameters.Add(IsNull(Fields.Skill_cap) ? new SqliteParameter("@val3", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value=_skill_cap});
+	                    cmd.Parameters.Add(IsNull(Fields.Skill_type) ? new SqliteParameter("@val4", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value=_skill_type});
 	                    object resultObject = cmd.ExecuteScalar();
 	                    _id = (long)resultObject;
 	                    _oldPrimaryKeyValue = _id;
@@ -633,10 +633,10 @@ namespace DAOData
 	                cmd.Connection = cn;
 	                cmd.CommandType = CommandType.Text;
 	                cmd.CommandText = sql;
-	                cmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val1", DbType.Int64){Value=0} : new SqliteParameter("@val1", DbType.Int64){Value=_id_youtuber});
-	                cmd.Parameters.Add(IsNull(Fields.Skill_amount) ? new SqliteParameter("@val2", DbType.Single){Value=0f} : new SqliteParameter("@val2", DbType.Single){Value=_skill_amount});
-	                cmd.Parameters.Add(IsNull(Fields.Skill_cap) ? new SqliteParameter("@val3", DbType.Int64){Value=0} : new SqliteParameter("@val3", DbType.Int64){Value=_skill_cap});
-	                cmd.Parameters.Add(IsNull(Fields.Skill_type) ? new SqliteParameter("@val4", DbType.Int64){Value=0} : new SqliteParameter("@val4", DbType.Int64){Value=_skill_type});
+	                cmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val1", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value=_id_youtuber});
+	                cmd.Parameters.Add(IsNull(Fields.Skill_amount) ? new SqliteParameter("@val2", DbType.Single){Value=DBNull.Value} : new SqliteParameter("@val2", DbType.Single){Value=_skill_amount});
+	                cmd.Parameters.Add(IsNull(Fields.Skill_cap) ? new SqliteParameter("@val3", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value=_skill_cap});
+	                cmd.Parameters.Add(IsNull(Fields.Skill_type) ? new SqliteParameter("@val4", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value=_skill_type});
 	                cmd.Parameters.AddWithValue("@val5",_oldPrimaryKeyValue);
 	                if(_concurrency != ConcurrencyOptions.Ignore && ! IsDataEqual())
 	                {

@@ -832,13 +832,13 @@ namespace DAOData {
 						cmd.Connection = conn;
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = "INSERT INTO [company_data] ([channel_type],[company_type],[delivery_delay],[id_competency],[id_npc],[name],[popularity]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7); SELECT last_insert_rowid();";
-						cmd.Parameters.Add(IsNull(Fields.Channel_type) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _channel_type });
-						cmd.Parameters.Add(IsNull(Fields.Company_type) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _company_type });
-						cmd.Parameters.Add(IsNull(Fields.Delivery_delay) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = _delivery_delay });
-						cmd.Parameters.Add(IsNull(Fields.Id_competency) ? new SqliteParameter("@val4", System.Data.DbType.String) { Value = string.Empty } : new SqliteParameter("@val4", System.Data.DbType.String) { Value = _id_competency });
-						cmd.Parameters.Add(IsNull(Fields.Id_npc) ? new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _id_npc });
-						cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val6", System.Data.DbType.String) { Value = string.Empty } : new SqliteParameter("@val6", System.Data.DbType.String) { Value = _name });
-						cmd.Parameters.Add(IsNull(Fields.Popularity) ? new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = _popularity });
+						cmd.Parameters.Add(IsNull(Fields.Channel_type) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _channel_type });
+						cmd.Parameters.Add(IsNull(Fields.Company_type) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _company_type });
+						cmd.Parameters.Add(IsNull(Fields.Delivery_delay) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = _delivery_delay });
+						cmd.Parameters.Add(IsNull(Fields.Id_competency) ? new SqliteParameter("@val4", System.Data.DbType.String) { Value = System.DBNull.Value } : new SqliteParameter("@val4", System.Data.DbType.String) { Value = _id_competency });
+						cmd.Parameters.Add(IsNull(Fields.Id_npc) ? new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _id_npc });
+						cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val6", System.Data.DbType.String) { Value = System.DBNull.Value } : new SqliteParameter("@val6", System.Data.DbType.String) { Value = _name });
+						cmd.Parameters.Add(IsNull(Fields.Popularity) ? new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = _popularity });
 						var result = cmd.ExecuteScalar();
 						_id = (long)result;
 
@@ -878,13 +878,13 @@ namespace DAOData {
 					cmd.CommandText = "UPDATE [company_data] SET [channel_type]=@val1,[company_type]=@val2,[delivery_delay]=@val3,[id_competency]=@val4,[id_npc]=@val5,[name]=@val6,[popularity]=@val7 WHERE id=@val8";
 
 					
-					cmd.Parameters.Add(IsNull(Fields.Channel_type) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _channel_type });
-					cmd.Parameters.Add(IsNull(Fields.Company_type) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _company_type });
-					cmd.Parameters.Add(IsNull(Fields.Delivery_delay) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = _delivery_delay });
-					cmd.Parameters.Add(IsNull(Fields.Id_competency) ? new SqliteParameter("@val4", System.Data.DbType.String) { Value = string.Empty } : new SqliteParameter("@val4", System.Data.DbType.String) { Value = _id_competency });
-					cmd.Parameters.Add(IsNull(Fields.Id_npc) ? new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _id_npc });
-					cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val6", System.Data.DbType.String) { Value = string.Empty } : new SqliteParameter("@val6", System.Data.DbType.String) { Value = _name });
-					cmd.Parameters.Add(IsNull(Fields.Popularity) ? new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = _popularity });
+					cmd.Parameters.Add(IsNull(Fields.Channel_type) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _channel_type });
+					cmd.Parameters.Add(IsNull(Fields.Company_type) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _company_type });
+					cmd.Parameters.Add(IsNull(Fields.Delivery_delay) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = _delivery_delay });
+					cmd.Parameters.Add(IsNull(Fields.Id_competency) ? new SqliteParameter("@val4", System.Data.DbType.String) { Value = System.DBNull.Value } : new SqliteParameter("@val4", System.Data.DbType.String) { Value = _id_competency });
+					cmd.Parameters.Add(IsNull(Fields.Id_npc) ? new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _id_npc });
+					cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val6", System.Data.DbType.String) { Value = System.DBNull.Value } : new SqliteParameter("@val6", System.Data.DbType.String) { Value = _name });
+					cmd.Parameters.Add(IsNull(Fields.Popularity) ? new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = _popularity });
 					
 					cmd.Parameters.AddWithValue("@val8", _oldPrimaryKeyValue);
 

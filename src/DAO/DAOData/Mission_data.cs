@@ -853,18 +853,18 @@ namespace DAOData
                         sql_cmnd.Connection = sqlConnection;
                         sql_cmnd.CommandType = CommandType.Text;
                         sql_cmnd.CommandText = "INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
-                        sql_cmnd.Parameters.Add(IsNull(Fields.Extracash) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _extracash });
-                        sql_cmnd.Parameters.Add(IsNull(Fields.Extraitem) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _extraitem });
-                        sql_cmnd.Parameters.Add(IsNull(Fields.Extraxp) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _extraxp });
-                        sql_cmnd.Parameters.Add(IsNull(Fields.House_req) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _house_req });
-                        sql_cmnd.Parameters.Add(IsNull(Fields.Incremental) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _incremental });
-                        sql_cmnd.Parameters.Add(IsNull(Fields.Milestone) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _milestone });
-                        sql_cmnd.Parameters.Add(IsNull(Fields.Objective) ? new SqliteParameter("@val7", DbType.String) { Value = string.Empty } : new SqliteParameter("@val7", DbType.String) { Value = _objective });
-                        sql_cmnd.Parameters.Add(IsNull(Fields.Rewardcash) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0 } : new SqliteParameter("@val8", DbType.Int64) { Value = _rewardcash });
-                        sql_cmnd.Parameters.Add(IsNull(Fields.Rewarditem) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _rewarditem });
-                        sql_cmnd.Parameters.Add(IsNull(Fields.Rewardxp) ? new SqliteParameter("@val10", DbType.Int64) { Value = 0 } : new SqliteParameter("@val10", DbType.Int64) { Value = _rewardxp });
-                        sql_cmnd.Parameters.Add(IsNull(Fields.Rewardxp_perc) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", DbType.Int64) { Value = _rewardxp_perc });
-                        sql_cmnd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val12", DbType.Int64) { Value = 0 } : new SqliteParameter("@val12", DbType.Int64) { Value = _type });
+                        sql_cmnd.Parameters.Add(IsNull(Fields.Extracash) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _extracash });
+                        sql_cmnd.Parameters.Add(IsNull(Fields.Extraitem) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _extraitem });
+                        sql_cmnd.Parameters.Add(IsNull(Fields.Extraxp) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _extraxp });
+                        sql_cmnd.Parameters.Add(IsNull(Fields.House_req) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _house_req });
+                        sql_cmnd.Parameters.Add(IsNull(Fields.Incremental) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _incremental });
+                        sql_cmnd.Parameters.Add(IsNull(Fields.Milestone) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _milestone });
+                        sql_cmnd.Parameters.Add(IsNull(Fields.Objective) ? new SqliteParameter("@val7", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.String) { Value = _objective });
+                        sql_cmnd.Parameters.Add(IsNull(Fields.Rewardcash) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Int64) { Value = _rewardcash });
+                        sql_cmnd.Parameters.Add(IsNull(Fields.Rewarditem) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _rewarditem });
+                        sql_cmnd.Parameters.Add(IsNull(Fields.Rewardxp) ? new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Int64) { Value = _rewardxp });
+                        sql_cmnd.Parameters.Add(IsNull(Fields.Rewardxp_perc) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = _rewardxp_perc });
+                        sql_cmnd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Int64) { Value = _type });
                         var newID = sql_cmnd.ExecuteScalar();
 
                         _id = (Int64)newID;
@@ -900,18 +900,18 @@ namespace DAOData
                     sql_cmnd.CommandType = CommandType.Text;
                     sql_cmnd.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET [extracash]=@val1,[extraitem]=@val2,[extraxp]=@val3,[house_req]=@val4,[incremental]=@val5,[milestone]=@val6,[objective]=@val7,[rewardcash]=@val8,[rewarditem]=@val9,[rewardxp]=@val10,[rewardxp_perc]=@val11,[type]=@val12 WHERE id=@val13";
 
-                    sql_cmnd.Parameters.Add(IsNull(Fields.Extracash) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _extracash });
-                    sql_cmnd.Parameters.Add(IsNull(Fields.Extraitem) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _extraitem });
-                    sql_cmnd.Parameters.Add(IsNull(Fields.Extraxp) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _extraxp });
-                    sql_cmnd.Parameters.Add(IsNull(Fields.House_req) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _house_req });
-                    sql_cmnd.Parameters.Add(IsNull(Fields.Incremental) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _incremental });
-                    sql_cmnd.Parameters.Add(IsNull(Fields.Milestone) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _milestone });
-                    sql_cmnd.Parameters.Add(IsNull(Fields.Objective) ? new SqliteParameter("@val7", DbType.String) { Value = string.Empty } : new SqliteParameter("@val7", DbType.String) { Value = _objective });
-                    sql_cmnd.Parameters.Add(IsNull(Fields.Rewardcash) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0 } : new SqliteParameter("@val8", DbType.Int64) { Value = _rewardcash });
-                    sql_cmnd.Parameters.Add(IsNull(Fields.Rewarditem) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _rewarditem });
-                    sql_cmnd.Parameters.Add(IsNull(Fields.Rewardxp) ? new SqliteParameter("@val10", DbType.Int64) { Value = 0 } : new SqliteParameter("@val10", DbType.Int64) { Value = _rewardxp });
-                    sql_cmnd.Parameters.Add(IsNull(Fields.Rewardxp_perc) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", DbType.Int64) { Value = _rewardxp_perc });
-                    sql_cmnd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val12", DbType.Int64) { Value = 0 } : new SqliteParameter("@val12", DbType.Int64) { Value = _type });
+                    sql_cmnd.Parameters.Add(IsNull(Fields.Extracash) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _extracash });
+                    sql_cmnd.Parameters.Add(IsNull(Fields.Extraitem) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _extraitem });
+                    sql_cmnd.Parameters.Add(IsNull(Fields.Extraxp) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _extraxp });
+                    sql_cmnd.Parameters.Add(IsNull(Fields.House_req) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _house_req });
+                    sql_cmnd.Parameters.Add(IsNull(Fields.Incremental) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _incremental });
+                    sql_cmnd.Parameters.Add(IsNull(Fields.Milestone) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _milestone });
+                    sql_cmnd.Parameters.Add(IsNull(Fields.Objective) ? new SqliteParameter("@val7", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.String) { Value = _objective });
+                    sql_cmnd.Parameters.Add(IsNull(Fields.Rewardcash) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Int64) { Value = _rewardcash });
+                    sql_cmnd.Parameters.Add(IsNull(Fields.Rewarditem) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _rewarditem });
+                    sql_cmnd.Parameters.Add(IsNull(Fields.Rewardxp) ? new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Int64) { Value = _rewardxp });
+                    sql_cmnd.Parameters.Add(IsNull(Fields.Rewardxp_perc) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = _rewardxp_perc });
+                    sql_cmnd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Int64) { Value = _type });
                     sql_cmnd.Parameters.AddWithValue("@val13", _oldPrimaryKeyValue);
                     if (_concurrency != ConcurrencyOptions.Ignore)
                     {

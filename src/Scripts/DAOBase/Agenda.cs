@@ -616,13 +616,13 @@ namespace DAOData {
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = "INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames +") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
 
-						cmd.Parameters.Add(IsNull(Fields.Appear_day)?new SqliteParameter("@val1", DbType.Int64){ Value=0L}:new SqliteParameter("@val1", DbType.Int64){ Value=_appear_day});
-						cmd.Parameters.Add(IsNull(Fields.Day)?new SqliteParameter("@val2", DbType.Single){ Value=(float)0}:new SqliteParameter("@val2", DbType.Single){ Value=_day});
-						cmd.Parameters.Add(IsNull(Fields.Extra_data)?new SqliteParameter("@val3", DbType.String){ Value=String.Empty}:new SqliteParameter("@val3", DbType.String){ Value=_extra_data});
-						cmd.Parameters.Add(IsNull(Fields.Id_savegame)?new SqliteParameter("@val4", DbType.Int64){ Value=0L}:new SqliteParameter("@val4", DbType.Int64){ Value=_id_savegame});
-						cmd.Parameters.Add(IsNull(Fields.Literal)?new SqliteParameter("@val5", DbType.String){ Value=String.Empty}:new SqliteParameter("@val5", DbType.String){ Value=_literal});
-						cmd.Parameters.Add(IsNull(Fields.Notificado)?new SqliteParameter("@val6", DbType.Int64){ Value=0L}:new SqliteParameter("@val6", DbType.Int64){ Value=_notificado});
-						cmd.Parameters.Add(IsNull(Fields.Type)?new SqliteParameter("@val7", DbType.Int64){ Value=0L}:new SqliteParameter("@val7", DbType.Int64){ Value=_type});
+						cmd.Parameters.Add(IsNull(Fields.Appear_day)?new SqliteParameter("@val1", DbType.Int64){ Value=DBNull.Value}:new SqliteParameter("@val1", DbType.Int64){ Value=_appear_day});
+						cmd.Parameters.Add(IsNull(Fields.Day)?new SqliteParameter("@val2", DbType.Single){ Value=DBNull.Value}:new SqliteParameter("@val2", DbType.Single){ Value=_day});
+						cmd.Parameters.Add(IsNull(Fields.Extra_data)?new SqliteParameter("@val3", DbType.String){ Value=DBNull.Value}:new SqliteParameter("@val3", DbType.String){ Value=_extra_data});
+						cmd.Parameters.Add(IsNull(Fields.Id_savegame)?new SqliteParameter("@val4", DbType.Int64){ Value=DBNull.Value}:new SqliteParameter("@val4", DbType.Int64){ Value=_id_savegame});
+						cmd.Parameters.Add(IsNull(Fields.Literal)?new SqliteParameter("@val5", DbType.String){ Value=DBNull.Value}:new SqliteParameter("@val5", DbType.String){ Value=_literal});
+						cmd.Parameters.Add(IsNull(Fields.Notificado)?new SqliteParameter("@val6", DbType.Int64){ Value=DBNull.Value}:new SqliteParameter("@val6", DbType.Int64){ Value=_notificado});
+						cmd.Parameters.Add(IsNull(Fields.Type)?new SqliteParameter("@val7", DbType.Int64){ Value=DBNull.Value}:new SqliteParameter("@val7", DbType.Int64){ Value=_type});
 						var newID = cmd.ExecuteScalar();
 						_id = (long)newID;
 						_oldPrimaryKeyValue = _id;
@@ -648,13 +648,13 @@ namespace DAOData {
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET [appear_day]=@val1,[day]=@val2,[extra_data]=@val3,[id_savegame]=@val4,[literal]=@val5,[notificado]=@val6,[type]=@val7 WHERE id=@val8"; 
 
-					cmd.Parameters.Add(IsNull(Fields.Appear_day)?new SqliteParameter("@val1", DbType.Int64){ Value=0L}:new SqliteParameter("@val1", DbType.Int64){ Value=_appear_day});
-					cmd.Parameters.Add(IsNull(Fields.Day)?new SqliteParameter("@val2", DbType.Single){ Value=(float)0}:new SqliteParameter("@val2", DbType.Single){ Value=_day});
-					cmd.Parameters.Add(IsNull(Fields.Extra_data)?new SqliteParameter("@val3", DbType.String){ Value=String.Empty}:new SqliteParameter("@val3", DbType.String){ Value=_extra_data});
-					cmd.Parameters.Add(IsNull(Fields.Id_savegame)?new SqliteParameter("@val4", DbType.Int64){ Value=0L}:new SqliteParameter("@val4", DbType.Int64){ Value=_id_savegame});
-					cmd.Parameters.Add(IsNull(Fields.Literal)?new SqliteParameter("@val5", DbType.String){ Value=String.Empty}:new SqliteParameter("@val5", DbType.String){ Value=_literal});
-					cmd.Parameters.Add(IsNull(Fields.Notificado)?new SqliteParameter("@val6", DbType.Int64){ Value=0L}:new SqliteParameter("@val6", DbType.Int64){ Value=_notificado});
-					cmd.Parameters.Add(IsNull(Fields.Type)?new SqliteParameter("@val7", DbType.Int64){ Value=0L}:new SqliteParameter("@val7", DbType.Int64){ Value=_type});
+					cmd.Parameters.Add(IsNull(Fields.Appear_day)?new SqliteParameter("@val1", DbType.Int64){ Value=DBNull.Value}:new SqliteParameter("@val1", DbType.Int64){ Value=_appear_day});
+					cmd.Parameters.Add(IsNull(Fields.Day)?new SqliteParameter("@val2", DbType.Single){ Value=DBNull.Value}:new SqliteParameter("@val2", DbType.Single){ Value=_day});
+					cmd.Parameters.Add(IsNull(Fields.Extra_data)?new SqliteParameter("@val3", DbType.String){ Value=DBNull.Value}:new SqliteParameter("@val3", DbType.String){ Value=_extra_data});
+					cmd.Parameters.Add(IsNull(Fields.Id_savegame)?new SqliteParameter("@val4", DbType.Int64){ Value=DBNull.Value}:new SqliteParameter("@val4", DbType.Int64){ Value=_id_savegame});
+					cmd.Parameters.Add(IsNull(Fields.Literal)?new SqliteParameter("@val5", DbType.String){ Value=DBNull.Value}:new SqliteParameter("@val5", DbType.String){ Value=_literal});
+					cmd.Parameters.Add(IsNull(Fields.Notificado)?new SqliteParameter("@val6", DbType.Int64){ Value=DBNull.Value}:new SqliteParameter("@val6", DbType.Int64){ Value=_notificado});
+					cmd.Parameters.Add(IsNull(Fields.Type)?new SqliteParameter("@val7", DbType.Int64){ Value=DBNull.Value}:new SqliteParameter("@val7", DbType.Int64){ Value=_type});
 					cmd.Parameters.AddWithValue("@val8",_oldPrimaryKeyValue);
 					if (_concurrency != ConcurrencyOptions.Ignore && !IsDataEqual())
 						throw new DAO.OutOfSyncException(LayerGenTableName + ": Row is out of sync with database! Changes not written to database!");

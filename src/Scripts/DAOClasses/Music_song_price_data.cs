@@ -632,10 +632,10 @@ namespace DAOData
 						command.Connection = cnn; 
 						command.CommandType = CommandType.Text;
 						command.CommandText = sql;
-						command.Parameters.Add(IsNull(Fields.Id_royalty) ? new SqliteParameter("@val1", DbType.Int64){Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = _id_royalty});
-						command.Parameters.Add(IsNull(Fields.Max_price) ? new SqliteParameter("@val2", DbType.Int64){Value = 0} : new SqliteParameter("@val2", DbType.Int64){Value = _max_price});
-						command.Parameters.Add(IsNull(Fields.Min_price) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = _min_price});
-						command.Parameters.Add(IsNull(Fields.Song_stars) ? new SqliteParameter("@val4", DbType.Int64){Value = 0} : new SqliteParameter("@val4", DbType.Int64){Value = _song_stars});
+						command.Parameters.Add(IsNull(Fields.Id_royalty) ? new SqliteParameter("@val1", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = _id_royalty});
+						command.Parameters.Add(IsNull(Fields.Max_price) ? new SqliteParameter("@val2", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value = _max_price});
+						command.Parameters.Add(IsNull(Fields.Min_price) ? new SqliteParameter("@val3", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = _min_price});
+						command.Parameters.Add(IsNull(Fields.Song_stars) ? new SqliteParameter("@val4", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value = _song_stars});
 						
 						var idAssigned = command.ExecuteScalar();
 						_id = (long)idAssigned; 
@@ -671,10 +671,10 @@ namespace DAOData
 					command.Connection = cnn;
 					command.CommandType = CommandType.Text;
 					command.CommandText = sql;
-					command.Parameters.Add(IsNull(Fields.Id_royalty) ? new SqliteParameter("@val1", DbType.Int64){Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = _id_royalty});
-					command.Parameters.Add(IsNull(Fields.Max_price) ? new SqliteParameter("@val2", DbType.Int64){Value = 0} : new SqliteParameter("@val2", DbType.Int64){Value = _max_price});
-					command.Parameters.Add(IsNull(Fields.Min_price) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = _min_price});
-					command.Parameters.Add(IsNull(Fields.Song_stars) ? new SqliteParameter("@val4", DbType.Int64){Value = 0} : new SqliteParameter("@val4", DbType.Int64){Value = _song_stars});
+					command.Parameters.Add(IsNull(Fields.Id_royalty) ? new SqliteParameter("@val1", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = _id_royalty});
+					command.Parameters.Add(IsNull(Fields.Max_price) ? new SqliteParameter("@val2", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value = _max_price});
+					command.Parameters.Add(IsNull(Fields.Min_price) ? new SqliteParameter("@val3", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = _min_price});
+					command.Parameters.Add(IsNull(Fields.Song_stars) ? new SqliteParameter("@val4", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value = _song_stars});
 					command.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);
 					
 					if (_concurrency != ConcurrencyOptions.Ignore)

@@ -725,11 +725,11 @@ namespace DAOData
 						cmd.CommandText = "INSERT INTO [social_network] ([date],[id_savegame],[message],[photo_id],[youtuber_id]) VALUES (@val1,@val2,@val3,@val4,@val5); SELECT last_insert_rowid();";
 						
 						// Prevent passing nulls as parameters in C# because it causes lots of problems
-						cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Date) ? new SqliteParameter("@val1", DbType.Single){Value = (float)0f} : new SqliteParameter("@val1", DbType.Single){Value = _date});
-						cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){Value = (long)0} : new SqliteParameter("@val2", DbType.Int64){Value = _id_savegame});
-						cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Message) ? new SqliteParameter("@val3", DbType.String){Value = (string)string.Empty} : new SqliteParameter("@val3", DbType.String){Value = _message});
-						cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Photo_id) ? new SqliteParameter("@val4", DbType.String){Value = (string)string.Empty} : new SqliteParameter("@val4", DbType.String){Value = _photo_id});
-						cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Youtuber_id) ? new SqliteParameter("@val5", DbType.Int64){Value = (long)0} : new SqliteParameter("@val5", DbType.Int64){Value = _youtuber_id});
+						cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Date) ? new SqliteParameter("@val1", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Single){Value = _date});
+						cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value = _id_savegame});
+						cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Message) ? new SqliteParameter("@val3", DbType.String){Value = DBNull.Value} : new SqliteParameter("@val3", DbType.String){Value = _message});
+						cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Photo_id) ? new SqliteParameter("@val4", DbType.String){Value = DBNull.Value} : new SqliteParameter("@val4", DbType.String){Value = _photo_id});
+						cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Youtuber_id) ? new SqliteParameter("@val5", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val5", DbType.Int64){Value = _youtuber_id});
 						object identity = cmd.ExecuteScalar();
 						this._id = (long)identity;
 						_oldPrimaryKeyValue = _id;
@@ -766,11 +766,11 @@ namespace DAOData
 					cmd.CommandText = "UPDATE [social_network] SET [date]=@val1,[id_savegame]=@val2,[message]=@val3,[photo_id]=@val4,[youtuber_id]=@val5 WHERE id=@val6";
 				
 					// Prevent passing nulls as parameters in C# because it causes lots of problems
-					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Date) ? new SqliteParameter("@val1", DbType.Single){Value = (float)0f} : new SqliteParameter("@val1", DbType.Single){Value = _date});
-					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){Value = (long)0} : new SqliteParameter("@val2", DbType.Int64){Value = _id_savegame});
-					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Message) ? new SqliteParameter("@val3", DbType.String){Value = (string)string.Empty} : new SqliteParameter("@val3", DbType.String){Value = _message});
-					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Photo_id) ? new SqliteParameter("@val4", DbType.String){Value = (string)string.Empty} : new SqliteParameter("@val4", DbType.String){Value = _photo_id});
-					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Youtuber_id) ? new SqliteParameter("@val5", DbType.Int64){Value = (long)0} : new SqliteParameter("@val5", DbType.Int64){Value = _youtuber_id});
+					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Date) ? new SqliteParameter("@val1", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Single){Value = _date});
+					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value = _id_savegame});
+					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Message) ? new SqliteParameter("@val3", DbType.String){Value = DBNull.Value} : new SqliteParameter("@val3", DbType.String){Value = _message});
+					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Photo_id) ? new SqliteParameter("@val4", DbType.String){Value = DBNull.Value} : new SqliteParameter("@val4", DbType.String){Value = _photo_id});
+					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Youtuber_id) ? new SqliteParameter("@val5", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val5", DbType.Int64){Value = _youtuber_id});
 					cmd.Parameters.AddWithValue("@val6", _oldPrimaryKeyValue);
 					
 					if(_concurrency != DAO.Social_network.ConcurrencyOptions.Ignore)

@@ -855,37 +855,37 @@ namespace DAOData
 						
 						// INSERT
 						cmd.CommandText = @"INSERT INTO [technology_item] (" + LayerGenFieldNames + @") VALUES (" + LayerGenValueNames + @"); SELECT last_insert_rowid();";
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val1", DbType.Int64) {Value = _channel_type}); 
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Image_path) ? new SqliteParameter("@val2", DbType.String) {Value = string.Empty}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Image_path) ? new SqliteParameter("@val2", DbType.String) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val2", DbType.String) {Value = _image_path}); 
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Level) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Level) ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val3", DbType.Int64) {Value = _level}); 
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Life_time) ? new SqliteParameter("@val4", DbType.Int64) {Value = 0}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Life_time) ? new SqliteParameter("@val4", DbType.Int64) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val4", DbType.Int64) {Value = _life_time}); 
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Model) ? new SqliteParameter("@val5", DbType.Int64) {Value = 0}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Model) ? new SqliteParameter("@val5", DbType.Int64) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val5", DbType.Int64) {Value = _model}); 
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Model_level) ? new SqliteParameter("@val6", DbType.Int64) {Value = 0}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Model_level) ? new SqliteParameter("@val6", DbType.Int64) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val6", DbType.Int64) {Value = _model_level}); 
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Num_house) ? new SqliteParameter("@val7", DbType.Int64) {Value = 0}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Num_house) ? new SqliteParameter("@val7", DbType.Int64) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val7", DbType.Int64) {Value = _num_house}); 
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Price) ? new SqliteParameter("@val8", DbType.Single) {Value = 0.0f}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Price) ? new SqliteParameter("@val8", DbType.Single) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val8", DbType.Single) {Value = _price}); 
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_audio) ? new SqliteParameter("@val9", DbType.Int64) {Value = 0}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_audio) ? new SqliteParameter("@val9", DbType.Int64) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val9", DbType.Int64) {Value = _reward_audio}); 
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_edition) ? new SqliteParameter("@val10", DbType.Int64) {Value = 0}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_edition) ? new SqliteParameter("@val10", DbType.Int64) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val10", DbType.Int64) {Value = _reward_edition}); 
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_effects) ? new SqliteParameter("@val11", DbType.Int64) {Value = 0}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_effects) ? new SqliteParameter("@val11", DbType.Int64) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val11", DbType.Int64) {Value = _reward_effects}); 
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_interpret) ? new SqliteParameter("@val12", DbType.Int64) {Value = 0}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_interpret) ? new SqliteParameter("@val12", DbType.Int64) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val12", DbType.Int64) {Value = _reward_interpret}); 
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_rendering) ? new SqliteParameter("@val13", DbType.Int64) {Value = 0}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_rendering) ? new SqliteParameter("@val13", DbType.Int64) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val13", DbType.Int64) {Value = _reward_rendering}); 
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_script) ? new SqliteParameter("@val14", DbType.Int64) {Value = 0}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_script) ? new SqliteParameter("@val14", DbType.Int64) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val14", DbType.Int64) {Value = _reward_script}); 
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Special_feature_1) ? new SqliteParameter("@val15", DbType.Int64) {Value = 0}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Special_feature_1) ? new SqliteParameter("@val15", DbType.Int64) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val15", DbType.Int64) {Value = _special_feature_1}); 
-						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Special_feature_2) ? new SqliteParameter("@val16", DbType.Int64) {Value = 0}
+						cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Special_feature_2) ? new SqliteParameter("@val16", DbType.Int64) {Value = DBNull.Value}
 						 							   : new SqliteParameter("@val16", DbType.Int64) {Value = _special_feature_2}); 
 
 						// INSERT
@@ -924,37 +924,37 @@ namespace DAOData
 
 					// UPDATE
 					cmd.CommandText = @"UPDATE [technology_item] SET [channel_type]=@val1,[image_path]=@val2,[level]=@val3,[life_time]=@val4,[model]=@val5,[model_level]=@val6,[num_house]=@val7,[price]=@val8,[reward_audio]=@val9,[reward_edition]=@val10,[reward_effects]=@val11,[reward_interpret]=@val12,[reward_rendering]=@val13,[reward_script]=@val14,[special_feature_1]=@val15,[special_feature_2]=@val16 WHERE id=@val17";
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val1", DbType.Int64) {Value = _channel_type}); 
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Image_path) ? new SqliteParameter("@val2", DbType.String) {Value = string.Empty}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Image_path) ? new SqliteParameter("@val2", DbType.String) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val2", DbType.String) {Value = _image_path}); 
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Level) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Level) ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val3", DbType.Int64) {Value = _level}); 
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Life_time) ? new SqliteParameter("@val4", DbType.Int64) {Value = 0}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Life_time) ? new SqliteParameter("@val4", DbType.Int64) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val4", DbType.Int64) {Value = _life_time}); 
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Model) ? new SqliteParameter("@val5", DbType.Int64) {Value = 0}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Model) ? new SqliteParameter("@val5", DbType.Int64) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val5", DbType.Int64) {Value = _model}); 
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Model_level) ? new SqliteParameter("@val6", DbType.Int64) {Value = 0}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Model_level) ? new SqliteParameter("@val6", DbType.Int64) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val6", DbType.Int64) {Value = _model_level}); 
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Num_house) ? new SqliteParameter("@val7", DbType.Int64) {Value = 0}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Num_house) ? new SqliteParameter("@val7", DbType.Int64) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val7", DbType.Int64) {Value = _num_house}); 
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Price) ? new SqliteParameter("@val8", DbType.Single) {Value = 0.0f}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Price) ? new SqliteParameter("@val8", DbType.Single) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val8", DbType.Single) {Value = _price}); 
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_audio) ? new SqliteParameter("@val9", DbType.Int64) {Value = 0}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_audio) ? new SqliteParameter("@val9", DbType.Int64) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val9", DbType.Int64) {Value = _reward_audio}); 
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_edition) ? new SqliteParameter("@val10", DbType.Int64) {Value = 0}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_edition) ? new SqliteParameter("@val10", DbType.Int64) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val10", DbType.Int64) {Value = _reward_edition}); 
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_effects) ? new SqliteParameter("@val11", DbType.Int64) {Value = 0}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_effects) ? new SqliteParameter("@val11", DbType.Int64) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val11", DbType.Int64) {Value = _reward_effects}); 
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_interpret) ? new SqliteParameter("@val12", DbType.Int64) {Value = 0}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_interpret) ? new SqliteParameter("@val12", DbType.Int64) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val12", DbType.Int64) {Value = _reward_interpret}); 
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_rendering) ? new SqliteParameter("@val13", DbType.Int64) {Value = 0}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_rendering) ? new SqliteParameter("@val13", DbType.Int64) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val13", DbType.Int64) {Value = _reward_rendering}); 
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_script) ? new SqliteParameter("@val14", DbType.Int64) {Value = 0}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Reward_script) ? new SqliteParameter("@val14", DbType.Int64) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val14", DbType.Int64) {Value = _reward_script}); 
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Special_feature_1) ? new SqliteParameter("@val15", DbType.Int64) {Value = 0}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Special_feature_1) ? new SqliteParameter("@val15", DbType.Int64) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val15", DbType.Int64) {Value = _special_feature_1}); 
-					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Special_feature_2) ? new SqliteParameter("@val16", DbType.Int64) {Value = 0}
+					cmd.Parameters.Add(IsNull(DAO.Technology_item.Fields.Special_feature_2) ? new SqliteParameter("@val16", DbType.Int64) {Value = DBNull.Value}
 					 							   : new SqliteParameter("@val16", DbType.Int64) {Value = _special_feature_2}); 
 					cmd.Parameters.AddWithValue("@val17", _oldPrimaryKeyValue);
 

@@ -661,10 +661,10 @@ namespace DAOData {
                         command.CommandText = sqlCommand;
                         
                         // Our command object
-                        command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Cantidad) ? new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = 0 }: new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = _cantidad });
-                        command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Date) ? new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Single) { Value = 0f }: new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Single) { Value = _date });
-                        command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Id_ingrediente) ? new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = 0 }: new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = _id_ingrediente });
-                        command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Id_savegame) ? new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = 0 }: new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
+                        command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Cantidad) ? new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value }: new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = _cantidad });
+                        command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Date) ? new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Single) { Value = DBNull.Value }: new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Single) { Value = _date });
+                        command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Id_ingrediente) ? new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value }: new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = _id_ingrediente });
+                        command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Id_savegame) ? new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value }: new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
                         object newId = command.ExecuteScalar();
                         this._id = (long)newId;
                         _oldPrimaryKeyValue = this._id;
@@ -694,10 +694,10 @@ namespace DAOData {
                     command.CommandText = sqlCommand;
                     
                     // Our command object
-                    command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Cantidad) ? new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = 0 }: new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = _cantidad });
-                    command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Date) ? new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Single) { Value = 0f }: new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Single) { Value = _date });
-                    command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Id_ingrediente) ? new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = 0 }: new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = _id_ingrediente });
-                    command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Id_savegame) ? new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = 0 }: new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
+                    command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Cantidad) ? new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value }: new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = _cantidad });
+                    command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Date) ? new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Single) { Value = DBNull.Value }: new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Single) { Value = _date });
+                    command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Id_ingrediente) ? new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value }: new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = _id_ingrediente });
+                    command.Parameters.Add(IsNull(DAO.Cocina_ingrediente_owned.Fields.Id_savegame) ? new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value }: new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
                     command.Parameters.AddWithValue("@val5", this._oldPrimaryKeyValue);
                     if (_concurrency != DAO.Cocina_ingrediente_owned.ConcurrencyOptions.Ignore && !IsDataEqual()) {
                         throw new DAO.OutOfSyncException("cocina_ingrediente_owned: Row is out of sync with database! Changes not written to database!");

@@ -2101,7 +2101,7 @@ namespace DAOData
 						insertCommand.CommandText = insert;
 			if (IsNull(Fields.Acting))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val1", DbType.Single){Value = (Single) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val1", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2109,7 +2109,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Cooking))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){Value = (Int64) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2117,7 +2117,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Cooking_exp))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val3", DbType.Single){Value = (Single) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val3", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2125,7 +2125,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Editing))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val4", DbType.Single){Value = (Single) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val4", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2133,7 +2133,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Effects))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val5", DbType.Single){Value = (Single) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val5", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2141,7 +2141,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Energy))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val6", DbType.Single){Value = (Single) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val6", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2149,7 +2149,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Fashion))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val7", DbType.Int64){Value = (Int64) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val7", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2157,7 +2157,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Fashion_exp))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val8", DbType.Single){Value = (Single) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val8", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2165,7 +2165,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Followers))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val9", DbType.Int64){Value = (Int64) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val9", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2173,7 +2173,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Gaming))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val10", DbType.Int64){Value = (Int64) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val10", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2181,7 +2181,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Gaming_exp))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val11", DbType.Single){Value = (Single) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val11", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2189,7 +2189,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Hunger))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val12", DbType.Single){Value = (Single) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val12", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2197,7 +2197,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Id_savegame))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val13", DbType.Int64){Value = (Int64) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val13", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2205,7 +2205,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Is_professional))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val14", DbType.Int64){Value = (Int64) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val14", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2213,7 +2213,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Last_ranking_calculed))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val15", DbType.Int64){Value = (Int64) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val15", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2221,7 +2221,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Life))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val16", DbType.Int64){Value = (Int64) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val16", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2229,7 +2229,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Life_exp))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val17", DbType.Single){Value = (Single) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val17", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2237,7 +2237,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Main_exp))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val18", DbType.Single){Value = (Single) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val18", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2245,7 +2245,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Main_level))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val19", DbType.Int64){Value = (Int64) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val19", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2253,7 +2253,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Motivation))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val20", DbType.Single){Value = (Single) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val20", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2261,7 +2261,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Music))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val21", DbType.Int64){Value = (Int64) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val21", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2269,7 +2269,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Music_exp))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val22", DbType.Single){Value = (Single) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val22", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2277,7 +2277,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Name))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val23", DbType.String){Value = (String) (string.Empty) });
+				insertCommand.Parameters.Add(new SqliteParameter("@val23", DbType.String){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2285,7 +2285,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Perk))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val24", DbType.Int64){Value = (Int64) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val24", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2293,7 +2293,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Player_controlled))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val25", DbType.Int64){Value = (Int64) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val25", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2301,7 +2301,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Scripting))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val26", DbType.Single){Value = (Single) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val26", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2309,7 +2309,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Sex))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val27", DbType.Int64){Value = (Int64) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val27", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2317,7 +2317,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Social_life))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val28", DbType.Single){Value = (Single) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val28", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2325,7 +2325,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Sound))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val29", DbType.Single){Value = (Single) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val29", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2333,7 +2333,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Talent_points))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val30", DbType.Int64){Value = (Int64) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val30", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2341,7 +2341,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Voice_type))
 			{
-				insertCommand.Parameters.Add(new SqliteParameter("@val31", DbType.Int64){Value = (Int64) 0 });
+				insertCommand.Parameters.Add(new SqliteParameter("@val31", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2387,7 +2387,7 @@ namespace DAOData
 					updateCommand.CommandText = sql;
 			if (IsNull(Fields.Acting))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val1", DbType.Single){Value = (Single) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val1", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2395,7 +2395,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Cooking))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){Value = (Int64) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2403,7 +2403,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Cooking_exp))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val3", DbType.Single){Value = (Single) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val3", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2411,7 +2411,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Editing))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val4", DbType.Single){Value = (Single) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val4", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2419,7 +2419,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Effects))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val5", DbType.Single){Value = (Single) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val5", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2427,7 +2427,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Energy))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val6", DbType.Single){Value = (Single) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val6", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2435,7 +2435,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Fashion))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val7", DbType.Int64){Value = (Int64) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val7", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2443,7 +2443,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Fashion_exp))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val8", DbType.Single){Value = (Single) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val8", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2451,7 +2451,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Followers))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val9", DbType.Int64){Value = (Int64) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val9", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2459,7 +2459,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Gaming))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val10", DbType.Int64){Value = (Int64) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val10", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2467,7 +2467,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Gaming_exp))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val11", DbType.Single){Value = (Single) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val11", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2475,7 +2475,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Hunger))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val12", DbType.Single){Value = (Single) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val12", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2483,7 +2483,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Id_savegame))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val13", DbType.Int64){Value = (Int64) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val13", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2491,7 +2491,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Is_professional))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val14", DbType.Int64){Value = (Int64) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val14", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2499,7 +2499,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Last_ranking_calculed))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val15", DbType.Int64){Value = (Int64) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val15", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2507,7 +2507,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Life))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val16", DbType.Int64){Value = (Int64) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val16", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2515,7 +2515,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Life_exp))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val17", DbType.Single){Value = (Single) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val17", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2523,7 +2523,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Main_exp))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val18", DbType.Single){Value = (Single) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val18", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2531,7 +2531,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Main_level))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val19", DbType.Int64){Value = (Int64) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val19", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2539,7 +2539,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Motivation))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val20", DbType.Single){Value = (Single) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val20", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2547,7 +2547,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Music))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val21", DbType.Int64){Value = (Int64) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val21", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2555,7 +2555,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Music_exp))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val22", DbType.Single){Value = (Single) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val22", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2563,7 +2563,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Name))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val23", DbType.String){Value = (String) (string.Empty) });
+				updateCommand.Parameters.Add(new SqliteParameter("@val23", DbType.String){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2571,7 +2571,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Perk))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val24", DbType.Int64){Value = (Int64) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val24", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2579,7 +2579,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Player_controlled))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val25", DbType.Int64){Value = (Int64) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val25", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2587,7 +2587,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Scripting))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val26", DbType.Single){Value = (Single) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val26", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2595,7 +2595,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Sex))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val27", DbType.Int64){Value = (Int64) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val27", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2603,7 +2603,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Social_life))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val28", DbType.Single){Value = (Single) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val28", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2611,7 +2611,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Sound))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val29", DbType.Single){Value = (Single) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val29", DbType.Single){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2619,7 +2619,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Talent_points))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val30", DbType.Int64){Value = (Int64) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val30", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{
@@ -2627,7 +2627,7 @@ namespace DAOData
 			}
 			if (IsNull(Fields.Voice_type))
 			{
-				updateCommand.Parameters.Add(new SqliteParameter("@val31", DbType.Int64){Value = (Int64) 0 });
+				updateCommand.Parameters.Add(new SqliteParameter("@val31", DbType.Int64){Value = DBNull.Value });
 			}
 			else
 			{

@@ -492,9 +492,9 @@ namespace DAOData
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = sql;
 
-						cmd.Parameters.Add((IsNull(Fields.Id_savegame)) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
-						cmd.Parameters.Add((IsNull(Fields.Id_talent)) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_talent });
-						cmd.Parameters.Add((IsNull(Fields.Rank)) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _rank });
+						cmd.Parameters.Add((IsNull(Fields.Id_savegame)) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
+						cmd.Parameters.Add((IsNull(Fields.Id_talent)) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_talent });
+						cmd.Parameters.Add((IsNull(Fields.Rank)) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _rank });
 
 						object temp = cmd.ExecuteScalar();
 						
@@ -538,9 +538,9 @@ namespace DAOData
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = sql;
 
-					cmd.Parameters.Add((IsNull(Fields.Id_savegame)) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
-					cmd.Parameters.Add((IsNull(Fields.Id_talent)) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_talent });
-					cmd.Parameters.Add((IsNull(Fields.Rank)) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _rank });
+					cmd.Parameters.Add((IsNull(Fields.Id_savegame)) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
+					cmd.Parameters.Add((IsNull(Fields.Id_talent)) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_talent });
+					cmd.Parameters.Add((IsNull(Fields.Rank)) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _rank });
 
 					cmd.Parameters.AddWithValue("@val4", _oldPrimaryKeyValue);
 					

@@ -950,19 +950,19 @@ namespace DAOData {
 						command.CommandText = sql;
 
 				
-							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Anounce_date)) ? new SqliteParameter("@val1", DbType.Single){Value = 0f} : new SqliteParameter("@val1", DbType.Single){Value = _anounce_date});
-							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Anounce_retire_date)) ? new SqliteParameter("@val2", DbType.Single){Value = 0f} : new SqliteParameter("@val2", DbType.Single){Value = _anounce_retire_date});
-							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Digital_games)) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = _digital_games});
-							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Id_company)) ? new SqliteParameter("@val4", DbType.Int64){Value = 0} : new SqliteParameter("@val4", DbType.Int64){Value = _id_company});
-							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Image)) ? new SqliteParameter("@val5", DbType.String){Value = string.Empty} : new SqliteParameter("@val5", DbType.String){Value = _image});
-							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Is_mobile)) ? new SqliteParameter("@val6", DbType.Int64){Value = 0} : new SqliteParameter("@val6", DbType.Int64){Value = _is_mobile});
-							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Launch_date)) ? new SqliteParameter("@val7", DbType.Single){Value = 0f} : new SqliteParameter("@val7", DbType.Single){Value = _launch_date});
-							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Name)) ? new SqliteParameter("@val8", DbType.String){Value = string.Empty} : new SqliteParameter("@val8", DbType.String){Value = _name});
-							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Physical_games)) ? new SqliteParameter("@val9", DbType.Int64){Value = 0} : new SqliteParameter("@val9", DbType.Int64){Value = _physical_games});
-							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Platform_type)) ? new SqliteParameter("@val10", DbType.Int64){Value = 0} : new SqliteParameter("@val10", DbType.Int64){Value = _platform_type});
-							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Price)) ? new SqliteParameter("@val11", DbType.Single){Value = 0f} : new SqliteParameter("@val11", DbType.Single){Value = _price});
-							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Retire_date)) ? new SqliteParameter("@val12", DbType.Single){Value = 0f} : new SqliteParameter("@val12", DbType.Single){Value = _retire_date});
-							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Traction)) ? new SqliteParameter("@val13", DbType.Single){Value = 0f} : new SqliteParameter("@val13", DbType.Single){Value = _traction});
+							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Anounce_date)) ? new SqliteParameter("@val1", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Single){Value = _anounce_date});
+							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Anounce_retire_date)) ? new SqliteParameter("@val2", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Single){Value = _anounce_retire_date});
+							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Digital_games)) ? new SqliteParameter("@val3", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = _digital_games});
+							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Id_company)) ? new SqliteParameter("@val4", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value = _id_company});
+							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Image)) ? new SqliteParameter("@val5", DbType.String){Value = DBNull.Value} : new SqliteParameter("@val5", DbType.String){Value = _image});
+							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Is_mobile)) ? new SqliteParameter("@val6", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val6", DbType.Int64){Value = _is_mobile});
+							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Launch_date)) ? new SqliteParameter("@val7", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val7", DbType.Single){Value = _launch_date});
+							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Name)) ? new SqliteParameter("@val8", DbType.String){Value = DBNull.Value} : new SqliteParameter("@val8", DbType.String){Value = _name});
+							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Physical_games)) ? new SqliteParameter("@val9", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val9", DbType.Int64){Value = _physical_games});
+							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Platform_type)) ? new SqliteParameter("@val10", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val10", DbType.Int64){Value = _platform_type});
+							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Price)) ? new SqliteParameter("@val11", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val11", DbType.Single){Value = _price});
+							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Retire_date)) ? new SqliteParameter("@val12", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val12", DbType.Single){Value = _retire_date});
+							command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Traction)) ? new SqliteParameter("@val13", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val13", DbType.Single){Value = _traction});
 						object pkID = command.ExecuteScalar();
 
 						// could potentially be lost with multiple threads and very bad luck, but this is what needs to be done in sqlite
@@ -998,19 +998,19 @@ namespace DAOData {
 					command.CommandText = sql;
 
 				
-						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Anounce_date)) ? new SqliteParameter("@val1", DbType.Single){Value = 0f} : new SqliteParameter("@val1", DbType.Single){Value = _anounce_date});
-						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Anounce_retire_date)) ? new SqliteParameter("@val2", DbType.Single){Value = 0f} : new SqliteParameter("@val2", DbType.Single){Value = _anounce_retire_date});
-						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Digital_games)) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = _digital_games});
-						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Id_company)) ? new SqliteParameter("@val4", DbType.Int64){Value = 0} : new SqliteParameter("@val4", DbType.Int64){Value = _id_company});
-						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Image)) ? new SqliteParameter("@val5", DbType.String){Value = string.Empty} : new SqliteParameter("@val5", DbType.String){Value = _image});
-						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Is_mobile)) ? new SqliteParameter("@val6", DbType.Int64){Value = 0} : new SqliteParameter("@val6", DbType.Int64){Value = _is_mobile});
-						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Launch_date)) ? new SqliteParameter("@val7", DbType.Single){Value = 0f} : new SqliteParameter("@val7", DbType.Single){Value = _launch_date});
-						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Name)) ? new SqliteParameter("@val8", DbType.String){Value = string.Empty} : new SqliteParameter("@val8", DbType.String){Value = _name});
-						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Physical_games)) ? new SqliteParameter("@val9", DbType.Int64){Value = 0} : new SqliteParameter("@val9", DbType.Int64){Value = _physical_games});
-						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Platform_type)) ? new SqliteParameter("@val10", DbType.Int64){Value = 0} : new SqliteParameter("@val10", DbType.Int64){Value = _platform_type});
-						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Price)) ? new SqliteParameter("@val11", DbType.Single){Value = 0f} : new SqliteParameter("@val11", DbType.Single){Value = _price});
-						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Retire_date)) ? new SqliteParameter("@val12", DbType.Single){Value = 0f} : new SqliteParameter("@val12", DbType.Single){Value = _retire_date});
-						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Traction)) ? new SqliteParameter("@val13", DbType.Single){Value = 0f} : new SqliteParameter("@val13", DbType.Single){Value = _traction});
+						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Anounce_date)) ? new SqliteParameter("@val1", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Single){Value = _anounce_date});
+						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Anounce_retire_date)) ? new SqliteParameter("@val2", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Single){Value = _anounce_retire_date});
+						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Digital_games)) ? new SqliteParameter("@val3", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = _digital_games});
+						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Id_company)) ? new SqliteParameter("@val4", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value = _id_company});
+						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Image)) ? new SqliteParameter("@val5", DbType.String){Value = DBNull.Value} : new SqliteParameter("@val5", DbType.String){Value = _image});
+						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Is_mobile)) ? new SqliteParameter("@val6", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val6", DbType.Int64){Value = _is_mobile});
+						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Launch_date)) ? new SqliteParameter("@val7", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val7", DbType.Single){Value = _launch_date});
+						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Name)) ? new SqliteParameter("@val8", DbType.String){Value = DBNull.Value} : new SqliteParameter("@val8", DbType.String){Value = _name});
+						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Physical_games)) ? new SqliteParameter("@val9", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val9", DbType.Int64){Value = _physical_games});
+						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Platform_type)) ? new SqliteParameter("@val10", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val10", DbType.Int64){Value = _platform_type});
+						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Price)) ? new SqliteParameter("@val11", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val11", DbType.Single){Value = _price});
+						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Retire_date)) ? new SqliteParameter("@val12", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val12", DbType.Single){Value = _retire_date});
+						command.Parameters.Add((IsNull(DAO.Gaming_platform.Fields.Traction)) ? new SqliteParameter("@val13", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val13", DbType.Single){Value = _traction});
 					command.Parameters.AddWithValue("@val14", _oldPrimaryKeyValue);
 					#region Check Current State
 					if(_concurrency != DAO.Gaming_platform.ConcurrencyOptions.Ignore && !IsDataEqual()) {

@@ -839,13 +839,13 @@ namespace DAOData
 						cmd.Connection = connection;
 						cmd.CommandType = CommandType.Text;
             			cmd.CommandText = "INSERT INTO [delivery_data] ([delivered],[delivery_day],[id_savegame],[reference_id1],[reference_id2],[reference_id3],[type]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7); SELECT last_insert_rowid();";
-                		cmd.Parameters.Add(IsNull(Fields.Delivered) ? new SqliteParameter("@val1",DbType.Int64){Value = 0}:new SqliteParameter("@val1",DbType.Int64){Value = _delivered});
-                		cmd.Parameters.Add(IsNull(Fields.Delivery_day) ? new SqliteParameter("@val2",DbType.Double){Value = 0f}:new SqliteParameter("@val2",DbType.Double){Value = _delivery_day});
-                		cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3",DbType.Int64){Value = 0}:new SqliteParameter("@val3",DbType.Int64){Value = _id_savegame});
-                		cmd.Parameters.Add(IsNull(Fields.Reference_id1) ? new SqliteParameter("@val4",DbType.Int64){Value = 0}:new SqliteParameter("@val4",DbType.Int64){Value = _reference_id1});
-                		cmd.Parameters.Add(IsNull(Fields.Reference_id2) ? new SqliteParameter("@val5",DbType.Int64){Value = 0}:new SqliteParameter("@val5",DbType.Int64){Value = _reference_id2});
-                		cmd.Parameters.Add(IsNull(Fields.Reference_id3) ? new SqliteParameter("@val6",DbType.Int64){Value = 0}:new SqliteParameter("@val6",DbType.Int64){Value = _reference_id3});
-                		cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val7",DbType.Int64){Value = 0}:new SqliteParameter("@val7",DbType.Int64){Value = _type});
+                		cmd.Parameters.Add(IsNull(Fields.Delivered) ? new SqliteParameter("@val1",DbType.Int64){Value = DBNull.Value}:new SqliteParameter("@val1",DbType.Int64){Value = _delivered});
+                		cmd.Parameters.Add(IsNull(Fields.Delivery_day) ? new SqliteParameter("@val2",DbType.Double){Value = DBNull.Value}:new SqliteParameter("@val2",DbType.Double){Value = _delivery_day});
+                		cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3",DbType.Int64){Value = DBNull.Value}:new SqliteParameter("@val3",DbType.Int64){Value = _id_savegame});
+                		cmd.Parameters.Add(IsNull(Fields.Reference_id1) ? new SqliteParameter("@val4",DbType.Int64){Value = DBNull.Value}:new SqliteParameter("@val4",DbType.Int64){Value = _reference_id1});
+                		cmd.Parameters.Add(IsNull(Fields.Reference_id2) ? new SqliteParameter("@val5",DbType.Int64){Value = DBNull.Value}:new SqliteParameter("@val5",DbType.Int64){Value = _reference_id2});
+                		cmd.Parameters.Add(IsNull(Fields.Reference_id3) ? new SqliteParameter("@val6",DbType.Int64){Value = DBNull.Value}:new SqliteParameter("@val6",DbType.Int64){Value = _reference_id3});
+                		cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val7",DbType.Int64){Value = DBNull.Value}:new SqliteParameter("@val7",DbType.Int64){Value = _type});
 
 					    object scalar = cmd.ExecuteScalar();
 					    _id = (long)scalar;
@@ -880,13 +880,13 @@ namespace DAOData
 					cmd.Connection = connection;
 					cmd.CommandType = CommandType.Text;
             		cmd.CommandText = "UPDATE [delivery_data] SET [delivered]=@val1,[delivery_day]=@val2,[id_savegame]=@val3,[reference_id1]=@val4,[reference_id2]=@val5,[reference_id3]=@val6,[type]=@val7 WHERE id=@val8";
-                	cmd.Parameters.Add(IsNull(Fields.Delivered) ? new SqliteParameter("@val1",DbType.Int64){Value = 0}:new SqliteParameter("@val1",DbType.Int64){Value = _delivered});
-                	cmd.Parameters.Add(IsNull(Fields.Delivery_day) ? new SqliteParameter("@val2",DbType.Double){Value = 0f}:new SqliteParameter("@val2",DbType.Double){Value = _delivery_day});
-                	cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3",DbType.Int64){Value = 0}:new SqliteParameter("@val3",DbType.Int64){Value = _id_savegame});
-                	cmd.Parameters.Add(IsNull(Fields.Reference_id1) ? new SqliteParameter("@val4",DbType.Int64){Value = 0}:new SqliteParameter("@val4",DbType.Int64){Value = _reference_id1});
-                	cmd.Parameters.Add(IsNull(Fields.Reference_id2) ? new SqliteParameter("@val5",DbType.Int64){Value = 0}:new SqliteParameter("@val5",DbType.Int64){Value = _reference_id2});
-                	cmd.Parameters.Add(IsNull(Fields.Reference_id3) ? new SqliteParameter("@val6",DbType.Int64){Value = 0}:new SqliteParameter("@val6",DbType.Int64){Value = _reference_id3});
-                	cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val7",DbType.Int64){Value = 0}:new SqliteParameter("@val7",DbType.Int64){Value = _type});
+                	cmd.Parameters.Add(IsNull(Fields.Delivered) ? new SqliteParameter("@val1",DbType.Int64){Value = DBNull.Value}:new SqliteParameter("@val1",DbType.Int64){Value = _delivered});
+                	cmd.Parameters.Add(IsNull(Fields.Delivery_day) ? new SqliteParameter("@val2",DbType.Double){Value = DBNull.Value}:new SqliteParameter("@val2",DbType.Double){Value = _delivery_day});
+                	cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3",DbType.Int64){Value = DBNull.Value}:new SqliteParameter("@val3",DbType.Int64){Value = _id_savegame});
+                	cmd.Parameters.Add(IsNull(Fields.Reference_id1) ? new SqliteParameter("@val4",DbType.Int64){Value = DBNull.Value}:new SqliteParameter("@val4",DbType.Int64){Value = _reference_id1});
+                	cmd.Parameters.Add(IsNull(Fields.Reference_id2) ? new SqliteParameter("@val5",DbType.Int64){Value = DBNull.Value}:new SqliteParameter("@val5",DbType.Int64){Value = _reference_id2});
+                	cmd.Parameters.Add(IsNull(Fields.Reference_id3) ? new SqliteParameter("@val6",DbType.Int64){Value = DBNull.Value}:new SqliteParameter("@val6",DbType.Int64){Value = _reference_id3});
+                	cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val7",DbType.Int64){Value = DBNull.Value}:new SqliteParameter("@val7",DbType.Int64){Value = _type});
                     cmd.Parameters.AddWithValue("@val8",_oldPrimaryKeyValue);
 
                     if (_concurrency != ConcurrencyOptions.Ignore && IsDataEqual() == false)

@@ -407,11 +407,11 @@ namespace DAOData {
 					cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "INSERT INTO [course_state] ([course_type],[done],[id_savegame],[id_youtuber],[progress]) VALUES (@val1,@val2,@val3,@val4,@val5); SELECT last_insert_rowid();";
-					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Course_type)? new SqliteParameter("@val1",DbType.Int64) { Value = 0 } : new SqliteParameter("@val1",DbType.Int64) { Value = _course_type });
-					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Done)? new SqliteParameter("@val2",DbType.Int64) { Value = 0 } : new SqliteParameter("@val2",DbType.Int64) { Value = _done });
-					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Id_savegame)? new SqliteParameter("@val3",DbType.Int64) { Value = 0 } : new SqliteParameter("@val3",DbType.Int64) { Value = _id_savegame });
-					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Id_youtuber)? new SqliteParameter("@val4",DbType.Int64) { Value = 0 } : new SqliteParameter("@val4",DbType.Int64) { Value = _id_youtuber });
-					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Progress)? new SqliteParameter("@val5",DbType.Single) { Value = 0f } : new SqliteParameter("@val5",DbType.Single) { Value = _progress });
+					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Course_type)? new SqliteParameter("@val1",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1",DbType.Int64) { Value = _course_type });
+					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Done)? new SqliteParameter("@val2",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2",DbType.Int64) { Value = _done });
+					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Id_savegame)? new SqliteParameter("@val3",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3",DbType.Int64) { Value = _id_savegame });
+					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Id_youtuber)? new SqliteParameter("@val4",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4",DbType.Int64) { Value = _id_youtuber });
+					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Progress)? new SqliteParameter("@val5",DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val5",DbType.Single) { Value = _progress });
 
 					object idAfterInsert = cmd.ExecuteScalar();
                				_id = (long)idAfterInsert;
@@ -440,11 +440,11 @@ namespace DAOData {
 					cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [course_state] SET [course_type]=@val1,[done]=@val2,[id_savegame]=@val3,[id_youtuber]=@val4,[progress]=@val5 WHERE id=@val6";
-					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Course_type)? new SqliteParameter("@val1",DbType.Int64) { Value = 0 } : new SqliteParameter("@val1",DbType.Int64) { Value = _course_type });
-					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Done)? new SqliteParameter("@val2",DbType.Int64) { Value = 0 } : new SqliteParameter("@val2",DbType.Int64) { Value = _done });
-					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Id_savegame)? new SqliteParameter("@val3",DbType.Int64) { Value = 0 } : new SqliteParameter("@val3",DbType.Int64) { Value = _id_savegame });
-					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Id_youtuber)? new SqliteParameter("@val4",DbType.Int64) { Value = 0 } : new SqliteParameter("@val4",DbType.Int64) { Value = _id_youtuber });
-					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Progress)? new SqliteParameter("@val5",DbType.Single) { Value = 0f } : new SqliteParameter("@val5",DbType.Single) { Value = _progress });
+					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Course_type)? new SqliteParameter("@val1",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1",DbType.Int64) { Value = _course_type });
+					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Done)? new SqliteParameter("@val2",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2",DbType.Int64) { Value = _done });
+					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Id_savegame)? new SqliteParameter("@val3",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3",DbType.Int64) { Value = _id_savegame });
+					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Id_youtuber)? new SqliteParameter("@val4",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4",DbType.Int64) { Value = _id_youtuber });
+					cmd.Parameters.Add(IsNull(DAO.Course_state.Fields.Progress)? new SqliteParameter("@val5",DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val5",DbType.Single) { Value = _progress });
 					cmd.Parameters.AddWithValue("@val6", _oldPrimaryKeyValue);
 
 					if(_concurrency != DAO.Course_state.ConcurrencyOptions.Ignore) {

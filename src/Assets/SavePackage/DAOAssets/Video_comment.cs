@@ -731,16 +731,16 @@ namespace DAOData
                         cmd.Connection = cnn;
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = "INSERT INTO [video_comment] ([comment],[extra_info],[id_savegame],[id_user],[id_video],[is_interest],[karma],[param1],[param2],[param3]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10); SELECT last_insert_rowid();";
-                        cmd.Parameters.Add(IsNull(Fields.Comment) ? new SqliteParameter("@val1", DbType.String) { Value = String.Empty } : new SqliteParameter("@val1", DbType.String) { Value = _comment });
-                        cmd.Parameters.Add(IsNull(Fields.Extra_info) ? new SqliteParameter("@val2", DbType.String) { Value = String.Empty } : new SqliteParameter("@val2", DbType.String) { Value = _extra_info });
-                        cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame });
-                        cmd.Parameters.Add(IsNull(Fields.Id_user) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_user });
-                        cmd.Parameters.Add(IsNull(Fields.Id_video) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _id_video });
-                        cmd.Parameters.Add(IsNull(Fields.Is_interest) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _is_interest });
-                        cmd.Parameters.Add(IsNull(Fields.Karma) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _karma });
-                        cmd.Parameters.Add(IsNull(Fields.Param1) ? new SqliteParameter("@val8", DbType.String) { Value = String.Empty } : new SqliteParameter("@val8", DbType.String) { Value = _param1 });
-                        cmd.Parameters.Add(IsNull(Fields.Param2) ? new SqliteParameter("@val9", DbType.String) { Value = String.Empty } : new SqliteParameter("@val9", DbType.String) { Value = _param2 });
-                        cmd.Parameters.Add(IsNull(Fields.Param3) ? new SqliteParameter("@val10", DbType.String) { Value = String.Empty } : new SqliteParameter("@val10", DbType.String) { Value = _param3 });
+                        cmd.Parameters.Add(IsNull(Fields.Comment) ? new SqliteParameter("@val1", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.String) { Value = _comment });
+                        cmd.Parameters.Add(IsNull(Fields.Extra_info) ? new SqliteParameter("@val2", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.String) { Value = _extra_info });
+                        cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame });
+                        cmd.Parameters.Add(IsNull(Fields.Id_user) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_user });
+                        cmd.Parameters.Add(IsNull(Fields.Id_video) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _id_video });
+                        cmd.Parameters.Add(IsNull(Fields.Is_interest) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _is_interest });
+                        cmd.Parameters.Add(IsNull(Fields.Karma) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _karma });
+                        cmd.Parameters.Add(IsNull(Fields.Param1) ? new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.String) { Value = _param1 });
+                        cmd.Parameters.Add(IsNull(Fields.Param2) ? new SqliteParameter("@val9", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.String) { Value = _param2 });
+                        cmd.Parameters.Add(IsNull(Fields.Param3) ? new SqliteParameter("@val10", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.String) { Value = _param3 });
 
                         // insert and get primary key
                         generatedID = cmd.ExecuteScalar();
@@ -778,16 +778,16 @@ namespace DAOData
                         cmd.Connection = cnn;
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = "UPDATE [video_comment] SET [comment]=@val1,[extra_info]=@val2,[id_savegame]=@val3,[id_user]=@val4,[id_video]=@val5,[is_interest]=@val6,[karma]=@val7,[param1]=@val8,[param2]=@val9,[param3]=@val10 WHERE id=@val11";
-                        cmd.Parameters.Add(IsNull(Fields.Comment) ? new SqliteParameter("@val1", DbType.String) { Value = String.Empty } : new SqliteParameter("@val1", DbType.String) { Value = _comment });
-                        cmd.Parameters.Add(IsNull(Fields.Extra_info) ? new SqliteParameter("@val2", DbType.String) { Value = String.Empty } : new SqliteParameter("@val2", DbType.String) { Value = _extra_info });
-                        cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame });
-                        cmd.Parameters.Add(IsNull(Fields.Id_user) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_user });
-                        cmd.Parameters.Add(IsNull(Fields.Id_video) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _id_video });
-                        cmd.Parameters.Add(IsNull(Fields.Is_interest) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _is_interest });
-                        cmd.Parameters.Add(IsNull(Fields.Karma) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _karma });
-                        cmd.Parameters.Add(IsNull(Fields.Param1) ? new SqliteParameter("@val8", DbType.String) { Value = String.Empty } : new SqliteParameter("@val8", DbType.String) { Value = _param1 });
-                        cmd.Parameters.Add(IsNull(Fields.Param2) ? new SqliteParameter("@val9", DbType.String) { Value = String.Empty } : new SqliteParameter("@val9", DbType.String) { Value = _param2 });
-                        cmd.Parameters.Add(IsNull(Fields.Param3) ? new SqliteParameter("@val10", DbType.String) { Value = String.Empty } : new SqliteParameter("@val10", DbType.String) { Value = _param3 });
+                        cmd.Parameters.Add(IsNull(Fields.Comment) ? new SqliteParameter("@val1", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.String) { Value = _comment });
+                        cmd.Parameters.Add(IsNull(Fields.Extra_info) ? new SqliteParameter("@val2", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.String) { Value = _extra_info });
+                        cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame });
+                        cmd.Parameters.Add(IsNull(Fields.Id_user) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_user });
+                        cmd.Parameters.Add(IsNull(Fields.Id_video) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _id_video });
+                        cmd.Parameters.Add(IsNull(Fields.Is_interest) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _is_interest });
+                        cmd.Parameters.Add(IsNull(Fields.Karma) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _karma });
+                        cmd.Parameters.Add(IsNull(Fields.Param1) ? new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.String) { Value = _param1 });
+                        cmd.Parameters.Add(IsNull(Fields.Param2) ? new SqliteParameter("@val9", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.String) { Value = _param2 });
+                        cmd.Parameters.Add(IsNull(Fields.Param3) ? new SqliteParameter("@val10", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.String) { Value = _param3 });
                         cmd.Parameters.AddWithValue("@val11", _oldPrimaryKeyValue);
 
                         if (_concurrency != ConcurrencyOptions.Ignore)

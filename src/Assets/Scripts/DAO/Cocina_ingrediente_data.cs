@@ -705,51 +705,51 @@ namespace DAOData
 						cmd.CommandText = @"INSERT INTO [cocina_ingrediente_data] ([calidad],[cantidad_por_slot],[id_companyia],[id_familia],[imagen],[max_stock],[nivel_minimo],[nombre],[peso],[precio],[refresco_stock],[tiempo_entrega]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12); SELECT last_insert_rowid();";
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Calidad) ?
- new SqliteParameter("@val1", DbType.Single) { Value = 0.0f } :
+ new SqliteParameter("@val1", DbType.Single) { Value = DBNull.Value } :
  new SqliteParameter("@val1", DbType.Single) { Value = _calidad });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Cantidad_por_slot) ?
- new SqliteParameter("@val2", DbType.Int64) { Value = 0 } :
+ new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } :
  new SqliteParameter("@val2", DbType.Int64) { Value = _cantidad_por_slot });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Id_companyia) ?
- new SqliteParameter("@val3", DbType.Int64) { Value = 0 } :
+ new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } :
  new SqliteParameter("@val3", DbType.Int64) { Value = _id_companyia });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Id_familia) ?
- new SqliteParameter("@val4", DbType.Int64) { Value = 0 } :
+ new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } :
  new SqliteParameter("@val4", DbType.Int64) { Value = _id_familia });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Imagen) ?
- new SqliteParameter("@val5", DbType.String) { Value = string.Empty } :
+ new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } :
  new SqliteParameter("@val5", DbType.String) { Value = _imagen });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Max_stock) ?
- new SqliteParameter("@val6", DbType.Int64) { Value = 0 } :
+ new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } :
  new SqliteParameter("@val6", DbType.Int64) { Value = _max_stock });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Nivel_minimo) ?
- new SqliteParameter("@val7", DbType.Int64) { Value = 0 } :
+ new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } :
  new SqliteParameter("@val7", DbType.Int64) { Value = _nivel_minimo });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Nombre) ?
- new SqliteParameter("@val8", DbType.String) { Value = string.Empty } :
+ new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } :
  new SqliteParameter("@val8", DbType.String) { Value = _nombre });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Peso) ?
- new SqliteParameter("@val9", DbType.Int64) { Value = 0 } :
+ new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } :
  new SqliteParameter("@val9", DbType.Int64) { Value = _peso });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Precio) ?
- new SqliteParameter("@val10", DbType.Single) { Value = 0.0f } :
+ new SqliteParameter("@val10", DbType.Single) { Value = DBNull.Value } :
  new SqliteParameter("@val10", DbType.Single) { Value = _precio });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Refresco_stock) ?
- new SqliteParameter("@val11", DbType.Int64) { Value = 0 } :
+ new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } :
  new SqliteParameter("@val11", DbType.Int64) { Value = _refresco_stock });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Tiempo_entrega) ?
- new SqliteParameter("@val12", DbType.Single) { Value = 0.0f } :
+ new SqliteParameter("@val12", DbType.Single) { Value = DBNull.Value } :
  new SqliteParameter("@val12", DbType.Single) { Value = _tiempo_entrega });
 
 
@@ -786,51 +786,51 @@ namespace DAOData
 					cmd.CommandText = @"UPDATE [cocina_ingrediente_data] SET [calidad]=@val1,[cantidad_por_slot]=@val2,[id_companyia]=@val3,[id_familia]=@val4,[imagen]=@val5,[max_stock]=@val6,[nivel_minimo]=@val7,[nombre]=@val8,[peso]=@val9,[precio]=@val10,[refresco_stock]=@val11,[tiempo_entrega]=@val12 WHERE id=@val13";
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Calidad) ?
-new SqliteParameter("@val1", DbType.Single) { Value = 0.0f } :
+new SqliteParameter("@val1", DbType.Single) { Value = DBNull.Value } :
 new SqliteParameter("@val1", DbType.Single) { Value = _calidad });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Cantidad_por_slot) ?
-new SqliteParameter("@val2", DbType.Int64) { Value = 0 } :
+new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } :
 new SqliteParameter("@val2", DbType.Int64) { Value = _cantidad_por_slot });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Id_companyia) ?
-new SqliteParameter("@val3", DbType.Int64) { Value = 0 } :
+new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } :
 new SqliteParameter("@val3", DbType.Int64) { Value = _id_companyia });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Id_familia) ?
-new SqliteParameter("@val4", DbType.Int64) { Value = 0 } :
+new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } :
 new SqliteParameter("@val4", DbType.Int64) { Value = _id_familia });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Imagen) ?
-new SqliteParameter("@val5", DbType.String) { Value = string.Empty } :
+new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } :
 new SqliteParameter("@val5", DbType.String) { Value = _imagen });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Max_stock) ?
-new SqliteParameter("@val6", DbType.Int64) { Value = 0 } :
+new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } :
 new SqliteParameter("@val6", DbType.Int64) { Value = _max_stock });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Nivel_minimo) ?
-new SqliteParameter("@val7", DbType.Int64) { Value = 0 } :
+new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } :
 new SqliteParameter("@val7", DbType.Int64) { Value = _nivel_minimo });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Nombre) ?
-new SqliteParameter("@val8", DbType.String) { Value = string.Empty } :
+new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } :
 new SqliteParameter("@val8", DbType.String) { Value = _nombre });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Peso) ?
-new SqliteParameter("@val9", DbType.Int64) { Value = 0 } :
+new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } :
 new SqliteParameter("@val9", DbType.Int64) { Value = _peso });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Precio) ?
-new SqliteParameter("@val10", DbType.Single) { Value = 0.0f } :
+new SqliteParameter("@val10", DbType.Single) { Value = DBNull.Value } :
 new SqliteParameter("@val10", DbType.Single) { Value = _precio });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Refresco_stock) ?
-new SqliteParameter("@val11", DbType.Int64) { Value = 0 } :
+new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } :
 new SqliteParameter("@val11", DbType.Int64) { Value = _refresco_stock });
 
 							cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_data.Fields.Tiempo_entrega) ?
-new SqliteParameter("@val12", DbType.Single) { Value = 0.0f } :
+new SqliteParameter("@val12", DbType.Single) { Value = DBNull.Value } :
 new SqliteParameter("@val12", DbType.Single) { Value = _tiempo_entrega });
 
 						cmd.Parameters.AddWithValue("@val13", _oldPrimaryKeyValue);

@@ -796,10 +796,10 @@ namespace DAOData
 				            cmd.Connection = conn;
 	                        cmd.CommandType = CommandType.Text;
 						cmd.CommandText = "INSERT INTO [cocina_utensilio_skill] ([id_skill],[id_utensilio],[skill_amount],[skill_bonus]) VALUES (@val1,@val2,@val3,@val4); SELECT last_insert_rowid();";
-						cmd.Parameters.Add(IsNull(Fields.Id_skill) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_skill } );
-						cmd.Parameters.Add(IsNull(Fields.Id_utensilio) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_utensilio } );
-						cmd.Parameters.Add(IsNull(Fields.Skill_amount) ? new SqliteParameter("@val3", DbType.Single) { Value = 0f } : new SqliteParameter("@val3", DbType.Single) { Value = _skill_amount } );
-						cmd.Parameters.Add(IsNull(Fields.Skill_bonus) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _skill_bonus } );
+						cmd.Parameters.Add(IsNull(Fields.Id_skill) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_skill } );
+						cmd.Parameters.Add(IsNull(Fields.Id_utensilio) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_utensilio } );
+						cmd.Parameters.Add(IsNull(Fields.Skill_amount) ? new SqliteParameter("@val3", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Single) { Value = _skill_amount } );
+						cmd.Parameters.Add(IsNull(Fields.Skill_bonus) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _skill_bonus } );
 
 						object obj = cmd.ExecuteScalar();
 						_id = (long)obj;
@@ -834,10 +834,10 @@ namespace DAOData
                         cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [cocina_utensilio_skill] SET [id_skill]=@val1,[id_utensilio]=@val2,[skill_amount]=@val3,[skill_bonus]=@val4 WHERE id=@val5";
 
-                       cmd.Parameters.Add(IsNull(Fields.Id_skill) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_skill } );
-                       cmd.Parameters.Add(IsNull(Fields.Id_utensilio) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_utensilio } );
-                       cmd.Parameters.Add(IsNull(Fields.Skill_amount) ? new SqliteParameter("@val3", DbType.Single) { Value = 0f } : new SqliteParameter("@val3", DbType.Single) { Value = _skill_amount } );
-                       cmd.Parameters.Add(IsNull(Fields.Skill_bonus) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _skill_bonus } );
+                       cmd.Parameters.Add(IsNull(Fields.Id_skill) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_skill } );
+                       cmd.Parameters.Add(IsNull(Fields.Id_utensilio) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_utensilio } );
+                       cmd.Parameters.Add(IsNull(Fields.Skill_amount) ? new SqliteParameter("@val3", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Single) { Value = _skill_amount } );
+                       cmd.Parameters.Add(IsNull(Fields.Skill_bonus) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _skill_bonus } );
                        cmd.Parameters.AddWithValue("@val5", this._oldPrimaryKeyValue );
 
 					// IF concurrency was choosen, check if data has changed before performing the update.

@@ -585,9 +585,9 @@ namespace DAOData
 						command.CommandType = CommandType.Text;
 						command.CommandText = sql;
 						
-						command.Parameters.Add(IsNull(Fields.Id_instrument_family) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_instrument_family });
-						command.Parameters.Add(IsNull(Fields.Recording_order) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _recording_order });
-						command.Parameters.Add(IsNull(Fields.Tecnica_num) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _tecnica_num });
+						command.Parameters.Add(IsNull(Fields.Id_instrument_family) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_instrument_family });
+						command.Parameters.Add(IsNull(Fields.Recording_order) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _recording_order });
+						command.Parameters.Add(IsNull(Fields.Tecnica_num) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _tecnica_num });
 						
 						object scopeId = command.ExecuteScalar();
 						_id = (long)scopeId;
@@ -620,9 +620,9 @@ namespace DAOData
 					command.CommandType = CommandType.Text;
 					command.CommandText = sql;
 					
-					command.Parameters.Add(IsNull(Fields.Id_instrument_family) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_instrument_family });
-					command.Parameters.Add(IsNull(Fields.Recording_order) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _recording_order });
-					command.Parameters.Add(IsNull(Fields.Tecnica_num) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _tecnica_num });
+					command.Parameters.Add(IsNull(Fields.Id_instrument_family) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_instrument_family });
+					command.Parameters.Add(IsNull(Fields.Recording_order) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _recording_order });
+					command.Parameters.Add(IsNull(Fields.Tecnica_num) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _tecnica_num });
 					
 					command.Parameters.AddWithValue("@val4", _oldPrimaryKeyValue);
 					

@@ -547,11 +547,11 @@ namespace DAOData
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = insertSql;
 
-			cmd.Parameters.Add(IsNull(Fields.Minimum_followers) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _minimum_followers });			
+			cmd.Parameters.Add(IsNull(Fields.Minimum_followers) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _minimum_followers });			
 
-			cmd.Parameters.Add(IsNull(Fields.Percentage_sold) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _percentage_sold });			
+			cmd.Parameters.Add(IsNull(Fields.Percentage_sold) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _percentage_sold });			
 
-			cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _price });			
+			cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _price });			
 
 
 						object o = cmd.ExecuteScalar();
@@ -589,11 +589,11 @@ namespace DAOData
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = updateSql;
 
-			cmd.Parameters.Add(IsNull(Fields.Minimum_followers) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _minimum_followers });			
+			cmd.Parameters.Add(IsNull(Fields.Minimum_followers) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _minimum_followers });			
 
-			cmd.Parameters.Add(IsNull(Fields.Percentage_sold) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _percentage_sold });			
+			cmd.Parameters.Add(IsNull(Fields.Percentage_sold) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _percentage_sold });			
 
-			cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _price });			
+			cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _price });			
 
 						cmd.Parameters.AddWithValue("@val4", _oldPrimaryKeyValue);
 						

@@ -547,9 +547,9 @@ namespace DAOData
                         command.CommandText = "INSERT INTO " + Adecuation_instrument_genre.LayerGenTableNameDelimited + " (" + 
                                               Adecuation_instrument_genre.LayerGenFieldNames + ") VALUES (" + 
                                               Adecuation_instrument_genre.LayerGenValueNames + "); SELECT last_insert_rowid();";
-                        command.Parameters.Add(IsNull(Fields.Adecuation) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuation});
-                        command.Parameters.Add(IsNull(Fields.Id_family) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) { Value = _id_family});
-                        command.Parameters.Add(IsNull(Fields.Id_genre) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) { Value = _id_genre});
+                        command.Parameters.Add(IsNull(Fields.Adecuation) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuation});
+                        command.Parameters.Add(IsNull(Fields.Id_family) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) { Value = _id_family});
+                        command.Parameters.Add(IsNull(Fields.Id_genre) ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) { Value = _id_genre});
                         var scalar = command.ExecuteScalar();
                         _id = (long)scalar;
                          _oldPrimaryKeyValue = _id;
@@ -584,9 +584,9 @@ namespace DAOData
                     command.CommandText = "UPDATE " + Adecuation_instrument_genre.LayerGenTableNameDelimited + 
                                            " SET [adecuation]=@val1,[id_family]=@val2,[id_genre]=@val3" + 
                                            " WHERE id=@val4";
-                    command.Parameters.Add(IsNull(Fields.Adecuation) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuation});
-                    command.Parameters.Add(IsNull(Fields.Id_family) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) { Value = _id_family});
-                    command.Parameters.Add(IsNull(Fields.Id_genre) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) { Value = _id_genre});
+                    command.Parameters.Add(IsNull(Fields.Adecuation) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuation});
+                    command.Parameters.Add(IsNull(Fields.Id_family) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) { Value = _id_family});
+                    command.Parameters.Add(IsNull(Fields.Id_genre) ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) { Value = _id_genre});
                     command.Parameters.AddWithValue("@val4", _oldPrimaryKeyValue);
                     if (_concurrency != ConcurrencyOptions.Ignore && !IsDataEqual())
                     {

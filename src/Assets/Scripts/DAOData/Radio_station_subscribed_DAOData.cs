@@ -413,7 +413,7 @@ namespace DAOData
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = "INSERT INTO [radio_station_subscribed] ([id_radio]) VALUES (@val1); SELECT last_insert_rowid();";
                         cmd.Parameters.Add(IsNull(DAO.Radio_station_subscribed.Fields.Id_radio)
-                            ? new SqliteParameter(LayerGenValueNames, DbType.Int64) { Value = 0 }
+                            ? new SqliteParameter(LayerGenValueNames, DbType.Int64) { Value = DBNull.Value }
                             : new SqliteParameter(LayerGenValueNames, DbType.Int64) { Value = this._id_radio });
                    
                         object newId = cmd.ExecuteScalar();
@@ -448,7 +448,7 @@ namespace DAOData
                     cmd.CommandText =
                         "UPDATE [radio_station_subscribed] SET [id_radio]=@val1 WHERE id=@val2";
                     cmd.Parameters.Add(IsNull(DAO.Radio_station_subscribed.Fields.Id_radio)
-                        ? new SqliteParameter(LayerGenValueNames, DbType.Int64) { Value = 0 }
+                        ? new SqliteParameter(LayerGenValueNames, DbType.Int64) { Value = DBNull.Value }
                         : new SqliteParameter(LayerGenValueNames, DbType.Int64) { Value = this._id_radio});
                     cmd.Parameters.AddWithValue("@val2", this._oldPrimaryKeyValue);
                     if (this._concurrency != DAO.Radio_station_subscribed.ConcurrencyOptions.Ignore)

@@ -555,10 +555,10 @@ public abstract class Action_card_owned
 					cmd.Connection = _connection;
 					cmd.CommandType = CommandType.Text;
 	                cmd.CommandText = sqlCommand;
-					cmd.Parameters.Add(IsNull(Fields.Active) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) {Value = _active});
-	                cmd.Parameters.Add(IsNull(Fields.Card_read) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _card_read});
-	                cmd.Parameters.Add(IsNull(Fields.Id_card) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_card});
-	                cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) {Value = 0} : new SqliteParameter("@val4", DbType.Int64) {Value = _id_savegame});
+					cmd.Parameters.Add(IsNull(Fields.Active) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) {Value = _active});
+	                cmd.Parameters.Add(IsNull(Fields.Card_read) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _card_read});
+	                cmd.Parameters.Add(IsNull(Fields.Id_card) ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_card});
+	                cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Int64) {Value = _id_savegame});
 					object _result = cmd.ExecuteScalar();
 			        _id = (long)_result;
 	                _oldPrimaryKeyValue = _id;
@@ -593,10 +593,10 @@ public abstract class Action_card_owned
 				cmd.Connection = _connection;
 				cmd.CommandType = CommandType.Text;
                 cmd.CommandText = sqlCommand;
-				cmd.Parameters.Add(IsNull(Fields.Active) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) {Value = _active});
-                cmd.Parameters.Add(IsNull(Fields.Card_read) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _card_read});
-                cmd.Parameters.Add(IsNull(Fields.Id_card) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_card});
-                cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) {Value = 0} : new SqliteParameter("@val4", DbType.Int64) {Value = _id_savegame});
+				cmd.Parameters.Add(IsNull(Fields.Active) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) {Value = _active});
+                cmd.Parameters.Add(IsNull(Fields.Card_read) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _card_read});
+                cmd.Parameters.Add(IsNull(Fields.Id_card) ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_card});
+                cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Int64) {Value = _id_savegame});
                 cmd.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);
                 if (_concurrency != ConcurrencyOptions.Ignore)
                 {

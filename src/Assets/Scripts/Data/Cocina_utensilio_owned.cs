@@ -565,13 +565,13 @@ namespace DAOData
 							cmd.CommandType = CommandType.Text;
 							cmd.CommandText = @"INSERT INTO [cocina_utensilio_owned] ([id_group],[id_savegame],[id_utensilio],[purchase_state]) VALUES (@val1,@val2,@val3,@val4); SELECT last_insert_rowid();";
 							cmd.Parameters.Add(
-									(IsNull(Fields.Id_group))? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _id_group});
+									(IsNull(Fields.Id_group))? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _id_group});
 							cmd.Parameters.Add(
-									(IsNull(Fields.Id_savegame))? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _id_savegame});
+									(IsNull(Fields.Id_savegame))? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _id_savegame});
 							cmd.Parameters.Add(
-									(IsNull(Fields.Id_utensilio))? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _id_utensilio});
+									(IsNull(Fields.Id_utensilio))? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _id_utensilio});
 							cmd.Parameters.Add(
-									(IsNull(Fields.Purchase_state))? new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = _purchase_state});
+									(IsNull(Fields.Purchase_state))? new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = _purchase_state});
 
 							object pk = cmd.ExecuteScalar();
 							_id = (long)pk;
@@ -606,13 +606,13 @@ namespace DAOData
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = @"UPDATE [cocina_utensilio_owned] SET [id_group]=@val1,[id_savegame]=@val2,[id_utensilio]=@val3,[purchase_state]=@val4 WHERE id=@val5";
 						cmd.Parameters.Add(
-								(IsNull(Fields.Id_group))? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _id_group});
+								(IsNull(Fields.Id_group))? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _id_group});
 						cmd.Parameters.Add(
-								(IsNull(Fields.Id_savegame))? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _id_savegame});
+								(IsNull(Fields.Id_savegame))? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _id_savegame});
 						cmd.Parameters.Add(
-								(IsNull(Fields.Id_utensilio))? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _id_utensilio});
+								(IsNull(Fields.Id_utensilio))? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _id_utensilio});
 						cmd.Parameters.Add(
-								(IsNull(Fields.Purchase_state))? new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = _purchase_state});
+								(IsNull(Fields.Purchase_state))? new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = _purchase_state});
 						cmd.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);
 
 						if(_concurrency != ConcurrencyOptions.Ignore && !IsDataEqual())

@@ -540,9 +540,9 @@ namespace DAOData
 				        cmd.Connection = conn;
 				        cmd.CommandType = CommandType.Text;
 		                cmd.CommandText = "INSERT INTO [cocina_ingrediente_tienda] ([id_ingrediente],[id_savegame],[stock]) VALUES (@val1,@val2,@val3); SELECT last_insert_rowid();";
-						cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_tienda.Fields.Id_ingrediente) ? new SqliteParameter("@val1", DbType.Int64){Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = _id_ingrediente});
-						cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_tienda.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){Value = 0} : new SqliteParameter("@val2", DbType.Int64){Value = _id_savegame});
-						cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_tienda.Fields.Stock) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = _stock});
+						cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_tienda.Fields.Id_ingrediente) ? new SqliteParameter("@val1", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = _id_ingrediente});
+						cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_tienda.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value = _id_savegame});
+						cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_tienda.Fields.Stock) ? new SqliteParameter("@val3", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = _stock});
 		                object result = cmd.ExecuteScalar();
 						_id = (Int64)((Int64)result);
 						_oldPrimaryKeyValue = _id;
@@ -573,9 +573,9 @@ namespace DAOData
 			        cmd.Connection = conn;
 			        cmd.CommandType = CommandType.Text;
 	                cmd.CommandText = "UPDATE [cocina_ingrediente_tienda] SET [id_ingrediente]=@val1,[id_savegame]=@val2,[stock]=@val3 WHERE id=@val4";
-					cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_tienda.Fields.Id_ingrediente) ? new SqliteParameter("@val1", DbType.Int64){Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = _id_ingrediente});
-					cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_tienda.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){Value = 0} : new SqliteParameter("@val2", DbType.Int64){Value = _id_savegame});
-					cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_tienda.Fields.Stock) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = _stock});
+					cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_tienda.Fields.Id_ingrediente) ? new SqliteParameter("@val1", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = _id_ingrediente});
+					cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_tienda.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value = _id_savegame});
+					cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_tienda.Fields.Stock) ? new SqliteParameter("@val3", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = _stock});
 					
 					cmd.Parameters.AddWithValue("@val4", _oldPrimaryKeyValue);
 	

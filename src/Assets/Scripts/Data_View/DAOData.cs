@@ -754,15 +754,15 @@ namespace DAOData {
 					cmd.Connection = cnn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "INSERT INTO [exam] ([day],[done],[hours_study_week],[id_savegame],[mark],[mom_appeared],[mom_appeared_after],[times_study_month],[times_study_week]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9); SELECT last_insert_rowid();";
-					cmd.Parameters.Add(IsNull(Fields.Day) ? new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Single) { Value = 0F } : new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Single) { Value = _day });
-					cmd.Parameters.Add(IsNull(Fields.Done) ? new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = 0L } : new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = _done });
-					cmd.Parameters.Add(IsNull(Fields.Hours_study_week) ? new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Single) { Value = 0F } : new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Single) { Value = _hours_study_week });
-					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = 0L } : new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
-					cmd.Parameters.Add(IsNull(Fields.Mark) ? new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Single) { Value = 0F } : new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Single) { Value = _mark });
-					cmd.Parameters.Add(IsNull(Fields.Mom_appeared) ? new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = 0L } : new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = _mom_appeared });
-					cmd.Parameters.Add(IsNull(Fields.Mom_appeared_after) ? new Mono.Data.Sqlite.SqliteParameter("@val7", DbType.Int64) { Value = 0L } : new Mono.Data.Sqlite.SqliteParameter("@val7", DbType.Int64) { Value = _mom_appeared_after });
-					cmd.Parameters.Add(IsNull(Fields.Times_study_month) ? new Mono.Data.Sqlite.SqliteParameter("@val8", DbType.Int64) { Value = 0L } : new Mono.Data.Sqlite.SqliteParameter("@val8", DbType.Int64) { Value = _times_study_month });
-					cmd.Parameters.Add(IsNull(Fields.Times_study_week) ? new Mono.Data.Sqlite.SqliteParameter("@val9", DbType.Int64) { Value = 0L } : new Mono.Data.Sqlite.SqliteParameter("@val9", DbType.Int64) { Value = _times_study_week });
+					cmd.Parameters.Add(IsNull(Fields.Day) ? new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Single) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Single) { Value = _day });
+					cmd.Parameters.Add(IsNull(Fields.Done) ? new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = _done });
+					cmd.Parameters.Add(IsNull(Fields.Hours_study_week) ? new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Single) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Single) { Value = _hours_study_week });
+					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
+					cmd.Parameters.Add(IsNull(Fields.Mark) ? new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Single) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Single) { Value = _mark });
+					cmd.Parameters.Add(IsNull(Fields.Mom_appeared) ? new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = _mom_appeared });
+					cmd.Parameters.Add(IsNull(Fields.Mom_appeared_after) ? new Mono.Data.Sqlite.SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val7", DbType.Int64) { Value = _mom_appeared_after });
+					cmd.Parameters.Add(IsNull(Fields.Times_study_month) ? new Mono.Data.Sqlite.SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val8", DbType.Int64) { Value = _times_study_month });
+					cmd.Parameters.Add(IsNull(Fields.Times_study_week) ? new Mono.Data.Sqlite.SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val9", DbType.Int64) { Value = _times_study_week });
 
 					object insertId = cmd.ExecuteScalar();
 					_id = (long) insertId;
@@ -792,15 +792,15 @@ namespace DAOData {
 				cmd.Connection = cnn;
 				cmd.CommandType = CommandType.Text;
 				cmd.CommandText = "UPDATE [exam] SET [day]=@val1,[done]=@val2,[hours_study_week]=@val3,[id_savegame]=@val4,[mark]=@val5,[mom_appeared]=@val6,[mom_appeared_after]=@val7,[times_study_month]=@val8,[times_study_week]=@val9 WHERE id=@val10";
-				cmd.Parameters.Add(IsNull(Fields.Day) ? new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Single) { Value = 0F } : new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Single) { Value = _day });
-				cmd.Parameters.Add(IsNull(Fields.Done) ? new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = 0L } : new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = _done });
-				cmd.Parameters.Add(IsNull(Fields.Hours_study_week) ? new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Single) { Value = 0F } : new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Single) { Value = _hours_study_week });
-				cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = 0L } : new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
-				cmd.Parameters.Add(IsNull(Fields.Mark) ? new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Single) { Value = 0F } : new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Single) { Value = _mark });
-				cmd.Parameters.Add(IsNull(Fields.Mom_appeared) ? new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = 0L } : new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = _mom_appeared });
-				cmd.Parameters.Add(IsNull(Fields.Mom_appeared_after) ? new Mono.Data.Sqlite.SqliteParameter("@val7", DbType.Int64) { Value = 0L } : new Mono.Data.Sqlite.SqliteParameter("@val7", DbType.Int64) { Value = _mom_appeared_after });
-				cmd.Parameters.Add(IsNull(Fields.Times_study_month) ? new Mono.Data.Sqlite.SqliteParameter("@val8", DbType.Int64) { Value = 0L } : new Mono.Data.Sqlite.SqliteParameter("@val8", DbType.Int64) { Value = _times_study_month });
-				cmd.Parameters.Add(IsNull(Fields.Times_study_week) ? new Mono.Data.Sqlite.SqliteParameter("@val9", DbType.Int64) { Value = 0L } : new Mono.Data.Sqlite.SqliteParameter("@val9", DbType.Int64) { Value = _times_study_week });
+				cmd.Parameters.Add(IsNull(Fields.Day) ? new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Single) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Single) { Value = _day });
+				cmd.Parameters.Add(IsNull(Fields.Done) ? new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = _done });
+				cmd.Parameters.Add(IsNull(Fields.Hours_study_week) ? new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Single) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Single) { Value = _hours_study_week });
+				cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
+				cmd.Parameters.Add(IsNull(Fields.Mark) ? new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Single) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Single) { Value = _mark });
+				cmd.Parameters.Add(IsNull(Fields.Mom_appeared) ? new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = _mom_appeared });
+				cmd.Parameters.Add(IsNull(Fields.Mom_appeared_after) ? new Mono.Data.Sqlite.SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val7", DbType.Int64) { Value = _mom_appeared_after });
+				cmd.Parameters.Add(IsNull(Fields.Times_study_month) ? new Mono.Data.Sqlite.SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val8", DbType.Int64) { Value = _times_study_month });
+				cmd.Parameters.Add(IsNull(Fields.Times_study_week) ? new Mono.Data.Sqlite.SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val9", DbType.Int64) { Value = _times_study_week });
 				cmd.Parameters.AddWithValue("@val10", _oldPrimaryKeyValue);
 
 				if (_concurrency != ConcurrencyOptions.Ignore) {

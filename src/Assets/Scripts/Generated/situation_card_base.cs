@@ -956,16 +956,16 @@ namespace DAOData
 							cmd.CommandText = "INSERT INTO " + LayerGenTableNameDelimited +
 							" (" + LayerGenFieldNames + ")" +
 							" VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
-							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Channel)) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _channel });
-							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Channel_type_filter)) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _channel_type_filter });
-							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Emotion_bad)) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = _emotion_bad });
-							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Emotion_good)) ? new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = _emotion_good });
-							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Min_user_level)) ? new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _min_user_level });
-							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Section)) ? new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = _section });
-							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Skill_improve)) ? new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = _skill_improve });
-							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Skill_value)) ? new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = _skill_value });
-							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Title)) ? new SqliteParameter("@val9", System.Data.DbType.String) { Value = string.Empty} : new SqliteParameter("@val9", System.Data.DbType.String) { Value = _title });
-							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Video_type)) ? new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = _video_type });
+							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Channel)) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _channel });
+							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Channel_type_filter)) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _channel_type_filter });
+							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Emotion_bad)) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = _emotion_bad });
+							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Emotion_good)) ? new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = _emotion_good });
+							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Min_user_level)) ? new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _min_user_level });
+							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Section)) ? new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = _section });
+							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Skill_improve)) ? new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = _skill_improve });
+							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Skill_value)) ? new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = _skill_value });
+							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Title)) ? new SqliteParameter("@val9", System.Data.DbType.String) { Value = DBNull.Value} : new SqliteParameter("@val9", System.Data.DbType.String) { Value = _title });
+							cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Video_type)) ? new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = _video_type });
 
 							object id = cmd.ExecuteScalar();
 							_id = (long)id;
@@ -998,16 +998,16 @@ namespace DAOData
 						cmd.Connection = cn;
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET [channel]=@val1,[channel_type_filter]=@val2,[emotion_bad]=@val3,[emotion_good]=@val4,[min_user_level]=@val5,[section]=@val6,[skill_improve]=@val7,[skill_value]=@val8,[title]=@val9,[video_type]=@val10" + " WHERE id=@val11";
-						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Channel)) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _channel });
-						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Channel_type_filter)) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _channel_type_filter });
-						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Emotion_bad)) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = _emotion_bad });
-						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Emotion_good)) ? new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = _emotion_good });
-						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Min_user_level)) ? new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _min_user_level });
-						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Section)) ? new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = _section });
-						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Skill_improve)) ? new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = _skill_improve });
-						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Skill_value)) ? new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = _skill_value });
-						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Title)) ? new SqliteParameter("@val9", System.Data.DbType.String) { Value = string.Empty} : new SqliteParameter("@val9", System.Data.DbType.String) { Value = _title });
-						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Video_type)) ? new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = 0} : new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = _video_type });
+						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Channel)) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _channel });
+						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Channel_type_filter)) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _channel_type_filter });
+						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Emotion_bad)) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = _emotion_bad });
+						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Emotion_good)) ? new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = _emotion_good });
+						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Min_user_level)) ? new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _min_user_level });
+						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Section)) ? new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = _section });
+						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Skill_improve)) ? new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = _skill_improve });
+						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Skill_value)) ? new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = _skill_value });
+						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Title)) ? new SqliteParameter("@val9", System.Data.DbType.String) { Value = DBNull.Value} : new SqliteParameter("@val9", System.Data.DbType.String) { Value = _title });
+						cmd.Parameters.Add((IsNull(DAO.Situation_card.Fields.Video_type)) ? new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = DBNull.Value} : new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = _video_type });
 						cmd.Parameters.AddWithValue("@val11", _oldPrimaryKeyValue);
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{

@@ -892,15 +892,15 @@ namespace DAOData
                         cmd.Connection = con;
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = "INSERT INTO [decoration_item] ([buy_location],[image_path],[level],[num_house],[prefab],[price],[reward_motivation],[reward_social],[season]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9); SELECT last_insert_rowid();";
-                        cmd.Parameters.Add(IsNull(Fields.Buy_location) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _buy_location });
-                        cmd.Parameters.Add(IsNull(Fields.Image_path) ? new SqliteParameter("@val2", DbType.String) { Value = string.Empty } : new SqliteParameter("@val2", DbType.String) { Value = _image_path });
-                        cmd.Parameters.Add(IsNull(Fields.Level) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _level });
-                        cmd.Parameters.Add(IsNull(Fields.Num_house) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _num_house });
-                        cmd.Parameters.Add(IsNull(Fields.Prefab) ? new SqliteParameter("@val5", DbType.String) { Value = string.Empty } : new SqliteParameter("@val5", DbType.String) { Value = _prefab });
-                        cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val6", DbType.Single) { Value = 0f } : new SqliteParameter("@val6", DbType.Single) { Value = _price });
-                        cmd.Parameters.Add(IsNull(Fields.Reward_motivation) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _reward_motivation });
-                        cmd.Parameters.Add(IsNull(Fields.Reward_social) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0 } : new SqliteParameter("@val8", DbType.Int64) { Value = _reward_social });
-                        cmd.Parameters.Add(IsNull(Fields.Season) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _season });
+                        cmd.Parameters.Add(IsNull(Fields.Buy_location) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _buy_location });
+                        cmd.Parameters.Add(IsNull(Fields.Image_path) ? new SqliteParameter("@val2", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.String) { Value = _image_path });
+                        cmd.Parameters.Add(IsNull(Fields.Level) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _level });
+                        cmd.Parameters.Add(IsNull(Fields.Num_house) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _num_house });
+                        cmd.Parameters.Add(IsNull(Fields.Prefab) ? new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.String) { Value = _prefab });
+                        cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val6", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Single) { Value = _price });
+                        cmd.Parameters.Add(IsNull(Fields.Reward_motivation) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _reward_motivation });
+                        cmd.Parameters.Add(IsNull(Fields.Reward_social) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Int64) { Value = _reward_social });
+                        cmd.Parameters.Add(IsNull(Fields.Season) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _season });
                        
                         
                         object idVal = cmd.ExecuteScalar();
@@ -933,15 +933,15 @@ namespace DAOData
                     cmd.Connection = con;
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = "UPDATE [decoration_item] SET [buy_location]=@val1,[image_path]=@val2,[level]=@val3,[num_house]=@val4,[prefab]=@val5,[price]=@val6,[reward_motivation]=@val7,[reward_social]=@val8,[season]=@val9 WHERE id=@val10";
-                    cmd.Parameters.Add(IsNull(Fields.Buy_location) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _buy_location });
-                    cmd.Parameters.Add(IsNull(Fields.Image_path) ? new SqliteParameter("@val2", DbType.String) { Value = string.Empty } : new SqliteParameter("@val2", DbType.String) { Value = _image_path });
-                    cmd.Parameters.Add(IsNull(Fields.Level) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _level });
-                    cmd.Parameters.Add(IsNull(Fields.Num_house) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _num_house });
-                    cmd.Parameters.Add(IsNull(Fields.Prefab) ? new SqliteParameter("@val5", DbType.String) { Value = string.Empty } : new SqliteParameter("@val5", DbType.String) { Value = _prefab });
-                    cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val6", DbType.Single) { Value = 0f } : new SqliteParameter("@val6", DbType.Single) { Value = _price });
-                    cmd.Parameters.Add(IsNull(Fields.Reward_motivation) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _reward_motivation });
-                    cmd.Parameters.Add(IsNull(Fields.Reward_social) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0 } : new SqliteParameter("@val8", DbType.Int64) { Value = _reward_social });
-                    cmd.Parameters.Add(IsNull(Fields.Season) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _season });
+                    cmd.Parameters.Add(IsNull(Fields.Buy_location) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _buy_location });
+                    cmd.Parameters.Add(IsNull(Fields.Image_path) ? new SqliteParameter("@val2", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.String) { Value = _image_path });
+                    cmd.Parameters.Add(IsNull(Fields.Level) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _level });
+                    cmd.Parameters.Add(IsNull(Fields.Num_house) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _num_house });
+                    cmd.Parameters.Add(IsNull(Fields.Prefab) ? new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.String) { Value = _prefab });
+                    cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val6", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Single) { Value = _price });
+                    cmd.Parameters.Add(IsNull(Fields.Reward_motivation) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _reward_motivation });
+                    cmd.Parameters.Add(IsNull(Fields.Reward_social) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Int64) { Value = _reward_social });
+                    cmd.Parameters.Add(IsNull(Fields.Season) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _season });
                    
                     
                     cmd.Parameters.AddWithValue("@val10", _oldPrimaryKeyValue);

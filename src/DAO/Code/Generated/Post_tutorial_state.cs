@@ -558,8 +558,8 @@ namespace DAOData
                         cmd.Connection = conn;
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = sqlInsert;
-						cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) { Value = this._id_savegame });
-						cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Step) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) { Value = this._step });
+						cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) { Value = this._id_savegame });
+						cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Step) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) { Value = this._step });
 
                         object obj = cmd.ExecuteScalar();
                         this._id = ((System.Int64)(obj));
@@ -597,8 +597,8 @@ namespace DAOData
                     cmd.Connection = conn;
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = sqlUpdate;
-					cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) { Value = this._id_savegame });
-					cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Step) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) { Value = this._step });
+					cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) { Value = this._id_savegame });
+					cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Step) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) { Value = this._step });
 					cmd.Parameters.AddWithValue("@val3", this._oldPrimaryKeyValue);
 					
                     // are we strict checking concurrency?  If so, does our byte[] equal what's persisted in database?

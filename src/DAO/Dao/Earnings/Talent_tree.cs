@@ -638,13 +638,13 @@ namespace DAOData
 			            cmd.Connection = cn;
 			            cmd.CommandType = CommandType.Text;
 			            cmd.CommandText = strSql;
-			            cmd.Parameters.Add(IsNull(Fields.Id_talenttree) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_talenttree });
-			            cmd.Parameters.Add(IsNull(Fields.Literal) ? new SqliteParameter("@val2", DbType.String) { Value = string.Empty } : new SqliteParameter("@val2", DbType.String) { Value = _literal });
-			            cmd.Parameters.Add(IsNull(Fields.Num_ranks) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _num_ranks });
-			            cmd.Parameters.Add(IsNull(Fields.Rank_initial) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _rank_initial });
-			            cmd.Parameters.Add(IsNull(Fields.Req_level) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _req_level });
-			            cmd.Parameters.Add(IsNull(Fields.Req_talents) ? new SqliteParameter("@val6", DbType.String) { Value = string.Empty } : new SqliteParameter("@val6", DbType.String) { Value = _req_talents });
-			            cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _type });
+			            cmd.Parameters.Add(IsNull(Fields.Id_talenttree) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_talenttree });
+			            cmd.Parameters.Add(IsNull(Fields.Literal) ? new SqliteParameter("@val2", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.String) { Value = _literal });
+			            cmd.Parameters.Add(IsNull(Fields.Num_ranks) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _num_ranks });
+			            cmd.Parameters.Add(IsNull(Fields.Rank_initial) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _rank_initial });
+			            cmd.Parameters.Add(IsNull(Fields.Req_level) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _req_level });
+			            cmd.Parameters.Add(IsNull(Fields.Req_talents) ? new SqliteParameter("@val6", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.String) { Value = _req_talents });
+			            cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _type });
 						var id = (long)cmd.ExecuteScalar();
 
 						this._id = id;
@@ -680,13 +680,13 @@ namespace DAOData
 		            cmd.Connection = cn;
 		            cmd.CommandType = CommandType.Text;
 		            cmd.CommandText = strSql;
-		            cmd.Parameters.Add(IsNull(Fields.Id_talenttree) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_talenttree });
-		            cmd.Parameters.Add(IsNull(Fields.Literal) ? new SqliteParameter("@val2", DbType.String) { Value = string.Empty } : new SqliteParameter("@val2", DbType.String) { Value = _literal });
-		            cmd.Parameters.Add(IsNull(Fields.Num_ranks) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _num_ranks });
-		            cmd.Parameters.Add(IsNull(Fields.Rank_initial) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _rank_initial });
-		            cmd.Parameters.Add(IsNull(Fields.Req_level) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _req_level });
-		            cmd.Parameters.Add(IsNull(Fields.Req_talents) ? new SqliteParameter("@val6", DbType.String) { Value = string.Empty } : new SqliteParameter("@val6", DbType.String) { Value = _req_talents });
-		            cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _type });
+		            cmd.Parameters.Add(IsNull(Fields.Id_talenttree) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_talenttree });
+		            cmd.Parameters.Add(IsNull(Fields.Literal) ? new SqliteParameter("@val2", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.String) { Value = _literal });
+		            cmd.Parameters.Add(IsNull(Fields.Num_ranks) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _num_ranks });
+		            cmd.Parameters.Add(IsNull(Fields.Rank_initial) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _rank_initial });
+		            cmd.Parameters.Add(IsNull(Fields.Req_level) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _req_level });
+		            cmd.Parameters.Add(IsNull(Fields.Req_talents) ? new SqliteParameter("@val6", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.String) { Value = _req_talents });
+		            cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _type });
 		            cmd.Parameters.AddWithValue("@val8", _oldPrimaryKeyValue);
 					if (this._concurrency != ConcurrencyOptions.Ignore && !IsDataEqual())
 					{

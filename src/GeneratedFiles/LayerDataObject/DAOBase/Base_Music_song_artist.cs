@@ -438,7 +438,7 @@ namespace DAOData {
                                        	 + " ([name])" 
                     	                 + " VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();"
                         ;
-                        cmd.Parameters.Add(IsNull(DAO.Music_song_artist.Fields.Name) ? new SqliteParameter(LayerGenValueNames, DbType.String) {Value = string.Empty} : new SqliteParameter(LayerGenValueNames, DbType.String) {Value = _name});
+                        cmd.Parameters.Add(IsNull(DAO.Music_song_artist.Fields.Name) ? new SqliteParameter(LayerGenValueNames, DbType.String) {Value = DBNull.Value} : new SqliteParameter(LayerGenValueNames, DbType.String) {Value = _name});
                         object result = cmd.ExecuteScalar();
                         _id = (long)result;
                         _oldPrimaryKeyValue = _id;
@@ -471,7 +471,7 @@ namespace DAOData {
                                 + " SET [name]=" + LayerGenValueNames + ""
                                 + " WHERE id=@val2"
                     ;
-                    cmd.Parameters.Add(IsNull(DAO.Music_song_artist.Fields.Name) ? new SqliteParameter(LayerGenValueNames, DbType.String) {Value = string.Empty} : new SqliteParameter(LayerGenValueNames, DbType.String) {Value = _name});
+                    cmd.Parameters.Add(IsNull(DAO.Music_song_artist.Fields.Name) ? new SqliteParameter(LayerGenValueNames, DbType.String) {Value = DBNull.Value} : new SqliteParameter(LayerGenValueNames, DbType.String) {Value = _name});
                     cmd.Parameters.AddWithValue("@val2", _oldPrimaryKeyValue);
                     //concurrency checking
                     if(this._concurrency != DAO.Music_song_artist.ConcurrencyOptions.Ignore && !this.IsDataEqual())

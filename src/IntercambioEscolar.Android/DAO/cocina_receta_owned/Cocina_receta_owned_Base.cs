@@ -607,8 +607,8 @@ namespace DAOData
 				        cmd.CommandType = CommandType.Text;
 				        cmd.CommandText = "INSERT INTO [cocina_receta_owned] (" + "[id_receta],[purchase_state]" + ") VALUES (" + "@val1,@val2" + "); SELECT last_insert_rowid();";
 
-                        cmd.Parameters.Add((IsNull(Fields.Id_receta)) ? new SqliteParameter("@val1", DbType.Int64){ Value = 0} : new SqliteParameter("@val1", DbType.Int64){ Value = _id_receta});
-                        cmd.Parameters.Add((IsNull(Fields.Purchase_state)) ? new SqliteParameter("@val2", DbType.Int64){ Value = 0} : new SqliteParameter("@val2", DbType.Int64){ Value = _purchase_state});
+                        cmd.Parameters.Add((IsNull(Fields.Id_receta)) ? new SqliteParameter("@val1", DbType.Int64){ Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){ Value = _id_receta});
+                        cmd.Parameters.Add((IsNull(Fields.Purchase_state)) ? new SqliteParameter("@val2", DbType.Int64){ Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){ Value = _purchase_state});
 
 						object result = cmd.ExecuteScalar();
 
@@ -639,8 +639,8 @@ namespace DAOData
 			        cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [cocina_receta_owned] SET " + "[id_receta]=@val1,[purchase_state]=@val2" +  " WHERE id=@val3";
-					cmd.Parameters.Add((IsNull(Fields.Id_receta)) ? new SqliteParameter("@val1", DbType.Int64){ Value = 0} : new SqliteParameter("@val1", DbType.Int64){ Value = _id_receta});
-                    cmd.Parameters.Add((IsNull(Fields.Purchase_state)) ? new SqliteParameter("@val2", DbType.Int64){ Value = 0} : new SqliteParameter("@val2", DbType.Int64){ Value = _purchase_state});
+					cmd.Parameters.Add((IsNull(Fields.Id_receta)) ? new SqliteParameter("@val1", DbType.Int64){ Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){ Value = _id_receta});
+                    cmd.Parameters.Add((IsNull(Fields.Purchase_state)) ? new SqliteParameter("@val2", DbType.Int64){ Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){ Value = _purchase_state});
 
                     cmd.Parameters.AddWithValue("@val3", _oldPrimaryKeyValue);
 

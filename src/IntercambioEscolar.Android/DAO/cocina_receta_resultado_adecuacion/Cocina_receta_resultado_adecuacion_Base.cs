@@ -1127,16 +1127,16 @@ namespace DAOData
 				        cmd.CommandType = CommandType.Text;
 				        cmd.CommandText = "INSERT INTO [cocina_receta_resultado_adecuacion] (" + "[adecuacion],[ing2cal1],[ing2cal2],[ing2cal3],[ing3cal1],[ing3cal2],[ing3cal3],[ing4cal1],[ing4cal2],[ing4cal3]" + ") VALUES (" + "@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10" + "); SELECT last_insert_rowid();";
 
-                        cmd.Parameters.Add((IsNull(Fields.Adecuacion)) ? new SqliteParameter("@val1", DbType.String){ Value = ""} : new SqliteParameter("@val1", DbType.String){ Value = _adecuacion});
-                        cmd.Parameters.Add((IsNull(Fields.Ing2cal1)) ? new SqliteParameter("@val2", DbType.String){ Value = ""} : new SqliteParameter("@val2", DbType.String){ Value = _ing2cal1});
-                        cmd.Parameters.Add((IsNull(Fields.Ing2cal2)) ? new SqliteParameter("@val3", DbType.String){ Value = ""} : new SqliteParameter("@val3", DbType.String){ Value = _ing2cal2});
-                        cmd.Parameters.Add((IsNull(Fields.Ing2cal3)) ? new SqliteParameter("@val4", DbType.String){ Value = ""} : new SqliteParameter("@val4", DbType.String){ Value = _ing2cal3});
-                        cmd.Parameters.Add((IsNull(Fields.Ing3cal1)) ? new SqliteParameter("@val5", DbType.String){ Value = ""} : new SqliteParameter("@val5", DbType.String){ Value = _ing3cal1});
-                        cmd.Parameters.Add((IsNull(Fields.Ing3cal2)) ? new SqliteParameter("@val6", DbType.String){ Value = ""} : new SqliteParameter("@val6", DbType.String){ Value = _ing3cal2});
-                        cmd.Parameters.Add((IsNull(Fields.Ing3cal3)) ? new SqliteParameter("@val7", DbType.String){ Value = ""} : new SqliteParameter("@val7", DbType.String){ Value = _ing3cal3});
-                        cmd.Parameters.Add((IsNull(Fields.Ing4cal1)) ? new SqliteParameter("@val8", DbType.String){ Value = ""} : new SqliteParameter("@val8", DbType.String){ Value = _ing4cal1});
-                        cmd.Parameters.Add((IsNull(Fields.Ing4cal2)) ? new SqliteParameter("@val9", DbType.String){ Value = ""} : new SqliteParameter("@val9", DbType.String){ Value = _ing4cal2});
-                        cmd.Parameters.Add((IsNull(Fields.Ing4cal3)) ? new SqliteParameter("@val10", DbType.String){ Value = ""} : new SqliteParameter("@val10", DbType.String){ Value = _ing4cal3});
+                        cmd.Parameters.Add((IsNull(Fields.Adecuacion)) ? new SqliteParameter("@val1", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val1", DbType.String){ Value = _adecuacion});
+                        cmd.Parameters.Add((IsNull(Fields.Ing2cal1)) ? new SqliteParameter("@val2", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val2", DbType.String){ Value = _ing2cal1});
+                        cmd.Parameters.Add((IsNull(Fields.Ing2cal2)) ? new SqliteParameter("@val3", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val3", DbType.String){ Value = _ing2cal2});
+                        cmd.Parameters.Add((IsNull(Fields.Ing2cal3)) ? new SqliteParameter("@val4", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val4", DbType.String){ Value = _ing2cal3});
+                        cmd.Parameters.Add((IsNull(Fields.Ing3cal1)) ? new SqliteParameter("@val5", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val5", DbType.String){ Value = _ing3cal1});
+                        cmd.Parameters.Add((IsNull(Fields.Ing3cal2)) ? new SqliteParameter("@val6", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val6", DbType.String){ Value = _ing3cal2});
+                        cmd.Parameters.Add((IsNull(Fields.Ing3cal3)) ? new SqliteParameter("@val7", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val7", DbType.String){ Value = _ing3cal3});
+                        cmd.Parameters.Add((IsNull(Fields.Ing4cal1)) ? new SqliteParameter("@val8", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val8", DbType.String){ Value = _ing4cal1});
+                        cmd.Parameters.Add((IsNull(Fields.Ing4cal2)) ? new SqliteParameter("@val9", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val9", DbType.String){ Value = _ing4cal2});
+                        cmd.Parameters.Add((IsNull(Fields.Ing4cal3)) ? new SqliteParameter("@val10", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val10", DbType.String){ Value = _ing4cal3});
 
 						object result = cmd.ExecuteScalar();
 
@@ -1167,16 +1167,16 @@ namespace DAOData
 			        cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [cocina_receta_resultado_adecuacion] SET " + "[adecuacion]=@val1,[ing2cal1]=@val2,[ing2cal2]=@val3,[ing2cal3]=@val4,[ing3cal1]=@val5,[ing3cal2]=@val6,[ing3cal3]=@val7,[ing4cal1]=@val8,[ing4cal2]=@val9,[ing4cal3]=@val10" +  " WHERE id=@val11";
-					cmd.Parameters.Add((IsNull(Fields.Adecuacion)) ? new SqliteParameter("@val1", DbType.String){ Value = ""} : new SqliteParameter("@val1", DbType.String){ Value = _adecuacion});
-                    cmd.Parameters.Add((IsNull(Fields.Ing2cal1)) ? new SqliteParameter("@val2", DbType.String){ Value = ""} : new SqliteParameter("@val2", DbType.String){ Value = _ing2cal1});
-                    cmd.Parameters.Add((IsNull(Fields.Ing2cal2)) ? new SqliteParameter("@val3", DbType.String){ Value = ""} : new SqliteParameter("@val3", DbType.String){ Value = _ing2cal2});
-                    cmd.Parameters.Add((IsNull(Fields.Ing2cal3)) ? new SqliteParameter("@val4", DbType.String){ Value = ""} : new SqliteParameter("@val4", DbType.String){ Value = _ing2cal3});
-                    cmd.Parameters.Add((IsNull(Fields.Ing3cal1)) ? new SqliteParameter("@val5", DbType.String){ Value = ""} : new SqliteParameter("@val5", DbType.String){ Value = _ing3cal1});
-                    cmd.Parameters.Add((IsNull(Fields.Ing3cal2)) ? new SqliteParameter("@val6", DbType.String){ Value = ""} : new SqliteParameter("@val6", DbType.String){ Value = _ing3cal2});
-                    cmd.Parameters.Add((IsNull(Fields.Ing3cal3)) ? new SqliteParameter("@val7", DbType.String){ Value = ""} : new SqliteParameter("@val7", DbType.String){ Value = _ing3cal3});
-                    cmd.Parameters.Add((IsNull(Fields.Ing4cal1)) ? new SqliteParameter("@val8", DbType.String){ Value = ""} : new SqliteParameter("@val8", DbType.String){ Value = _ing4cal1});
-                    cmd.Parameters.Add((IsNull(Fields.Ing4cal2)) ? new SqliteParameter("@val9", DbType.String){ Value = ""} : new SqliteParameter("@val9", DbType.String){ Value = _ing4cal2});
-                    cmd.Parameters.Add((IsNull(Fields.Ing4cal3)) ? new SqliteParameter("@val10", DbType.String){ Value = ""} : new SqliteParameter("@val10", DbType.String){ Value = _ing4cal3});
+					cmd.Parameters.Add((IsNull(Fields.Adecuacion)) ? new SqliteParameter("@val1", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val1", DbType.String){ Value = _adecuacion});
+                    cmd.Parameters.Add((IsNull(Fields.Ing2cal1)) ? new SqliteParameter("@val2", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val2", DbType.String){ Value = _ing2cal1});
+                    cmd.Parameters.Add((IsNull(Fields.Ing2cal2)) ? new SqliteParameter("@val3", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val3", DbType.String){ Value = _ing2cal2});
+                    cmd.Parameters.Add((IsNull(Fields.Ing2cal3)) ? new SqliteParameter("@val4", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val4", DbType.String){ Value = _ing2cal3});
+                    cmd.Parameters.Add((IsNull(Fields.Ing3cal1)) ? new SqliteParameter("@val5", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val5", DbType.String){ Value = _ing3cal1});
+                    cmd.Parameters.Add((IsNull(Fields.Ing3cal2)) ? new SqliteParameter("@val6", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val6", DbType.String){ Value = _ing3cal2});
+                    cmd.Parameters.Add((IsNull(Fields.Ing3cal3)) ? new SqliteParameter("@val7", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val7", DbType.String){ Value = _ing3cal3});
+                    cmd.Parameters.Add((IsNull(Fields.Ing4cal1)) ? new SqliteParameter("@val8", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val8", DbType.String){ Value = _ing4cal1});
+                    cmd.Parameters.Add((IsNull(Fields.Ing4cal2)) ? new SqliteParameter("@val9", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val9", DbType.String){ Value = _ing4cal2});
+                    cmd.Parameters.Add((IsNull(Fields.Ing4cal3)) ? new SqliteParameter("@val10", DbType.String){ Value = DBNull.Value} : new SqliteParameter("@val10", DbType.String){ Value = _ing4cal3});
 
                     cmd.Parameters.AddWithValue("@val11", _oldPrimaryKeyValue);
 

@@ -857,12 +857,12 @@ namespace DAOData
 						command.Connection = conn;
 						command.CommandType = CommandType.Text;
 						command.CommandText = sqlInsert;
-						command.Parameters.Add(IsNull(DAO.Mission.Fields.Claimed) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _claimed });
-						command.Parameters.Add(IsNull(DAO.Mission.Fields.Completed) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _completed });
-						command.Parameters.Add(IsNull(DAO.Mission.Fields.Id_mission) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_mission });
-						command.Parameters.Add(IsNull(DAO.Mission.Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
-						command.Parameters.Add(IsNull(DAO.Mission.Fields.Progress) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _progress });
-						command.Parameters.Add(IsNull(DAO.Mission.Fields.Progress_extra) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _progress_extra });
+						command.Parameters.Add(IsNull(DAO.Mission.Fields.Claimed) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _claimed });
+						command.Parameters.Add(IsNull(DAO.Mission.Fields.Completed) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _completed });
+						command.Parameters.Add(IsNull(DAO.Mission.Fields.Id_mission) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_mission });
+						command.Parameters.Add(IsNull(DAO.Mission.Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
+						command.Parameters.Add(IsNull(DAO.Mission.Fields.Progress) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _progress });
+						command.Parameters.Add(IsNull(DAO.Mission.Fields.Progress_extra) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _progress_extra });
 						var obj = command.ExecuteScalar();
 						_id =(Int64) obj;
 						_oldPrimaryKeyValue = _id;
@@ -891,12 +891,12 @@ namespace DAOData
 					command.Connection = conn;
 					command.CommandType = CommandType.Text;
 					command.CommandText = sqlUpdate;
-					command.Parameters.Add(IsNull(DAO.Mission.Fields.Claimed) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _claimed });
-					command.Parameters.Add(IsNull(DAO.Mission.Fields.Completed) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _completed });
-					command.Parameters.Add(IsNull(DAO.Mission.Fields.Id_mission) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_mission });
-					command.Parameters.Add(IsNull(DAO.Mission.Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
-					command.Parameters.Add(IsNull(DAO.Mission.Fields.Progress) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _progress });
-					command.Parameters.Add(IsNull(DAO.Mission.Fields.Progress_extra) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _progress_extra });
+					command.Parameters.Add(IsNull(DAO.Mission.Fields.Claimed) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _claimed });
+					command.Parameters.Add(IsNull(DAO.Mission.Fields.Completed) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _completed });
+					command.Parameters.Add(IsNull(DAO.Mission.Fields.Id_mission) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_mission });
+					command.Parameters.Add(IsNull(DAO.Mission.Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
+					command.Parameters.Add(IsNull(DAO.Mission.Fields.Progress) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _progress });
+					command.Parameters.Add(IsNull(DAO.Mission.Fields.Progress_extra) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _progress_extra });
 					command.Parameters.AddWithValue("@val7", _oldPrimaryKeyValue);
 					
 					if(_concurrency != DAO.Mission.ConcurrencyOptions.Ignore && !IsDataEqual())

@@ -707,15 +707,15 @@ namespace DAOData
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = sqlCommand;
 						cmd.Parameters.Add(
-					IsNull(Fields.Improvement) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _improvement });
+					IsNull(Fields.Improvement) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _improvement });
 						cmd.Parameters.Add(
-					IsNull(Fields.Name) ? new SqliteParameter("@val2", DbType.String) { Value = string.Empty } : new SqliteParameter("@val2", DbType.String) { Value = _name });
+					IsNull(Fields.Name) ? new SqliteParameter("@val2", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.String) { Value = _name });
 						cmd.Parameters.Add(
-					IsNull(Fields.Render_points) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _render_points });
+					IsNull(Fields.Render_points) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _render_points });
 						cmd.Parameters.Add(
-					IsNull(Fields.Skill) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _skill });
+					IsNull(Fields.Skill) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _skill });
 						cmd.Parameters.Add(
-					IsNull(Fields.Software_version) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _software_version });
+					IsNull(Fields.Software_version) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _software_version });
 						object newId = cmd.ExecuteScalar();
 						_id = (long)newId;
                         _oldPrimaryKeyValue = _id;
@@ -755,15 +755,15 @@ namespace DAOData
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = sqlCommand;
 					cmd.Parameters.Add(
-				IsNull(Fields.Improvement) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _improvement });
+				IsNull(Fields.Improvement) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _improvement });
 					cmd.Parameters.Add(
-				IsNull(Fields.Name) ? new SqliteParameter("@val2", DbType.String) { Value = string.Empty } : new SqliteParameter("@val2", DbType.String) { Value = _name });
+				IsNull(Fields.Name) ? new SqliteParameter("@val2", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.String) { Value = _name });
 					cmd.Parameters.Add(
-				IsNull(Fields.Render_points) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _render_points });
+				IsNull(Fields.Render_points) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _render_points });
 					cmd.Parameters.Add(
-				IsNull(Fields.Skill) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _skill });
+				IsNull(Fields.Skill) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _skill });
 					cmd.Parameters.Add(
-				IsNull(Fields.Software_version) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _software_version });
+				IsNull(Fields.Software_version) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _software_version });
 					cmd.Parameters.AddWithValue("@val6", _oldPrimaryKeyValue);
                     if (_concurrency != ConcurrencyOptions.Ignore && !IsDataEqual()) { throw new OutOfSyncException("video_editor_effects: Row is out of sync with database! Changes not written to database!"); }
 					try

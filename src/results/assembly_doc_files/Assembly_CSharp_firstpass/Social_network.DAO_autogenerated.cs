@@ -717,11 +717,11 @@ namespace DAOData
 						cmd.CommandType = CommandType.Text;
                         cmd.CommandText = "INSERT INTO [social_network] (id_savegame, youtuber_id, message, photo_id, date)" 
 						 + " VALUES (@val1, @val2, @val3, @val4, @val5); " + "SELECT last_insert_rowid();";
-                        cmd.Parameters.AddWithValue("@val1", Id_savegame);
-                        cmd.Parameters.AddWithValue("@val2", Youtuber_id);
-                        cmd.Parameters.AddWithValue("@val3", Message);
-                        cmd.Parameters.AddWithValue("@val4", Photo_id);
-                        cmd.Parameters.AddWithValue("@val5", Date);
+                        cmd.Parameters.AddWithValue("@val1", IsNull(DAO.Social_network.Fields.Id_savegame) ? (object)DBNull.Value : Id_savegame);
+                        cmd.Parameters.AddWithValue("@val2", IsNull(DAO.Social_network.Fields.Youtuber_id) ? (object)DBNull.Value : Youtuber_id);
+                        cmd.Parameters.AddWithValue("@val3", IsNull(DAO.Social_network.Fields.Message) ? (object)DBNull.Value : Message);
+                        cmd.Parameters.AddWithValue("@val4", IsNull(DAO.Social_network.Fields.Photo_id) ? (object)DBNull.Value : Photo_id);
+                        cmd.Parameters.AddWithValue("@val5", IsNull(DAO.Social_network.Fields.Date) ? (object)DBNull.Value : Date);
 						var scalar = cmd.ExecuteScalar();
                         _id = (long)(scalar);
                         _oldPrimaryKeyValue = _id;
@@ -748,11 +748,11 @@ namespace DAOData
 					cmd.CommandType = CommandType.Text;
                     cmd.CommandText = "UPDATE [social_network] SET id_savegame=@val1, youtuber_id=@val2, message=@val3, photo_id=@val4, date=@val5 WHERE " 
 					+ "id=@val6";
-                    cmd.Parameters.AddWithValue("@val1", Id_savegame);
-                    cmd.Parameters.AddWithValue("@val2", Youtuber_id);
-                    cmd.Parameters.AddWithValue("@val3", Message);
-                    cmd.Parameters.AddWithValue("@val4", Photo_id);
-                    cmd.Parameters.AddWithValue("@val5", Date);
+                    cmd.Parameters.AddWithValue("@val1", IsNull(DAO.Social_network.Fields.Id_savegame) ? (object)DBNull.Value : Id_savegame);
+                    cmd.Parameters.AddWithValue("@val2", IsNull(DAO.Social_network.Fields.Youtuber_id) ? (object)DBNull.Value : Youtuber_id);
+                    cmd.Parameters.AddWithValue("@val3", IsNull(DAO.Social_network.Fields.Message) ? (object)DBNull.Value : Message);
+                    cmd.Parameters.AddWithValue("@val4", IsNull(DAO.Social_network.Fields.Photo_id) ? (object)DBNull.Value : Photo_id);
+                    cmd.Parameters.AddWithValue("@val5", IsNull(DAO.Social_network.Fields.Date) ? (object)DBNull.Value : Date);
                     cmd.Parameters.AddWithValue("@val6", _oldPrimaryKeyValue);
 
 					if (_concurrency != DAO.Social_network.ConcurrencyOptions.Ignore && !IsDataEqual())

@@ -677,11 +677,11 @@ namespace DAOData
 						sqlComm.Connection = cn;
 						sqlComm.CommandType = CommandType.Text;
 						sqlComm.CommandText = "INSERT INTO [life_objective] ([incremental],[milestone],[objetivo],[rasgo],[rewardxp_perc]) VALUES (@val1,@val2,@val3,@val4,@val5); SELECT last_insert_rowid();";
- 						sqlComm.Parameters.Add(IsNull(Fields.Incremental) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1",DbType.Int64) { Value = _incremental });
-						sqlComm.Parameters.Add(IsNull(Fields.Milestone) ? new SqliteParameter("@val2", DbType.String) { Value = string.Empty } : new SqliteParameter("@val2",DbType.String) { Value = _milestone });
-						sqlComm.Parameters.Add(IsNull(Fields.Objetivo) ? new SqliteParameter("@val3", DbType.String) { Value = string.Empty } : new SqliteParameter("@val3",DbType.String) { Value = _objetivo });
-						sqlComm.Parameters.Add(IsNull(Fields.Rasgo) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4",DbType.Int64) { Value = _rasgo });
-						sqlComm.Parameters.Add(IsNull(Fields.Rewardxp_perc) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5",DbType.Int64) { Value = _rewardxp_perc });
+ 						sqlComm.Parameters.Add(IsNull(Fields.Incremental) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1",DbType.Int64) { Value = _incremental });
+						sqlComm.Parameters.Add(IsNull(Fields.Milestone) ? new SqliteParameter("@val2", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2",DbType.String) { Value = _milestone });
+						sqlComm.Parameters.Add(IsNull(Fields.Objetivo) ? new SqliteParameter("@val3", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val3",DbType.String) { Value = _objetivo });
+						sqlComm.Parameters.Add(IsNull(Fields.Rasgo) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4",DbType.Int64) { Value = _rasgo });
+						sqlComm.Parameters.Add(IsNull(Fields.Rewardxp_perc) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5",DbType.Int64) { Value = _rewardxp_perc });
 						object idField = sqlComm.ExecuteScalar();
 						_id = (Int64)idField;
 						
@@ -718,11 +718,11 @@ namespace DAOData
 					sqlComm.Connection = cn;
 					sqlComm.CommandType = CommandType.Text;
 					sqlComm.CommandText = "UPDATE [life_objective] SET [incremental]=@val1,[milestone]=@val2,[objetivo]=@val3,[rasgo]=@val4,[rewardxp_perc]=@val5 WHERE id=@val6";
-					sqlComm.Parameters.Add(IsNull(Fields.Incremental) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1",DbType.Int64) { Value = _incremental });
-					sqlComm.Parameters.Add(IsNull(Fields.Milestone) ? new SqliteParameter("@val2", DbType.String) { Value = string.Empty } : new SqliteParameter("@val2",DbType.String) { Value = _milestone });
-					sqlComm.Parameters.Add(IsNull(Fields.Objetivo) ? new SqliteParameter("@val3", DbType.String) { Value = string.Empty } : new SqliteParameter("@val3",DbType.String) { Value = _objetivo });
-					sqlComm.Parameters.Add(IsNull(Fields.Rasgo) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4",DbType.Int64) { Value = _rasgo });
-					sqlComm.Parameters.Add(IsNull(Fields.Rewardxp_perc) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5",DbType.Int64) { Value = _rewardxp_perc });
+					sqlComm.Parameters.Add(IsNull(Fields.Incremental) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1",DbType.Int64) { Value = _incremental });
+					sqlComm.Parameters.Add(IsNull(Fields.Milestone) ? new SqliteParameter("@val2", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2",DbType.String) { Value = _milestone });
+					sqlComm.Parameters.Add(IsNull(Fields.Objetivo) ? new SqliteParameter("@val3", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val3",DbType.String) { Value = _objetivo });
+					sqlComm.Parameters.Add(IsNull(Fields.Rasgo) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4",DbType.Int64) { Value = _rasgo });
+					sqlComm.Parameters.Add(IsNull(Fields.Rewardxp_perc) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5",DbType.Int64) { Value = _rewardxp_perc });
 					sqlComm.Parameters.AddWithValue("@val6", _oldPrimaryKeyValue);
 					
 

@@ -804,13 +804,13 @@ namespace DAOData
 						cmd.Connection = conn;
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = insertSQL;
-							cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Affinity)) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _affinity });
-							cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Factor)) ? new SqliteParameter("@val2", DbType.Single) { Value = 0.0f } : new SqliteParameter("@val2", DbType.Single) { Value = _factor });
-							cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Id_savegame)) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame });
-							cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Level)) ? new SqliteParameter("@val4", DbType.Single) { Value = 0.0f } : new SqliteParameter("@val4", DbType.Single) { Value = _level });
-							cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Orders_failed)) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _orders_failed });
-							cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Relation)) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _relation });
-							cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Youtuber)) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _youtuber });
+							cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Affinity)) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _affinity });
+							cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Factor)) ? new SqliteParameter("@val2", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Single) { Value = _factor });
+							cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Id_savegame)) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame });
+							cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Level)) ? new SqliteParameter("@val4", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Single) { Value = _level });
+							cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Orders_failed)) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _orders_failed });
+							cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Relation)) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _relation });
+							cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Youtuber)) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _youtuber });
 						object temp = cmd.ExecuteScalar();
 						this._id = (long)temp;
 						_oldPrimaryKeyValue = _id;
@@ -846,13 +846,13 @@ namespace DAOData
 					cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = updateSQL;
-						cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Affinity)) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _affinity });
-						cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Factor)) ? new SqliteParameter("@val2", DbType.Single) { Value = 0.0f } : new SqliteParameter("@val2", DbType.Single) { Value = _factor });
-						cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Id_savegame)) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame });
-						cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Level)) ? new SqliteParameter("@val4", DbType.Single) { Value = 0.0f } : new SqliteParameter("@val4", DbType.Single) { Value = _level });
-						cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Orders_failed)) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _orders_failed });
-						cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Relation)) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _relation });
-						cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Youtuber)) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _youtuber });
+						cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Affinity)) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _affinity });
+						cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Factor)) ? new SqliteParameter("@val2", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Single) { Value = _factor });
+						cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Id_savegame)) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame });
+						cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Level)) ? new SqliteParameter("@val4", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Single) { Value = _level });
+						cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Orders_failed)) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _orders_failed });
+						cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Relation)) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _relation });
+						cmd.Parameters.Add((IsNull(DAO.Friend_data.Fields.Youtuber)) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _youtuber });
 					cmd.Parameters.AddWithValue("@val8", _oldPrimaryKeyValue);
 					if (_concurrency != DAO.Friend_data.ConcurrencyOptions.Ignore)
 					{

@@ -513,9 +513,9 @@ namespace DAOData
                         cmd.Connection = cn;
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = "INSERT INTO [cocina_ingrediente_adecuacion] ([adecuacion],[id_familia1],[id_familia2]) VALUES (@val1,@val2,@val3); SELECT last_insert_rowid();";
-                        cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion });
-                        cmd.Parameters.Add(IsNull(Fields.Id_familia1) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_familia1 });
-                        cmd.Parameters.Add(IsNull(Fields.Id_familia2) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_familia2 });
+                        cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion });
+                        cmd.Parameters.Add(IsNull(Fields.Id_familia1) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_familia1 });
+                        cmd.Parameters.Add(IsNull(Fields.Id_familia2) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_familia2 });
                         object ret = cmd.ExecuteScalar();
                         _id = (long)ret;
                         _oldPrimaryKeyValue = _id;
@@ -546,9 +546,9 @@ namespace DAOData
 						cmd.Connection = cn;
 						cmd.CommandType = CommandType.Text;
                         cmd.CommandText = "UPDATE [cocina_ingrediente_adecuacion] SET [adecuacion]=@val1,[id_familia1]=@val2,[id_familia2]=@val3 WHERE id=@val4";
-                        cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion });
-                        cmd.Parameters.Add(IsNull(Fields.Id_familia1) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_familia1 });
-                        cmd.Parameters.Add(IsNull(Fields.Id_familia2) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_familia2 });
+                        cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion });
+                        cmd.Parameters.Add(IsNull(Fields.Id_familia1) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_familia1 });
+                        cmd.Parameters.Add(IsNull(Fields.Id_familia2) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_familia2 });
                         cmd.Parameters.AddWithValue("@val4", _oldPrimaryKeyValue);
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{

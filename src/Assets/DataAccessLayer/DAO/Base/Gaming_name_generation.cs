@@ -333,12 +333,12 @@ namespace DAOData
                      cmd.CommandType = CommandType.Text;
                      cmd.CommandText = "INSERT INTO [gaming_name_generation] ([channel_type],[genre],[group],[name],[name_type],[position]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6); SELECT last_insert_rowid();";
 
-                     cmd.Parameters.Add(this.IsNull(Fields.Channel_type) ? new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = this._channel_type });
-                     cmd.Parameters.Add(this.IsNull(Fields.Genre) ? new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = this._genre });
-                     cmd.Parameters.Add(this.IsNull(Fields.Group) ? new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = this._group });
-                     cmd.Parameters.Add(this.IsNull(Fields.Name) ? new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.String) { Value = string.Empty } : new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.String) { Value = this._name });
-                     cmd.Parameters.Add(this.IsNull(Fields.Name_type) ? new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Int64) { Value = this._name_type });
-                     cmd.Parameters.Add(this.IsNull(Fields.Position) ? new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = this._position });
+                     cmd.Parameters.Add(this.IsNull(Fields.Channel_type) ? new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = this._channel_type });
+                     cmd.Parameters.Add(this.IsNull(Fields.Genre) ? new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = this._genre });
+                     cmd.Parameters.Add(this.IsNull(Fields.Group) ? new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = this._group });
+                     cmd.Parameters.Add(this.IsNull(Fields.Name) ? new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.String) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.String) { Value = this._name });
+                     cmd.Parameters.Add(this.IsNull(Fields.Name_type) ? new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Int64) { Value = this._name_type });
+                     cmd.Parameters.Add(this.IsNull(Fields.Position) ? new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = this._position });
 
                      object val = cmd.ExecuteScalar();
                      this._id = (Int64)val;
@@ -368,12 +368,12 @@ namespace DAOData
                    cmd.CommandType = CommandType.Text;
                    cmd.CommandText = "UPDATE [gaming_name_generation] SET [channel_type]=@val1,[genre]=@val2,[group]=@val3,[name]=@val4,[name_type]=@val5,[position]=@val6 WHERE id=@val7";
 
-                   cmd.Parameters.Add(this.IsNull(Fields.Channel_type) ? new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = this._channel_type });
-                   cmd.Parameters.Add(this.IsNull(Fields.Genre) ? new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = this._genre });
-                   cmd.Parameters.Add(this.IsNull(Fields.Group) ? new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = this._group });
-                   cmd.Parameters.Add(this.IsNull(Fields.Name) ? new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.String) { Value = string.Empty } : new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.String) { Value = this._name });
-                   cmd.Parameters.Add(this.IsNull(Fields.Name_type) ? new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Int64) { Value = this._name_type });
-                   cmd.Parameters.Add(this.IsNull(Fields.Position) ? new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = this._position });
+                   cmd.Parameters.Add(this.IsNull(Fields.Channel_type) ? new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = this._channel_type });
+                   cmd.Parameters.Add(this.IsNull(Fields.Genre) ? new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = this._genre });
+                   cmd.Parameters.Add(this.IsNull(Fields.Group) ? new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = this._group });
+                   cmd.Parameters.Add(this.IsNull(Fields.Name) ? new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.String) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val4", DbType.String) { Value = this._name });
+                   cmd.Parameters.Add(this.IsNull(Fields.Name_type) ? new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val5", DbType.Int64) { Value = this._name_type });
+                   cmd.Parameters.Add(this.IsNull(Fields.Position) ? new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val6", DbType.Int64) { Value = this._position });
                    cmd.Parameters.AddWithValue("@val7", this._oldPrimaryKeyValue);
                    
                    //If concurrency checking is on, let's check to make sure we are not overwriting data.

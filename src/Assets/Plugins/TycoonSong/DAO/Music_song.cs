@@ -1086,41 +1086,41 @@ namespace DAOData
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = sql;
 						
-						cmd.Parameters.Add( IsNull(Fields.Composed) ? new SqliteParameter("@val1",DbType.Int64){Value = 0} : new SqliteParameter("@val1",DbType.Int64){Value = _composed});
+						cmd.Parameters.Add( IsNull(Fields.Composed) ? new SqliteParameter("@val1",DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1",DbType.Int64){Value = _composed});
 						
-						cmd.Parameters.Add( IsNull(Fields.Core_data) ? new SqliteParameter("@val2",DbType.String){Value = string.Empty} : new SqliteParameter("@val2",DbType.String){Value = _core_data});
+						cmd.Parameters.Add( IsNull(Fields.Core_data) ? new SqliteParameter("@val2",DbType.String){Value = DBNull.Value} : new SqliteParameter("@val2",DbType.String){Value = _core_data});
 						
-						cmd.Parameters.Add( IsNull(Fields.Duration) ? new SqliteParameter("@val3",DbType.Single){Value = 0f} : new SqliteParameter("@val3",DbType.Single){Value = _duration});
+						cmd.Parameters.Add( IsNull(Fields.Duration) ? new SqliteParameter("@val3",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val3",DbType.Single){Value = _duration});
 						
-						cmd.Parameters.Add( IsNull(Fields.Hype) ? new SqliteParameter("@val4",DbType.Single){Value = 0f} : new SqliteParameter("@val4",DbType.Single){Value = _hype});
+						cmd.Parameters.Add( IsNull(Fields.Hype) ? new SqliteParameter("@val4",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val4",DbType.Single){Value = _hype});
 						
-						cmd.Parameters.Add( IsNull(Fields.Id_company_artist) ? new SqliteParameter("@val5",DbType.Int64){Value = 0} : new SqliteParameter("@val5",DbType.Int64){Value = _id_company_artist});
+						cmd.Parameters.Add( IsNull(Fields.Id_company_artist) ? new SqliteParameter("@val5",DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val5",DbType.Int64){Value = _id_company_artist});
 						
-						cmd.Parameters.Add( IsNull(Fields.Id_company_discografica) ? new SqliteParameter("@val6",DbType.Int64){Value = 0} : new SqliteParameter("@val6",DbType.Int64){Value = _id_company_discografica});
+						cmd.Parameters.Add( IsNull(Fields.Id_company_discografica) ? new SqliteParameter("@val6",DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val6",DbType.Int64){Value = _id_company_discografica});
 						
-						cmd.Parameters.Add( IsNull(Fields.Id_genre) ? new SqliteParameter("@val7",DbType.Int64){Value = 0} : new SqliteParameter("@val7",DbType.Int64){Value = _id_genre});
+						cmd.Parameters.Add( IsNull(Fields.Id_genre) ? new SqliteParameter("@val7",DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val7",DbType.Int64){Value = _id_genre});
 						
-						cmd.Parameters.Add( IsNull(Fields.Launch_date) ? new SqliteParameter("@val8",DbType.Single){Value = 0f} : new SqliteParameter("@val8",DbType.Single){Value = _launch_date});
+						cmd.Parameters.Add( IsNull(Fields.Launch_date) ? new SqliteParameter("@val8",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val8",DbType.Single){Value = _launch_date});
 						
-						cmd.Parameters.Add( IsNull(Fields.Name) ? new SqliteParameter("@val9",DbType.String){Value = string.Empty} : new SqliteParameter("@val9",DbType.String){Value = _name});
+						cmd.Parameters.Add( IsNull(Fields.Name) ? new SqliteParameter("@val9",DbType.String){Value = DBNull.Value} : new SqliteParameter("@val9",DbType.String){Value = _name});
 						
-						cmd.Parameters.Add( IsNull(Fields.Price) ? new SqliteParameter("@val10",DbType.Single){Value = 0f} : new SqliteParameter("@val10",DbType.Single){Value = _price});
+						cmd.Parameters.Add( IsNull(Fields.Price) ? new SqliteParameter("@val10",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val10",DbType.Single){Value = _price});
 						
-						cmd.Parameters.Add( IsNull(Fields.Rating) ? new SqliteParameter("@val11",DbType.Int64){Value = 0} : new SqliteParameter("@val11",DbType.Int64){Value = _rating});
+						cmd.Parameters.Add( IsNull(Fields.Rating) ? new SqliteParameter("@val11",DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val11",DbType.Int64){Value = _rating});
 						
-						cmd.Parameters.Add( IsNull(Fields.Retire_date) ? new SqliteParameter("@val12",DbType.Single){Value = 0f} : new SqliteParameter("@val12",DbType.Single){Value = _retire_date});
+						cmd.Parameters.Add( IsNull(Fields.Retire_date) ? new SqliteParameter("@val12",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val12",DbType.Single){Value = _retire_date});
 						
-						cmd.Parameters.Add( IsNull(Fields.Royalties_level) ? new SqliteParameter("@val13",DbType.Int64){Value = 0} : new SqliteParameter("@val13",DbType.Int64){Value = _royalties_level});
+						cmd.Parameters.Add( IsNull(Fields.Royalties_level) ? new SqliteParameter("@val13",DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val13",DbType.Int64){Value = _royalties_level});
 						
-						cmd.Parameters.Add( IsNull(Fields.Trending_current) ? new SqliteParameter("@val14",DbType.Single){Value = 0f} : new SqliteParameter("@val14",DbType.Single){Value = _trending_current});
+						cmd.Parameters.Add( IsNull(Fields.Trending_current) ? new SqliteParameter("@val14",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val14",DbType.Single){Value = _trending_current});
 						
-						cmd.Parameters.Add( IsNull(Fields.Trending_date_change) ? new SqliteParameter("@val15",DbType.Single){Value = 0f} : new SqliteParameter("@val15",DbType.Single){Value = _trending_date_change});
+						cmd.Parameters.Add( IsNull(Fields.Trending_date_change) ? new SqliteParameter("@val15",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val15",DbType.Single){Value = _trending_date_change});
 						
-						cmd.Parameters.Add( IsNull(Fields.Trending_decrease) ? new SqliteParameter("@val16",DbType.Single){Value = 0f} : new SqliteParameter("@val16",DbType.Single){Value = _trending_decrease});
+						cmd.Parameters.Add( IsNull(Fields.Trending_decrease) ? new SqliteParameter("@val16",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val16",DbType.Single){Value = _trending_decrease});
 						
-						cmd.Parameters.Add( IsNull(Fields.Trending_grow) ? new SqliteParameter("@val17",DbType.Single){Value = 0f} : new SqliteParameter("@val17",DbType.Single){Value = _trending_grow});
+						cmd.Parameters.Add( IsNull(Fields.Trending_grow) ? new SqliteParameter("@val17",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val17",DbType.Single){Value = _trending_grow});
 						
-						cmd.Parameters.Add( IsNull(Fields.Trending_start) ? new SqliteParameter("@val18",DbType.Single){Value = 0f} : new SqliteParameter("@val18",DbType.Single){Value = _trending_start});
+						cmd.Parameters.Add( IsNull(Fields.Trending_start) ? new SqliteParameter("@val18",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val18",DbType.Single){Value = _trending_start});
 						
 						object pk = cmd.ExecuteScalar();
 						_id = (long)pk;
@@ -1158,41 +1158,41 @@ namespace DAOData
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = sql;
 					
-					cmd.Parameters.Add( IsNull(Fields.Composed) ? new SqliteParameter("@val1",DbType.Int64){Value = 0} : new SqliteParameter("@val1",DbType.Int64){Value =  _composed});
+					cmd.Parameters.Add( IsNull(Fields.Composed) ? new SqliteParameter("@val1",DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1",DbType.Int64){Value =  _composed});
 					
-					cmd.Parameters.Add( IsNull(Fields.Core_data) ? new SqliteParameter("@val2",DbType.String){Value = string.Empty} : new SqliteParameter("@val2",DbType.String){Value =  _core_data});
+					cmd.Parameters.Add( IsNull(Fields.Core_data) ? new SqliteParameter("@val2",DbType.String){Value = DBNull.Value} : new SqliteParameter("@val2",DbType.String){Value =  _core_data});
 					
-					cmd.Parameters.Add( IsNull(Fields.Duration) ? new SqliteParameter("@val3",DbType.Single){Value = 0f} : new SqliteParameter("@val3",DbType.Single){Value =  _duration});
+					cmd.Parameters.Add( IsNull(Fields.Duration) ? new SqliteParameter("@val3",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val3",DbType.Single){Value =  _duration});
 					
-					cmd.Parameters.Add( IsNull(Fields.Hype) ? new SqliteParameter("@val4",DbType.Single){Value = 0f} : new SqliteParameter("@val4",DbType.Single){Value =  _hype});
+					cmd.Parameters.Add( IsNull(Fields.Hype) ? new SqliteParameter("@val4",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val4",DbType.Single){Value =  _hype});
 					
-					cmd.Parameters.Add( IsNull(Fields.Id_company_artist) ? new SqliteParameter("@val5",DbType.Int64){Value = 0} : new SqliteParameter("@val5",DbType.Int64){Value =  _id_company_artist});
+					cmd.Parameters.Add( IsNull(Fields.Id_company_artist) ? new SqliteParameter("@val5",DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val5",DbType.Int64){Value =  _id_company_artist});
 					
-					cmd.Parameters.Add( IsNull(Fields.Id_company_discografica) ? new SqliteParameter("@val6",DbType.Int64){Value = 0} : new SqliteParameter("@val6",DbType.Int64){Value =  _id_company_discografica});
+					cmd.Parameters.Add( IsNull(Fields.Id_company_discografica) ? new SqliteParameter("@val6",DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val6",DbType.Int64){Value =  _id_company_discografica});
 					
-					cmd.Parameters.Add( IsNull(Fields.Id_genre) ? new SqliteParameter("@val7",DbType.Int64){Value = 0} : new SqliteParameter("@val7",DbType.Int64){Value =  _id_genre});
+					cmd.Parameters.Add( IsNull(Fields.Id_genre) ? new SqliteParameter("@val7",DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val7",DbType.Int64){Value =  _id_genre});
 					
-					cmd.Parameters.Add( IsNull(Fields.Launch_date) ? new SqliteParameter("@val8",DbType.Single){Value = 0f} : new SqliteParameter("@val8",DbType.Single){Value =  _launch_date});
+					cmd.Parameters.Add( IsNull(Fields.Launch_date) ? new SqliteParameter("@val8",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val8",DbType.Single){Value =  _launch_date});
 					
-					cmd.Parameters.Add( IsNull(Fields.Name) ? new SqliteParameter("@val9",DbType.String){Value = string.Empty} : new SqliteParameter("@val9",DbType.String){Value =  _name});
+					cmd.Parameters.Add( IsNull(Fields.Name) ? new SqliteParameter("@val9",DbType.String){Value = DBNull.Value} : new SqliteParameter("@val9",DbType.String){Value =  _name});
 					
-					cmd.Parameters.Add( IsNull(Fields.Price) ? new SqliteParameter("@val10",DbType.Single){Value = 0f} : new SqliteParameter("@val10",DbType.Single){Value =  _price});
+					cmd.Parameters.Add( IsNull(Fields.Price) ? new SqliteParameter("@val10",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val10",DbType.Single){Value =  _price});
 					
-					cmd.Parameters.Add( IsNull(Fields.Rating) ? new SqliteParameter("@val11",DbType.Int64){Value = 0} : new SqliteParameter("@val11",DbType.Int64){Value =  _rating});
+					cmd.Parameters.Add( IsNull(Fields.Rating) ? new SqliteParameter("@val11",DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val11",DbType.Int64){Value =  _rating});
 					
-					cmd.Parameters.Add( IsNull(Fields.Retire_date) ? new SqliteParameter("@val12",DbType.Single){Value = 0f} : new SqliteParameter("@val12",DbType.Single){Value =  _retire_date});
+					cmd.Parameters.Add( IsNull(Fields.Retire_date) ? new SqliteParameter("@val12",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val12",DbType.Single){Value =  _retire_date});
 					
-					cmd.Parameters.Add( IsNull(Fields.Royalties_level) ? new SqliteParameter("@val13",DbType.Int64){Value = 0} : new SqliteParameter("@val13",DbType.Int64){Value =  _royalties_level});
+					cmd.Parameters.Add( IsNull(Fields.Royalties_level) ? new SqliteParameter("@val13",DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val13",DbType.Int64){Value =  _royalties_level});
 					
-					cmd.Parameters.Add( IsNull(Fields.Trending_current) ? new SqliteParameter("@val14",DbType.Single){Value = 0f} : new SqliteParameter("@val14",DbType.Single){Value =  _trending_current});
+					cmd.Parameters.Add( IsNull(Fields.Trending_current) ? new SqliteParameter("@val14",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val14",DbType.Single){Value =  _trending_current});
 					
-					cmd.Parameters.Add( IsNull(Fields.Trending_date_change) ? new SqliteParameter("@val15",DbType.Single){Value = 0f} : new SqliteParameter("@val15",DbType.Single){Value =  _trending_date_change});
+					cmd.Parameters.Add( IsNull(Fields.Trending_date_change) ? new SqliteParameter("@val15",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val15",DbType.Single){Value =  _trending_date_change});
 					
-					cmd.Parameters.Add( IsNull(Fields.Trending_decrease) ? new SqliteParameter("@val16",DbType.Single){Value = 0f} : new SqliteParameter("@val16",DbType.Single){Value =  _trending_decrease});
+					cmd.Parameters.Add( IsNull(Fields.Trending_decrease) ? new SqliteParameter("@val16",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val16",DbType.Single){Value =  _trending_decrease});
 					
-					cmd.Parameters.Add( IsNull(Fields.Trending_grow) ? new SqliteParameter("@val17",DbType.Single){Value = 0f} : new SqliteParameter("@val17",DbType.Single){Value =  _trending_grow});
+					cmd.Parameters.Add( IsNull(Fields.Trending_grow) ? new SqliteParameter("@val17",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val17",DbType.Single){Value =  _trending_grow});
 					
-					cmd.Parameters.Add( IsNull(Fields.Trending_start) ? new SqliteParameter("@val18",DbType.Single){Value = 0f} : new SqliteParameter("@val18",DbType.Single){Value =  _trending_start});
+					cmd.Parameters.Add( IsNull(Fields.Trending_start) ? new SqliteParameter("@val18",DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val18",DbType.Single){Value =  _trending_start});
 					
 					cmd.Parameters.AddWithValue("@val19", _oldPrimaryKeyValue);
 

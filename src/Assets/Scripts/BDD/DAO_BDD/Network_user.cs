@@ -1061,19 +1061,19 @@ public abstract class Network_user
 						SqlCmd.CommandType = CommandType.Text;
 						
 						SqlCmd.CommandText = "INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
-						SqlCmd.Parameters.Add(IsNull(Fields.Banned) ? new SqliteParameter("@val1", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int64){Value = _banned}); 
-						SqlCmd.Parameters.Add(IsNull(Fields.Date_banned) ? new SqliteParameter("@val2", System.Data.DbType.Single){Value = 0f} : new SqliteParameter("@val2", System.Data.DbType.Single){Value = _date_banned}); 
-						SqlCmd.Parameters.Add(IsNull(Fields.Id_channel) ? new SqliteParameter("@val3", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val3", System.Data.DbType.Int64){Value = _id_channel}); 
-						SqlCmd.Parameters.Add(IsNull(Fields.Id_network) ? new SqliteParameter("@val4", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val4", System.Data.DbType.Int64){Value = _id_network}); 
-						SqlCmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val5", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val5", System.Data.DbType.Int64){Value = _id_savegame}); 
-						SqlCmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val6", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val6", System.Data.DbType.Int64){Value = _id_youtuber}); 
-						SqlCmd.Parameters.Add(IsNull(Fields.Join_date) ? new SqliteParameter("@val7", System.Data.DbType.Single){Value = 0f} : new SqliteParameter("@val7", System.Data.DbType.Single){Value = _join_date}); 
-						SqlCmd.Parameters.Add(IsNull(Fields.Month_encargos) ? new SqliteParameter("@val8", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val8", System.Data.DbType.Int64){Value = _month_encargos}); 
-						SqlCmd.Parameters.Add(IsNull(Fields.Month_events) ? new SqliteParameter("@val9", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val9", System.Data.DbType.Int64){Value = _month_events}); 
-						SqlCmd.Parameters.Add(IsNull(Fields.Month_money) ? new SqliteParameter("@val10", System.Data.DbType.Single){Value = 0f} : new SqliteParameter("@val10", System.Data.DbType.Single){Value = _month_money}); 
-						SqlCmd.Parameters.Add(IsNull(Fields.Month_subs) ? new SqliteParameter("@val11", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val11", System.Data.DbType.Int64){Value = _month_subs}); 
-						SqlCmd.Parameters.Add(IsNull(Fields.Month_videos) ? new SqliteParameter("@val12", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val12", System.Data.DbType.Int64){Value = _month_videos}); 
-						SqlCmd.Parameters.Add(IsNull(Fields.Month_views) ? new SqliteParameter("@val13", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val13", System.Data.DbType.Int64){Value = _month_views}); 
+						SqlCmd.Parameters.Add(IsNull(Fields.Banned) ? new SqliteParameter("@val1", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64){Value = _banned}); 
+						SqlCmd.Parameters.Add(IsNull(Fields.Date_banned) ? new SqliteParameter("@val2", System.Data.DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Single){Value = _date_banned}); 
+						SqlCmd.Parameters.Add(IsNull(Fields.Id_channel) ? new SqliteParameter("@val3", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Int64){Value = _id_channel}); 
+						SqlCmd.Parameters.Add(IsNull(Fields.Id_network) ? new SqliteParameter("@val4", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int64){Value = _id_network}); 
+						SqlCmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val5", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.Int64){Value = _id_savegame}); 
+						SqlCmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val6", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Int64){Value = _id_youtuber}); 
+						SqlCmd.Parameters.Add(IsNull(Fields.Join_date) ? new SqliteParameter("@val7", System.Data.DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Single){Value = _join_date}); 
+						SqlCmd.Parameters.Add(IsNull(Fields.Month_encargos) ? new SqliteParameter("@val8", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.Int64){Value = _month_encargos}); 
+						SqlCmd.Parameters.Add(IsNull(Fields.Month_events) ? new SqliteParameter("@val9", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val9", System.Data.DbType.Int64){Value = _month_events}); 
+						SqlCmd.Parameters.Add(IsNull(Fields.Month_money) ? new SqliteParameter("@val10", System.Data.DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val10", System.Data.DbType.Single){Value = _month_money}); 
+						SqlCmd.Parameters.Add(IsNull(Fields.Month_subs) ? new SqliteParameter("@val11", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val11", System.Data.DbType.Int64){Value = _month_subs}); 
+						SqlCmd.Parameters.Add(IsNull(Fields.Month_videos) ? new SqliteParameter("@val12", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val12", System.Data.DbType.Int64){Value = _month_videos}); 
+						SqlCmd.Parameters.Add(IsNull(Fields.Month_views) ? new SqliteParameter("@val13", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val13", System.Data.DbType.Int64){Value = _month_views}); 
 						
 
 						object objId = SqlCmd.ExecuteScalar() ;
@@ -1111,19 +1111,19 @@ public abstract class Network_user
 					SqlCmd.Connection = conn;
 					SqlCmd.CommandType = CommandType.Text;
 					SqlCmd.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET [banned]=@val1,[date_banned]=@val2,[id_channel]=@val3,[id_network]=@val4,[id_savegame]=@val5,[id_youtuber]=@val6,[join_date]=@val7,[month_encargos]=@val8,[month_events]=@val9,[month_money]=@val10,[month_subs]=@val11,[month_videos]=@val12,[month_views]=@val13" + " WHERE id=@val14";
-					SqlCmd.Parameters.Add(IsNull(Fields.Banned) ? new SqliteParameter("@val1", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int64){Value = _banned}); 
-					SqlCmd.Parameters.Add(IsNull(Fields.Date_banned) ? new SqliteParameter("@val2", System.Data.DbType.Single){Value = 0f} : new SqliteParameter("@val2", System.Data.DbType.Single){Value = _date_banned}); 
-					SqlCmd.Parameters.Add(IsNull(Fields.Id_channel) ? new SqliteParameter("@val3", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val3", System.Data.DbType.Int64){Value = _id_channel}); 
-					SqlCmd.Parameters.Add(IsNull(Fields.Id_network) ? new SqliteParameter("@val4", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val4", System.Data.DbType.Int64){Value = _id_network}); 
-					SqlCmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val5", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val5", System.Data.DbType.Int64){Value = _id_savegame}); 
-					SqlCmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val6", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val6", System.Data.DbType.Int64){Value = _id_youtuber}); 
-					SqlCmd.Parameters.Add(IsNull(Fields.Join_date) ? new SqliteParameter("@val7", System.Data.DbType.Single){Value = 0f} : new SqliteParameter("@val7", System.Data.DbType.Single){Value = _join_date}); 
-					SqlCmd.Parameters.Add(IsNull(Fields.Month_encargos) ? new SqliteParameter("@val8", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val8", System.Data.DbType.Int64){Value = _month_encargos}); 
-					SqlCmd.Parameters.Add(IsNull(Fields.Month_events) ? new SqliteParameter("@val9", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val9", System.Data.DbType.Int64){Value = _month_events}); 
-					SqlCmd.Parameters.Add(IsNull(Fields.Month_money) ? new SqliteParameter("@val10", System.Data.DbType.Single){Value = 0f} : new SqliteParameter("@val10", System.Data.DbType.Single){Value = _month_money}); 
-					SqlCmd.Parameters.Add(IsNull(Fields.Month_subs) ? new SqliteParameter("@val11", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val11", System.Data.DbType.Int64){Value = _month_subs}); 
-					SqlCmd.Parameters.Add(IsNull(Fields.Month_videos) ? new SqliteParameter("@val12", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val12", System.Data.DbType.Int64){Value = _month_videos}); 
-					SqlCmd.Parameters.Add(IsNull(Fields.Month_views) ? new SqliteParameter("@val13", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val13", System.Data.DbType.Int64){Value = _month_views}); 
+					SqlCmd.Parameters.Add(IsNull(Fields.Banned) ? new SqliteParameter("@val1", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64){Value = _banned}); 
+					SqlCmd.Parameters.Add(IsNull(Fields.Date_banned) ? new SqliteParameter("@val2", System.Data.DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Single){Value = _date_banned}); 
+					SqlCmd.Parameters.Add(IsNull(Fields.Id_channel) ? new SqliteParameter("@val3", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Int64){Value = _id_channel}); 
+					SqlCmd.Parameters.Add(IsNull(Fields.Id_network) ? new SqliteParameter("@val4", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int64){Value = _id_network}); 
+					SqlCmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val5", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.Int64){Value = _id_savegame}); 
+					SqlCmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val6", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Int64){Value = _id_youtuber}); 
+					SqlCmd.Parameters.Add(IsNull(Fields.Join_date) ? new SqliteParameter("@val7", System.Data.DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Single){Value = _join_date}); 
+					SqlCmd.Parameters.Add(IsNull(Fields.Month_encargos) ? new SqliteParameter("@val8", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.Int64){Value = _month_encargos}); 
+					SqlCmd.Parameters.Add(IsNull(Fields.Month_events) ? new SqliteParameter("@val9", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val9", System.Data.DbType.Int64){Value = _month_events}); 
+					SqlCmd.Parameters.Add(IsNull(Fields.Month_money) ? new SqliteParameter("@val10", System.Data.DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val10", System.Data.DbType.Single){Value = _month_money}); 
+					SqlCmd.Parameters.Add(IsNull(Fields.Month_subs) ? new SqliteParameter("@val11", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val11", System.Data.DbType.Int64){Value = _month_subs}); 
+					SqlCmd.Parameters.Add(IsNull(Fields.Month_videos) ? new SqliteParameter("@val12", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val12", System.Data.DbType.Int64){Value = _month_videos}); 
+					SqlCmd.Parameters.Add(IsNull(Fields.Month_views) ? new SqliteParameter("@val13", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val13", System.Data.DbType.Int64){Value = _month_views}); 
 					SqlCmd.Parameters.AddWithValue("@val14", _oldPrimaryKeyValue);
 
 			    	if (this._concurrency != ConcurrencyOptions.Ignore && !this.IsDataEqual())

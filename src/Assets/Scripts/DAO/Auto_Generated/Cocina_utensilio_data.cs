@@ -761,19 +761,19 @@ namespace DAOData
 						cmd.Connection = cn;
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = @"INSERT INTO [cocina_utensilio_data] ([id_companyia],[id_family],[image],[min_cooking_desk],[min_house],[min_level],[name],[previous_utensilio],[price],[req_talent],[size],[tipo_uso],[traction]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12,@val13); SELECT last_insert_rowid();";
-						cmd.Parameters.Add(IsNull(Fields.Id_companyia) ? new SqliteParameter("@val1", DbType.Int64){Value=0} : new SqliteParameter("@val1", DbType.Int64){Value=_id_companyia});
-						cmd.Parameters.Add(IsNull(Fields.Id_family) ? new SqliteParameter("@val2", DbType.Int64){Value=0} : new SqliteParameter("@val2", DbType.Int64){Value=_id_family});
-						cmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val3", DbType.String){Value=string.Empty} : new SqliteParameter("@val3", DbType.String){Value=_image});
-						cmd.Parameters.Add(IsNull(Fields.Min_cooking_desk) ? new SqliteParameter("@val4", DbType.Int64){Value=0} : new SqliteParameter("@val4", DbType.Int64){Value=_min_cooking_desk});
-						cmd.Parameters.Add(IsNull(Fields.Min_house) ? new SqliteParameter("@val5", DbType.Int64){Value=0} : new SqliteParameter("@val5", DbType.Int64){Value=_min_house});
-						cmd.Parameters.Add(IsNull(Fields.Min_level) ? new SqliteParameter("@val6", DbType.Int64){Value=0} : new SqliteParameter("@val6", DbType.Int64){Value=_min_level});
-						cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", DbType.String){Value=string.Empty} : new SqliteParameter("@val7", DbType.String){Value=_name});
-						cmd.Parameters.Add(IsNull(Fields.Previous_utensilio) ? new SqliteParameter("@val8", DbType.Int64){Value=0} : new SqliteParameter("@val8", DbType.Int64){Value=_previous_utensilio});
-						cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val9", DbType.Single){Value=0f} : new SqliteParameter("@val9", DbType.Single){Value=_price});
-						cmd.Parameters.Add(IsNull(Fields.Req_talent) ? new SqliteParameter("@val10", DbType.Int64){Value=0} : new SqliteParameter("@val10", DbType.Int64){Value=_req_talent});
-						cmd.Parameters.Add(IsNull(Fields.Size) ? new SqliteParameter("@val11", DbType.Int64){Value=0} : new SqliteParameter("@val11", DbType.Int64){Value=_size});
-						cmd.Parameters.Add(IsNull(Fields.Tipo_uso) ? new SqliteParameter("@val12", DbType.Int64){Value=0} : new SqliteParameter("@val12", DbType.Int64){Value=_tipo_uso});
-						cmd.Parameters.Add(IsNull(Fields.Traction) ? new SqliteParameter("@val13", DbType.Single){Value=0f} : new SqliteParameter("@val13", DbType.Single){Value=_traction});
+						cmd.Parameters.Add(IsNull(Fields.Id_companyia) ? new SqliteParameter("@val1", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value=_id_companyia});
+						cmd.Parameters.Add(IsNull(Fields.Id_family) ? new SqliteParameter("@val2", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value=_id_family});
+						cmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val3", DbType.String){Value=DBNull.Value} : new SqliteParameter("@val3", DbType.String){Value=_image});
+						cmd.Parameters.Add(IsNull(Fields.Min_cooking_desk) ? new SqliteParameter("@val4", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value=_min_cooking_desk});
+						cmd.Parameters.Add(IsNull(Fields.Min_house) ? new SqliteParameter("@val5", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val5", DbType.Int64){Value=_min_house});
+						cmd.Parameters.Add(IsNull(Fields.Min_level) ? new SqliteParameter("@val6", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val6", DbType.Int64){Value=_min_level});
+						cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", DbType.String){Value=DBNull.Value} : new SqliteParameter("@val7", DbType.String){Value=_name});
+						cmd.Parameters.Add(IsNull(Fields.Previous_utensilio) ? new SqliteParameter("@val8", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val8", DbType.Int64){Value=_previous_utensilio});
+						cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val9", DbType.Single){Value=DBNull.Value} : new SqliteParameter("@val9", DbType.Single){Value=_price});
+						cmd.Parameters.Add(IsNull(Fields.Req_talent) ? new SqliteParameter("@val10", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val10", DbType.Int64){Value=_req_talent});
+						cmd.Parameters.Add(IsNull(Fields.Size) ? new SqliteParameter("@val11", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val11", DbType.Int64){Value=_size});
+						cmd.Parameters.Add(IsNull(Fields.Tipo_uso) ? new SqliteParameter("@val12", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val12", DbType.Int64){Value=_tipo_uso});
+						cmd.Parameters.Add(IsNull(Fields.Traction) ? new SqliteParameter("@val13", DbType.Single){Value=DBNull.Value} : new SqliteParameter("@val13", DbType.Single){Value=_traction});
 
 						object id = cmd.ExecuteScalar();
 						_id = (long)id;
@@ -810,19 +810,19 @@ namespace DAOData
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = @"UPDATE [cocina_utensilio_data] SET [id_companyia]=@val1,[id_family]=@val2,[image]=@val3,[min_cooking_desk]=@val4,[min_house]=@val5,[min_level]=@val6,[name]=@val7,[previous_utensilio]=@val8,[price]=@val9,[req_talent]=@val10,[size]=@val11,[tipo_uso]=@val12,[traction]=@val13 WHERE id=@val14";
 
-					cmd.Parameters.Add(IsNull(Fields.Id_companyia) ? new SqliteParameter("@val1", DbType.Int64){Value=0} : new SqliteParameter("@val1", DbType.Int64){Value=_id_companyia});
-					cmd.Parameters.Add(IsNull(Fields.Id_family) ? new SqliteParameter("@val2", DbType.Int64){Value=0} : new SqliteParameter("@val2", DbType.Int64){Value=_id_family});
-					cmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val3", DbType.String){Value=string.Empty} : new SqliteParameter("@val3", DbType.String){Value=_image});
-					cmd.Parameters.Add(IsNull(Fields.Min_cooking_desk) ? new SqliteParameter("@val4", DbType.Int64){Value=0} : new SqliteParameter("@val4", DbType.Int64){Value=_min_cooking_desk});
-					cmd.Parameters.Add(IsNull(Fields.Min_house) ? new SqliteParameter("@val5", DbType.Int64){Value=0} : new SqliteParameter("@val5", DbType.Int64){Value=_min_house});
-					cmd.Parameters.Add(IsNull(Fields.Min_level) ? new SqliteParameter("@val6", DbType.Int64){Value=0} : new SqliteParameter("@val6", DbType.Int64){Value=_min_level});
-					cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", DbType.String){Value=string.Empty} : new SqliteParameter("@val7", DbType.String){Value=_name});
-					cmd.Parameters.Add(IsNull(Fields.Previous_utensilio) ? new SqliteParameter("@val8", DbType.Int64){Value=0} : new SqliteParameter("@val8", DbType.Int64){Value=_previous_utensilio});
-					cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val9", DbType.Single){Value=0f} : new SqliteParameter("@val9", DbType.Single){Value=_price});
-					cmd.Parameters.Add(IsNull(Fields.Req_talent) ? new SqliteParameter("@val10", DbType.Int64){Value=0} : new SqliteParameter("@val10", DbType.Int64){Value=_req_talent});
-					cmd.Parameters.Add(IsNull(Fields.Size) ? new SqliteParameter("@val11", DbType.Int64){Value=0} : new SqliteParameter("@val11", DbType.Int64){Value=_size});
-					cmd.Parameters.Add(IsNull(Fields.Tipo_uso) ? new SqliteParameter("@val12", DbType.Int64){Value=0} : new SqliteParameter("@val12", DbType.Int64){Value=_tipo_uso});
-					cmd.Parameters.Add(IsNull(Fields.Traction) ? new SqliteParameter("@val13", DbType.Single){Value=0f} : new SqliteParameter("@val13", DbType.Single){Value=_traction});
+					cmd.Parameters.Add(IsNull(Fields.Id_companyia) ? new SqliteParameter("@val1", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value=_id_companyia});
+					cmd.Parameters.Add(IsNull(Fields.Id_family) ? new SqliteParameter("@val2", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value=_id_family});
+					cmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val3", DbType.String){Value=DBNull.Value} : new SqliteParameter("@val3", DbType.String){Value=_image});
+					cmd.Parameters.Add(IsNull(Fields.Min_cooking_desk) ? new SqliteParameter("@val4", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value=_min_cooking_desk});
+					cmd.Parameters.Add(IsNull(Fields.Min_house) ? new SqliteParameter("@val5", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val5", DbType.Int64){Value=_min_house});
+					cmd.Parameters.Add(IsNull(Fields.Min_level) ? new SqliteParameter("@val6", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val6", DbType.Int64){Value=_min_level});
+					cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", DbType.String){Value=DBNull.Value} : new SqliteParameter("@val7", DbType.String){Value=_name});
+					cmd.Parameters.Add(IsNull(Fields.Previous_utensilio) ? new SqliteParameter("@val8", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val8", DbType.Int64){Value=_previous_utensilio});
+					cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val9", DbType.Single){Value=DBNull.Value} : new SqliteParameter("@val9", DbType.Single){Value=_price});
+					cmd.Parameters.Add(IsNull(Fields.Req_talent) ? new SqliteParameter("@val10", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val10", DbType.Int64){Value=_req_talent});
+					cmd.Parameters.Add(IsNull(Fields.Size) ? new SqliteParameter("@val11", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val11", DbType.Int64){Value=_size});
+					cmd.Parameters.Add(IsNull(Fields.Tipo_uso) ? new SqliteParameter("@val12", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val12", DbType.Int64){Value=_tipo_uso});
+					cmd.Parameters.Add(IsNull(Fields.Traction) ? new SqliteParameter("@val13", DbType.Single){Value=DBNull.Value} : new SqliteParameter("@val13", DbType.Single){Value=_traction});
 					cmd.Parameters.AddWithValue("@val14", _oldPrimaryKeyValue);
 
 					if (_concurrency != ConcurrencyOptions.Ignore && !IsDataEqual())

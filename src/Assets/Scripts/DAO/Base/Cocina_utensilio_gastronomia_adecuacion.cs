@@ -600,9 +600,9 @@ namespace DAOData
 					command.Connection = connection;
 					command.CommandType = CommandType.Text;
 					command.CommandText = sqlCommand;
-					command.Parameters.Add((IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Adecuacion) ? new SqliteParameter("@val1",DbType.Int64) { Value = 0 } : new SqliteParameter("@val1",DbType.Int64) { Value = _adecuacion }));
-					command.Parameters.Add((IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_familia) ? new SqliteParameter("@val2",DbType.Int64) { Value = 0 } : new SqliteParameter("@val2",DbType.Int64) { Value = _id_familia }));
-					command.Parameters.Add((IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_gastronomia) ? new SqliteParameter("@val3",DbType.Int64) { Value = 0 } : new SqliteParameter("@val3",DbType.Int64) { Value = _id_gastronomia }));
+					command.Parameters.Add((IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Adecuacion) ? new SqliteParameter("@val1",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1",DbType.Int64) { Value = _adecuacion }));
+					command.Parameters.Add((IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_familia) ? new SqliteParameter("@val2",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2",DbType.Int64) { Value = _id_familia }));
+					command.Parameters.Add((IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_gastronomia) ? new SqliteParameter("@val3",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3",DbType.Int64) { Value = _id_gastronomia }));
 					try
 					{
 						_id = (long) command.ExecuteScalar();
@@ -632,9 +632,9 @@ namespace DAOData
 					command.Connection = connection;
 					command.CommandType = CommandType.Text;
 					command.CommandText = sqlCommand;
-					command.Parameters.Add((IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Adecuacion) ? new SqliteParameter("@val1",DbType.Int64) { Value = 0 } : new SqliteParameter("@val1",DbType.Int64) { Value = _adecuacion }));
-					command.Parameters.Add((IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_familia) ? new SqliteParameter("@val2",DbType.Int64) { Value = 0 } : new SqliteParameter("@val2",DbType.Int64) { Value = _id_familia }));
-					command.Parameters.Add((IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_gastronomia) ? new SqliteParameter("@val3",DbType.Int64) { Value = 0 } : new SqliteParameter("@val3",DbType.Int64) { Value = _id_gastronomia }));
+					command.Parameters.Add((IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Adecuacion) ? new SqliteParameter("@val1",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1",DbType.Int64) { Value = _adecuacion }));
+					command.Parameters.Add((IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_familia) ? new SqliteParameter("@val2",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2",DbType.Int64) { Value = _id_familia }));
+					command.Parameters.Add((IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_gastronomia) ? new SqliteParameter("@val3",DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3",DbType.Int64) { Value = _id_gastronomia }));
 					command.Parameters.AddWithValue("@val4", _oldPrimaryKeyValue);
 
 					if(_concurrency != DAO.Cocina_utensilio_gastronomia_adecuacion.ConcurrencyOptions.Ignore)

@@ -622,11 +622,11 @@ namespace DAOData {
 						cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
 					 cmd.CommandText = "INSERT INTO [life_objective_count] ([complete],[id_objetivo],[id_savegame],[progress],[tier]) VALUES (@val1,@val2,@val3,@val4,@val5); SELECT last_insert_rowid();";
-					cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Complete) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _complete } );
-			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Id_objetivo) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_objetivo } );
-			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame } );
-			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Progress) ? new SqliteParameter("@val4", DbType.Single) { Value = 0f } : new SqliteParameter("@val4", DbType.Single) { Value = _progress } );
-			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Tier) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _tier } );
+					cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Complete) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _complete } );
+			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Id_objetivo) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_objetivo } );
+			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame } );
+			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Progress) ? new SqliteParameter("@val4", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Single) { Value = _progress } );
+			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Tier) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _tier } );
 
 					object returnValue = cmd.ExecuteScalar();
 					 _id = (long)returnValue;
@@ -653,11 +653,11 @@ namespace DAOData {
 					cmd.Connection = conn;
 				cmd.CommandType = CommandType.Text;
                 cmd.CommandText = "UPDATE [life_objective_count] SET [complete]=@val1,[id_objetivo]=@val2,[id_savegame]=@val3,[progress]=@val4,[tier]=@val5 WHERE id=@val6";
-			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Complete) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _complete } );
-			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Id_objetivo) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_objetivo } );
-			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame } );
-			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Progress) ? new SqliteParameter("@val4", DbType.Single) { Value = 0f } : new SqliteParameter("@val4", DbType.Single) { Value = _progress } );
-			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Tier) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _tier } );
+			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Complete) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _complete } );
+			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Id_objetivo) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_objetivo } );
+			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame } );
+			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Progress) ? new SqliteParameter("@val4", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Single) { Value = _progress } );
+			cmd.Parameters.Add( IsNull(DAO.Life_objective_count.Fields.Tier) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _tier } );
 				 
 				cmd.Parameters.AddWithValue("@val6", _oldPrimaryKeyValue);
 

@@ -417,19 +417,19 @@ namespace DAOData
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = sql;
                         if (IsNull(DAO.Instrument_owned.Fields.Id_group))
-                            cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = 0 });
+                            cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value });
                         else
                             cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = _id_group });
                         if (IsNull(DAO.Instrument_owned.Fields.Id_instrument))
-                            cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = 0 });
+                            cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value });
                         else
                             cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = _id_instrument });
                         if (IsNull(DAO.Instrument_owned.Fields.Id_savegame))
-                            cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = 0 });
+                            cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value });
                         else
                             cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame });
                         if (IsNull(DAO.Instrument_owned.Fields.Purchase_state))
-                            cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = 0 });
+                            cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value });
                         else
                             cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = _purchase_state });
                         var newID = cmd.ExecuteScalar(); // will return just scalar
@@ -463,19 +463,19 @@ namespace DAOData
                     cmd.CommandText = sql;
 
                     if (IsNull(DAO.Instrument_owned.Fields.Id_group))
-                        cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = 0 });
+                        cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value });
                     else
                         cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = _id_group });
                     if (IsNull(DAO.Instrument_owned.Fields.Id_instrument))
-                        cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = 0 });
+                        cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value });
                     else
                         cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = _id_instrument });
                     if (IsNull(DAO.Instrument_owned.Fields.Id_savegame))
-                        cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = 0 });
+                        cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value });
                     else
                         cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame });
                     if (IsNull(DAO.Instrument_owned.Fields.Purchase_state))
-                        cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = 0 });
+                        cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value });
                     else
                         cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = _purchase_state });
 

@@ -432,10 +432,10 @@ namespace DAOData
 						sqlCmd.Connection = conn;
 						sqlCmd.CommandType = CommandType.Text;
 						sqlCmd.CommandText = insertSQL;
-						sqlCmd.Parameters.Add(IsNull(Fields.Completado) ? new SqliteParameter(@"@val1", DbType.Int64){Value=0} : new SqliteParameter(@"@val1", DbType.Int64){Value= _completado});
-						sqlCmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter(@"@val2", DbType.Int64){Value=0} : new SqliteParameter(@"@val2", DbType.Int64){Value= _id_savegame});
-						sqlCmd.Parameters.Add(IsNull(Fields.Paso) ? new SqliteParameter(@"@val3", DbType.Int64){Value=0} : new SqliteParameter(@"@val3", DbType.Int64){Value= _paso});
-						sqlCmd.Parameters.Add(IsNull(Fields.Time) ? new SqliteParameter(@"@val4", DbType.Single){Value=0f} : new SqliteParameter(@"@val4", DbType.Single){Value= _time});
+						sqlCmd.Parameters.Add(IsNull(Fields.Completado) ? new SqliteParameter(@"@val1", DbType.Int64){Value=DBNull.Value} : new SqliteParameter(@"@val1", DbType.Int64){Value= _completado});
+						sqlCmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter(@"@val2", DbType.Int64){Value=DBNull.Value} : new SqliteParameter(@"@val2", DbType.Int64){Value= _id_savegame});
+						sqlCmd.Parameters.Add(IsNull(Fields.Paso) ? new SqliteParameter(@"@val3", DbType.Int64){Value=DBNull.Value} : new SqliteParameter(@"@val3", DbType.Int64){Value= _paso});
+						sqlCmd.Parameters.Add(IsNull(Fields.Time) ? new SqliteParameter(@"@val4", DbType.Single){Value=DBNull.Value} : new SqliteParameter(@"@val4", DbType.Single){Value= _time});
 						object objId = sqlCmd.ExecuteScalar();
 						_id = (long)(objId);
 						_oldPrimaryKeyValue = _id;
@@ -470,10 +470,10 @@ namespace DAOData
 					sqlCmd.Connection = conn;
 					sqlCmd.CommandType = CommandType.Text;
 					sqlCmd.CommandText = updateSQL;
-					sqlCmd.Parameters.Add(IsNull(Fields.Completado) ? new SqliteParameter(@"@val1", DbType.Int64){Value=0} : new SqliteParameter(@"@val1", DbType.Int64){Value= _completado});
-					sqlCmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter(@"@val2", DbType.Int64){Value=0} : new SqliteParameter(@"@val2", DbType.Int64){Value= _id_savegame});
-					sqlCmd.Parameters.Add(IsNull(Fields.Paso) ? new SqliteParameter(@"@val3", DbType.Int64){Value=0} : new SqliteParameter(@"@val3", DbType.Int64){Value= _paso});
-					sqlCmd.Parameters.Add(IsNull(Fields.Time) ? new SqliteParameter(@"@val4", DbType.Single){Value=0f} : new SqliteParameter(@"@val4", DbType.Single){Value= _time});
+					sqlCmd.Parameters.Add(IsNull(Fields.Completado) ? new SqliteParameter(@"@val1", DbType.Int64){Value=DBNull.Value} : new SqliteParameter(@"@val1", DbType.Int64){Value= _completado});
+					sqlCmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter(@"@val2", DbType.Int64){Value=DBNull.Value} : new SqliteParameter(@"@val2", DbType.Int64){Value= _id_savegame});
+					sqlCmd.Parameters.Add(IsNull(Fields.Paso) ? new SqliteParameter(@"@val3", DbType.Int64){Value=DBNull.Value} : new SqliteParameter(@"@val3", DbType.Int64){Value= _paso});
+					sqlCmd.Parameters.Add(IsNull(Fields.Time) ? new SqliteParameter(@"@val4", DbType.Single){Value=DBNull.Value} : new SqliteParameter(@"@val4", DbType.Single){Value= _time});
 					sqlCmd.Parameters.AddWithValue(@"@val5", _oldPrimaryKeyValue);
 
 						//For concurrency checking, perform a comparison to see if the current save snapshot is the same 

@@ -555,27 +555,27 @@ namespace DAOData
 						cmd.CommandText = "INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); " + "SELECT last_insert_rowid();";
 
 					if (IsNull(DAO.Company.Fields.Affinity))
-						cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64){Value = DBNull.Value});
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64){Value = _affinity});
 					if (IsNull(DAO.Company.Fields.Id_company))
-						cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){Value = DBNull.Value});
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){Value = _id_company});
 					if (IsNull(DAO.Company.Fields.Id_npc))
-						cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64){Value = DBNull.Value});
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64){Value = _id_npc});
 					if (IsNull(DAO.Company.Fields.Id_youtuber))
-						cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64){Value = DBNull.Value});
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64){Value = _id_youtuber});
 					if (IsNull(DAO.Company.Fields.Present_collected))
-						cmd.Parameters.Add(new SqliteParameter("@val5", DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val5", DbType.Int64){Value = DBNull.Value});
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val5", DbType.Int64){Value = _present_collected});
 					if (IsNull(DAO.Company.Fields.Unlocked))
-						cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Int64){Value = DBNull.Value});
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Int64){Value = _unlocked});
 
@@ -621,27 +621,27 @@ namespace DAOData
 						cmd.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET [affinity]=@val1,[id_company]=@val2,[id_npc]=@val3,[id_youtuber]=@val4,[present_collected]=@val5,[unlocked]=@val6 WHERE id=@val7";
 
 					if (IsNull(DAO.Company.Fields.Affinity))
-						cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64){Value = DBNull.Value});
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64){Value = _affinity});
 					if (IsNull(DAO.Company.Fields.Id_company))
-						cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){Value = DBNull.Value});
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){Value = _id_company});
 					if (IsNull(DAO.Company.Fields.Id_npc))
-						cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64){Value = DBNull.Value});
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64){Value = _id_npc});
 					if (IsNull(DAO.Company.Fields.Id_youtuber))
-						cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64){Value = DBNull.Value});
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64){Value = _id_youtuber});
 					if (IsNull(DAO.Company.Fields.Present_collected))
-						cmd.Parameters.Add(new SqliteParameter("@val5", DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val5", DbType.Int64){Value = DBNull.Value});
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val5", DbType.Int64){Value = _present_collected});
 					if (IsNull(DAO.Company.Fields.Unlocked))
-						cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Int64){Value = DBNull.Value});
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Int64){Value = _unlocked});
 					cmd.Parameters.AddWithValue("@val7", _oldPrimaryKeyValue);

@@ -777,17 +777,17 @@ namespace DAOData
 						cmd.CommandText = "INSERT INTO [food_data] ([endless],[energy_reward],[house],[hunger_reward],[level],[motivation],[name],[price],[season],[solid],[type]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11); " +
 							"SELECT last_insert_rowid();";
 
-						cmd.Parameters.Add(IsNull(Fields.Endless) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _endless });
-						cmd.Parameters.Add(IsNull(Fields.Energy_reward) ? new SqliteParameter("@val2", System.Data.DbType.Single) { Value = 0f } : new SqliteParameter("@val2", System.Data.DbType.Single) { Value = _energy_reward });
-						cmd.Parameters.Add(IsNull(Fields.House) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = _house });
-						cmd.Parameters.Add(IsNull(Fields.Hunger_reward) ? new SqliteParameter("@val4", System.Data.DbType.Single) { Value = 0f } : new SqliteParameter("@val4", System.Data.DbType.Single) { Value = _hunger_reward });
-						cmd.Parameters.Add(IsNull(Fields.Level) ? new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _level });
-						cmd.Parameters.Add(IsNull(Fields.Motivation) ? new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = _motivation });
-						cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", System.Data.DbType.String) { Value = string.Empty } : new SqliteParameter("@val7", System.Data.DbType.String) { Value = _name });
-						cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val8", System.Data.DbType.Single) { Value = 0f } : new SqliteParameter("@val8", System.Data.DbType.Single) { Value = _price });
-						cmd.Parameters.Add(IsNull(Fields.Season) ? new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = _season });
-						cmd.Parameters.Add(IsNull(Fields.Solid) ? new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = _solid });
-						cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val11", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", System.Data.DbType.Int64) { Value = _type });
+						cmd.Parameters.Add(IsNull(Fields.Endless) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _endless });
+						cmd.Parameters.Add(IsNull(Fields.Energy_reward) ? new SqliteParameter("@val2", System.Data.DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val2", System.Data.DbType.Single) { Value = _energy_reward });
+						cmd.Parameters.Add(IsNull(Fields.House) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = _house });
+						cmd.Parameters.Add(IsNull(Fields.Hunger_reward) ? new SqliteParameter("@val4", System.Data.DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val4", System.Data.DbType.Single) { Value = _hunger_reward });
+						cmd.Parameters.Add(IsNull(Fields.Level) ? new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _level });
+						cmd.Parameters.Add(IsNull(Fields.Motivation) ? new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = _motivation });
+						cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val7", System.Data.DbType.String) { Value = _name });
+						cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val8", System.Data.DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val8", System.Data.DbType.Single) { Value = _price });
+						cmd.Parameters.Add(IsNull(Fields.Season) ? new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = _season });
+						cmd.Parameters.Add(IsNull(Fields.Solid) ? new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = _solid });
+						cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val11", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", System.Data.DbType.Int64) { Value = _type });
 
 						object newId = cmd.ExecuteScalar();
 						_id = (long)newId;
@@ -827,17 +827,17 @@ namespace DAOData
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [food_data] SET [endless]=@val1,[energy_reward]=@val2,[house]=@val3,[hunger_reward]=@val4,[level]=@val5,[motivation]=@val6,[name]=@val7,[price]=@val8,[season]=@val9,[solid]=@val10,[type]=@val11 WHERE id=@val12";
 
-					cmd.Parameters.Add(IsNull(Fields.Endless) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _endless });
-					cmd.Parameters.Add(IsNull(Fields.Energy_reward) ? new SqliteParameter("@val2", System.Data.DbType.Single) { Value = 0f } : new SqliteParameter("@val2", System.Data.DbType.Single) { Value = _energy_reward });
-					cmd.Parameters.Add(IsNull(Fields.House) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = _house });
-					cmd.Parameters.Add(IsNull(Fields.Hunger_reward) ? new SqliteParameter("@val4", System.Data.DbType.Single) { Value = 0f } : new SqliteParameter("@val4", System.Data.DbType.Single) { Value = _hunger_reward });
-					cmd.Parameters.Add(IsNull(Fields.Level) ? new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _level });
-					cmd.Parameters.Add(IsNull(Fields.Motivation) ? new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = _motivation });
-					cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", System.Data.DbType.String) { Value = string.Empty } : new SqliteParameter("@val7", System.Data.DbType.String) { Value = _name });
-					cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val8", System.Data.DbType.Single) { Value = 0f } : new SqliteParameter("@val8", System.Data.DbType.Single) { Value = _price });
-					cmd.Parameters.Add(IsNull(Fields.Season) ? new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = _season });
-					cmd.Parameters.Add(IsNull(Fields.Solid) ? new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = _solid });
-					cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val11", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", System.Data.DbType.Int64) { Value = _type });
+					cmd.Parameters.Add(IsNull(Fields.Endless) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _endless });
+					cmd.Parameters.Add(IsNull(Fields.Energy_reward) ? new SqliteParameter("@val2", System.Data.DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val2", System.Data.DbType.Single) { Value = _energy_reward });
+					cmd.Parameters.Add(IsNull(Fields.House) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = _house });
+					cmd.Parameters.Add(IsNull(Fields.Hunger_reward) ? new SqliteParameter("@val4", System.Data.DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val4", System.Data.DbType.Single) { Value = _hunger_reward });
+					cmd.Parameters.Add(IsNull(Fields.Level) ? new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _level });
+					cmd.Parameters.Add(IsNull(Fields.Motivation) ? new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = _motivation });
+					cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val7", System.Data.DbType.String) { Value = _name });
+					cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val8", System.Data.DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val8", System.Data.DbType.Single) { Value = _price });
+					cmd.Parameters.Add(IsNull(Fields.Season) ? new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = _season });
+					cmd.Parameters.Add(IsNull(Fields.Solid) ? new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = _solid });
+					cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val11", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", System.Data.DbType.Int64) { Value = _type });
 
 					cmd.Parameters.AddWithValue("@val12", _oldPrimaryKeyValue);
 

@@ -798,18 +798,18 @@ namespace DAOData
                         sqlComm.Connection = cn;
                         sqlComm.CommandType = CommandType.Text;
                         sqlComm.CommandText = "INSERT INTO [story_data] ([can_repeat],[condition1_min_val],[condition1_type],[condition2_min_val],[condition2_type],[duration],[generate_random],[name],[param1],[param2],[param3],[paramstring1]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12); SELECT last_insert_rowid();";
-                        sqlComm.Parameters.Add(IsNull(Fields.Can_repeat) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value=0} : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value=_can_repeat});
-                sqlComm.Parameters.Add(IsNull(Fields.Condition1_min_val) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value=0} : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value=_condition1_min_val});
-                sqlComm.Parameters.Add(IsNull(Fields.Condition1_type) ? new SqliteParameter("@val3", System.Data.DbType.String) {Value=string.Empty} : new SqliteParameter("@val3", System.Data.DbType.String) {Value=_condition1_type});
-                sqlComm.Parameters.Add(IsNull(Fields.Condition2_min_val) ? new SqliteParameter("@val4", System.Data.DbType.Int64) {Value=0} : new SqliteParameter("@val4", System.Data.DbType.Int64) {Value=_condition2_min_val});
-                sqlComm.Parameters.Add(IsNull(Fields.Condition2_type) ? new SqliteParameter("@val5", System.Data.DbType.String) {Value=string.Empty} : new SqliteParameter("@val5", System.Data.DbType.String) {Value=_condition2_type});
-                sqlComm.Parameters.Add(IsNull(Fields.Duration) ? new SqliteParameter("@val6", System.Data.DbType.Single) {Value=0.0f} : new SqliteParameter("@val6", System.Data.DbType.Single) {Value=_duration});
-                sqlComm.Parameters.Add(IsNull(Fields.Generate_random) ? new SqliteParameter("@val7", System.Data.DbType.Int64) {Value=0} : new SqliteParameter("@val7", System.Data.DbType.Int64) {Value=_generate_random});
-                sqlComm.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", System.Data.DbType.String) {Value=string.Empty} : new SqliteParameter("@val8", System.Data.DbType.String) {Value=_name});
-                sqlComm.Parameters.Add(IsNull(Fields.Param1) ? new SqliteParameter("@val9", System.Data.DbType.Int64) {Value=0} : new SqliteParameter("@val9", System.Data.DbType.Int64) {Value=_param1});
-                sqlComm.Parameters.Add(IsNull(Fields.Param2) ? new SqliteParameter("@val10", System.Data.DbType.Int64) {Value=0} : new SqliteParameter("@val10", System.Data.DbType.Int64) {Value=_param2});
-                sqlComm.Parameters.Add(IsNull(Fields.Param3) ? new SqliteParameter("@val11", System.Data.DbType.Int64) {Value=0} : new SqliteParameter("@val11", System.Data.DbType.Int64) {Value=_param3});
-                sqlComm.Parameters.Add(IsNull(Fields.Paramstring1) ? new SqliteParameter("@val12", System.Data.DbType.String) {Value=string.Empty} : new SqliteParameter("@val12", System.Data.DbType.String) {Value=_paramstring1});
+                        sqlComm.Parameters.Add(IsNull(Fields.Can_repeat) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value=DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value=_can_repeat});
+                sqlComm.Parameters.Add(IsNull(Fields.Condition1_min_val) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value=DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value=_condition1_min_val});
+                sqlComm.Parameters.Add(IsNull(Fields.Condition1_type) ? new SqliteParameter("@val3", System.Data.DbType.String) {Value=DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.String) {Value=_condition1_type});
+                sqlComm.Parameters.Add(IsNull(Fields.Condition2_min_val) ? new SqliteParameter("@val4", System.Data.DbType.Int64) {Value=DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int64) {Value=_condition2_min_val});
+                sqlComm.Parameters.Add(IsNull(Fields.Condition2_type) ? new SqliteParameter("@val5", System.Data.DbType.String) {Value=DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.String) {Value=_condition2_type});
+                sqlComm.Parameters.Add(IsNull(Fields.Duration) ? new SqliteParameter("@val6", System.Data.DbType.Single) {Value=DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Single) {Value=_duration});
+                sqlComm.Parameters.Add(IsNull(Fields.Generate_random) ? new SqliteParameter("@val7", System.Data.DbType.Int64) {Value=DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Int64) {Value=_generate_random});
+                sqlComm.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", System.Data.DbType.String) {Value=DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.String) {Value=_name});
+                sqlComm.Parameters.Add(IsNull(Fields.Param1) ? new SqliteParameter("@val9", System.Data.DbType.Int64) {Value=DBNull.Value} : new SqliteParameter("@val9", System.Data.DbType.Int64) {Value=_param1});
+                sqlComm.Parameters.Add(IsNull(Fields.Param2) ? new SqliteParameter("@val10", System.Data.DbType.Int64) {Value=DBNull.Value} : new SqliteParameter("@val10", System.Data.DbType.Int64) {Value=_param2});
+                sqlComm.Parameters.Add(IsNull(Fields.Param3) ? new SqliteParameter("@val11", System.Data.DbType.Int64) {Value=DBNull.Value} : new SqliteParameter("@val11", System.Data.DbType.Int64) {Value=_param3});
+                sqlComm.Parameters.Add(IsNull(Fields.Paramstring1) ? new SqliteParameter("@val12", System.Data.DbType.String) {Value=DBNull.Value} : new SqliteParameter("@val12", System.Data.DbType.String) {Value=_paramstring1});
 						objvalue = sqlComm.ExecuteScalar();
 						_id = (long)objvalue;
 						//reset old primary key value
@@ -840,18 +840,18 @@ namespace DAOData
                 sqlComm.CommandText = "UPDATE [story_data] SET [can_repeat]=@val1,[condition1_min_val]=@val2,[condition1_type]=@val3,[condition2_min_val]=@val4,[condition2_type]=@val5,[duration]=@val6,[generate_random]=@val7,[name]=@val8,[param1]=@val9,[param2]=@val10,[param3]=@val11,[paramstring1]=@val12 WHERE id=@val13";
                  
 				
-                sqlComm.Parameters.Add(IsNull(Fields.Can_repeat) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value=0} : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value=_can_repeat});
-                sqlComm.Parameters.Add(IsNull(Fields.Condition1_min_val) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value=0} : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value=_condition1_min_val});
-                sqlComm.Parameters.Add(IsNull(Fields.Condition1_type) ? new SqliteParameter("@val3", System.Data.DbType.String) {Value=string.Empty} : new SqliteParameter("@val3", System.Data.DbType.String) {Value=_condition1_type});
-                sqlComm.Parameters.Add(IsNull(Fields.Condition2_min_val) ? new SqliteParameter("@val4", System.Data.DbType.Int64) {Value=0} : new SqliteParameter("@val4", System.Data.DbType.Int64) {Value=_condition2_min_val});
-                sqlComm.Parameters.Add(IsNull(Fields.Condition2_type) ? new SqliteParameter("@val5", System.Data.DbType.String) {Value=string.Empty} : new SqliteParameter("@val5", System.Data.DbType.String) {Value=_condition2_type});
-                sqlComm.Parameters.Add(IsNull(Fields.Duration) ? new SqliteParameter("@val6", System.Data.DbType.Single) {Value=0.0f} : new SqliteParameter("@val6", System.Data.DbType.Single) {Value=_duration});
-                sqlComm.Parameters.Add(IsNull(Fields.Generate_random) ? new SqliteParameter("@val7", System.Data.DbType.Int64) {Value=0} : new SqliteParameter("@val7", System.Data.DbType.Int64) {Value=_generate_random});
-                sqlComm.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", System.Data.DbType.String) {Value=string.Empty} : new SqliteParameter("@val8", System.Data.DbType.String) {Value=_name});
-                sqlComm.Parameters.Add(IsNull(Fields.Param1) ? new SqliteParameter("@val9", System.Data.DbType.Int64) {Value=0} : new SqliteParameter("@val9", System.Data.DbType.Int64) {Value=_param1});
-                sqlComm.Parameters.Add(IsNull(Fields.Param2) ? new SqliteParameter("@val10", System.Data.DbType.Int64) {Value=0} : new SqliteParameter("@val10", System.Data.DbType.Int64) {Value=_param2});
-                sqlComm.Parameters.Add(IsNull(Fields.Param3) ? new SqliteParameter("@val11", System.Data.DbType.Int64) {Value=0} : new SqliteParameter("@val11", System.Data.DbType.Int64) {Value=_param3});
-                sqlComm.Parameters.Add(IsNull(Fields.Paramstring1) ? new SqliteParameter("@val12", System.Data.DbType.String) {Value=string.Empty} : new SqliteParameter("@val12", System.Data.DbType.String) {Value=_paramstring1});
+                sqlComm.Parameters.Add(IsNull(Fields.Can_repeat) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value=DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value=_can_repeat});
+                sqlComm.Parameters.Add(IsNull(Fields.Condition1_min_val) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value=DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value=_condition1_min_val});
+                sqlComm.Parameters.Add(IsNull(Fields.Condition1_type) ? new SqliteParameter("@val3", System.Data.DbType.String) {Value=DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.String) {Value=_condition1_type});
+                sqlComm.Parameters.Add(IsNull(Fields.Condition2_min_val) ? new SqliteParameter("@val4", System.Data.DbType.Int64) {Value=DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int64) {Value=_condition2_min_val});
+                sqlComm.Parameters.Add(IsNull(Fields.Condition2_type) ? new SqliteParameter("@val5", System.Data.DbType.String) {Value=DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.String) {Value=_condition2_type});
+                sqlComm.Parameters.Add(IsNull(Fields.Duration) ? new SqliteParameter("@val6", System.Data.DbType.Single) {Value=DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Single) {Value=_duration});
+                sqlComm.Parameters.Add(IsNull(Fields.Generate_random) ? new SqliteParameter("@val7", System.Data.DbType.Int64) {Value=DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Int64) {Value=_generate_random});
+                sqlComm.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", System.Data.DbType.String) {Value=DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.String) {Value=_name});
+                sqlComm.Parameters.Add(IsNull(Fields.Param1) ? new SqliteParameter("@val9", System.Data.DbType.Int64) {Value=DBNull.Value} : new SqliteParameter("@val9", System.Data.DbType.Int64) {Value=_param1});
+                sqlComm.Parameters.Add(IsNull(Fields.Param2) ? new SqliteParameter("@val10", System.Data.DbType.Int64) {Value=DBNull.Value} : new SqliteParameter("@val10", System.Data.DbType.Int64) {Value=_param2});
+                sqlComm.Parameters.Add(IsNull(Fields.Param3) ? new SqliteParameter("@val11", System.Data.DbType.Int64) {Value=DBNull.Value} : new SqliteParameter("@val11", System.Data.DbType.Int64) {Value=_param3});
+                sqlComm.Parameters.Add(IsNull(Fields.Paramstring1) ? new SqliteParameter("@val12", System.Data.DbType.String) {Value=DBNull.Value} : new SqliteParameter("@val12", System.Data.DbType.String) {Value=_paramstring1});
                 sqlComm.Parameters.AddWithValue("@val13",_oldPrimaryKeyValue);
 					
 					if(_concurrency != ConcurrencyOptions.Ignore && !IsDataEqual()) throw new DAO.OutOfSyncException("story_data: Row is out of sync with database! Changes not written to database!");

@@ -352,8 +352,8 @@ namespace DAOData
                         cmd.Connection = conn;
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = "INSERT INTO [player_data] ([name_field],[value_field]) VALUES (@val1,@val2); SELECT last_insert_rowid();";
-                        cmd.Parameters.Add(IsNull(DAO.Player_data.Fields.Name_field) ? new SqliteParameter("@val1", DbType.String) { Value = String.Empty } : new SqliteParameter("@val1", DbType.String) { Value = _name_field });
-                        cmd.Parameters.Add(IsNull(DAO.Player_data.Fields.Value_field) ? new SqliteParameter("@val2", DbType.String) { Value = String.Empty } : new SqliteParameter("@val2", DbType.String) { Value = _value_field });
+                        cmd.Parameters.Add(IsNull(DAO.Player_data.Fields.Name_field) ? new SqliteParameter("@val1", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.String) { Value = _name_field });
+                        cmd.Parameters.Add(IsNull(DAO.Player_data.Fields.Value_field) ? new SqliteParameter("@val2", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.String) { Value = _value_field });
                         var res = cmd.ExecuteScalar();
                         _id = (long)res;
                         //sets old primarykeyvalue to new primary key
@@ -388,8 +388,8 @@ namespace DAOData
                     cmd.CommandText = "UPDATE [player_data] SET [name_field]=@val1,[value_field]=@val2 WHERE id=@val3";
 
                     //bind params
-                    cmd.Parameters.Add(IsNull(DAO.Player_data.Fields.Name_field) ? new SqliteParameter("@val1", DbType.String) { Value = String.Empty } : new SqliteParameter("@val1", DbType.String) { Value = _name_field });
-                    cmd.Parameters.Add(IsNull(DAO.Player_data.Fields.Value_field) ? new SqliteParameter("@val2", DbType.String) { Value = String.Empty } : new SqliteParameter("@val2", DbType.String) { Value = _value_field });
+                    cmd.Parameters.Add(IsNull(DAO.Player_data.Fields.Name_field) ? new SqliteParameter("@val1", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.String) { Value = _name_field });
+                    cmd.Parameters.Add(IsNull(DAO.Player_data.Fields.Value_field) ? new SqliteParameter("@val2", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.String) { Value = _value_field });
                     cmd.Parameters.AddWithValue("@val3", _oldPrimaryKeyValue);//we must use the old primary key within sql to find the row to update. Pk may be our updated member
 
                     if (_concurrency != DAO.Player_data.ConcurrencyOptions.Ignore)

@@ -341,8 +341,8 @@ namespace DAOData
                         cmd.Connection = conn;
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = "INSERT INTO [post_tutorial_state] ([id_savegame],[step]) VALUES (@val1,@val2); SELECT last_insert_rowid();";
-                        cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int32){Value=_id_savegame} : new SqliteParameter("@val1", DbType.Int32){Value=_id_savegame});
-                        cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Step) ? new SqliteParameter("@val2", DbType.Int32){Value=_step} : new SqliteParameter("@val2", DbType.Int32){Value=_step});
+                        cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int32){Value=DBNull.Value} : new SqliteParameter("@val1", DbType.Int32){Value=_id_savegame});
+                        cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Step) ? new SqliteParameter("@val2", DbType.Int32){Value=DBNull.Value} : new SqliteParameter("@val2", DbType.Int32){Value=_step});
                         var res = cmd.ExecuteScalar();
                         _id = (long)res;
                         //sets old primarykeyvalue to new primary key
@@ -377,8 +377,8 @@ namespace DAOData
                     cmd.CommandText = "UPDATE [post_tutorial_state] SET [id_savegame]=@val1,[step]=@val2 WHERE id=@val3";
 
                     //bind params
-                    cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int32){Value=_id_savegame} : new SqliteParameter("@val1", DbType.Int32){Value=_id_savegame});
-                    cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Step) ? new SqliteParameter("@val2", DbType.Int32){Value=_step} : new SqliteParameter("@val2", DbType.Int32){Value=_step});
+                    cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int32){Value=DBNull.Value} : new SqliteParameter("@val1", DbType.Int32){Value=_id_savegame});
+                    cmd.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Step) ? new SqliteParameter("@val2", DbType.Int32){Value=DBNull.Value} : new SqliteParameter("@val2", DbType.Int32){Value=_step});
                     cmd.Parameters.AddWithValue("@val3", _oldPrimaryKeyValue);//we must use the old primary key within sql to find the row to update. Pk may be our updated member
 
                     if (_concurrency != DAO.Post_tutorial_state.ConcurrencyOptions.Ignore)

@@ -713,14 +713,14 @@ namespace DAOData
 						cmd.Connection = SQLconn;
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = SQL;
-						cmd.Parameters.Add((IsNull(Fields.Day) ? new SqliteParameter("@val1", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int64){Value = this._day}));
-						cmd.Parameters.Add((IsNull(Fields.Dislikes) ? new SqliteParameter("@val2", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val2", System.Data.DbType.Int64){Value = this._dislikes}));
-						cmd.Parameters.Add((IsNull(Fields.Id_channel) ? new SqliteParameter("@val3", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val3", System.Data.DbType.Int64){Value = this._id_channel}));
-						cmd.Parameters.Add((IsNull(Fields.Likes) ? new SqliteParameter("@val4", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val4", System.Data.DbType.Int64){Value = this._likes}));
-						cmd.Parameters.Add((IsNull(Fields.Money) ? new SqliteParameter("@val5", System.Data.DbType.Single){Value = 0F} : new SqliteParameter("@val5", System.Data.DbType.Single){Value = this._money}));
-						cmd.Parameters.Add((IsNull(Fields.Status) ? new SqliteParameter("@val6", System.Data.DbType.Single){Value = 0F} : new SqliteParameter("@val6", System.Data.DbType.Single){Value = this._status}));
-						cmd.Parameters.Add((IsNull(Fields.Subs) ? new SqliteParameter("@val7", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val7", System.Data.DbType.Int64){Value = this._subs}));
-						cmd.Parameters.Add((IsNull(Fields.Views) ? new SqliteParameter("@val8", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val8", System.Data.DbType.Int64){Value = this._views}));
+						cmd.Parameters.Add((IsNull(Fields.Day) ? new SqliteParameter("@val1", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64){Value = this._day}));
+						cmd.Parameters.Add((IsNull(Fields.Dislikes) ? new SqliteParameter("@val2", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Int64){Value = this._dislikes}));
+						cmd.Parameters.Add((IsNull(Fields.Id_channel) ? new SqliteParameter("@val3", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Int64){Value = this._id_channel}));
+						cmd.Parameters.Add((IsNull(Fields.Likes) ? new SqliteParameter("@val4", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int64){Value = this._likes}));
+						cmd.Parameters.Add((IsNull(Fields.Money) ? new SqliteParameter("@val5", System.Data.DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.Single){Value = this._money}));
+						cmd.Parameters.Add((IsNull(Fields.Status) ? new SqliteParameter("@val6", System.Data.DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Single){Value = this._status}));
+						cmd.Parameters.Add((IsNull(Fields.Subs) ? new SqliteParameter("@val7", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Int64){Value = this._subs}));
+						cmd.Parameters.Add((IsNull(Fields.Views) ? new SqliteParameter("@val8", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.Int64){Value = this._views}));
 						object r = cmd.ExecuteScalar();
 						this._id = (long)r;
 						this._oldPrimaryKeyValue = this._id;
@@ -741,14 +741,14 @@ namespace DAOData
 					cmd.Connection = SQLconn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = SQL;
-					cmd.Parameters.Add((IsNull(Fields.Day) ? new SqliteParameter("@val1", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int64){Value = this._day}));
-					cmd.Parameters.Add((IsNull(Fields.Dislikes) ? new SqliteParameter("@val2", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val2", System.Data.DbType.Int64){Value = this._dislikes}));
-					cmd.Parameters.Add((IsNull(Fields.Id_channel) ? new SqliteParameter("@val3", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val3", System.Data.DbType.Int64){Value = this._id_channel}));
-					cmd.Parameters.Add((IsNull(Fields.Likes) ? new SqliteParameter("@val4", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val4", System.Data.DbType.Int64){Value = this._likes}));
-					cmd.Parameters.Add((IsNull(Fields.Money) ? new SqliteParameter("@val5", System.Data.DbType.Single){Value = 0F} : new SqliteParameter("@val5", System.Data.DbType.Single){Value = this._money}));
-					cmd.Parameters.Add((IsNull(Fields.Status) ? new SqliteParameter("@val6", System.Data.DbType.Single){Value = 0F} : new SqliteParameter("@val6", System.Data.DbType.Single){Value = this._status}));
-					cmd.Parameters.Add((IsNull(Fields.Subs) ? new SqliteParameter("@val7", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val7", System.Data.DbType.Int64){Value = this._subs}));
-					cmd.Parameters.Add((IsNull(Fields.Views) ? new SqliteParameter("@val8", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val8", System.Data.DbType.Int64){Value = this._views}));
+					cmd.Parameters.Add((IsNull(Fields.Day) ? new SqliteParameter("@val1", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64){Value = this._day}));
+					cmd.Parameters.Add((IsNull(Fields.Dislikes) ? new SqliteParameter("@val2", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Int64){Value = this._dislikes}));
+					cmd.Parameters.Add((IsNull(Fields.Id_channel) ? new SqliteParameter("@val3", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Int64){Value = this._id_channel}));
+					cmd.Parameters.Add((IsNull(Fields.Likes) ? new SqliteParameter("@val4", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int64){Value = this._likes}));
+					cmd.Parameters.Add((IsNull(Fields.Money) ? new SqliteParameter("@val5", System.Data.DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.Single){Value = this._money}));
+					cmd.Parameters.Add((IsNull(Fields.Status) ? new SqliteParameter("@val6", System.Data.DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Single){Value = this._status}));
+					cmd.Parameters.Add((IsNull(Fields.Subs) ? new SqliteParameter("@val7", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Int64){Value = this._subs}));
+					cmd.Parameters.Add((IsNull(Fields.Views) ? new SqliteParameter("@val8", System.Data.DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.Int64){Value = this._views}));
 					
 					//for updating
 					cmd.Parameters.AddWithValue("@val9", this._oldPrimaryKeyValue);

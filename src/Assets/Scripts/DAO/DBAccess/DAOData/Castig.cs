@@ -522,9 +522,9 @@ namespace DAOData
                         cmd.Connection = connection;
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = "INSERT INTO [castig] (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
-						cmd.Parameters.Add(IsNull(Fields.End_date) ? new SqliteParameter("@val1", System.Data.DbType.Single) { Value = 0.0f } : new SqliteParameter("@val1", DbType.Single) { Value = End_date });
-						cmd.Parameters.Add(IsNull(Fields.Enum_type) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = Enum_type });
-						cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = Id_savegame });
+						cmd.Parameters.Add(IsNull(Fields.End_date) ? new SqliteParameter("@val1", System.Data.DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Single) { Value = End_date });
+						cmd.Parameters.Add(IsNull(Fields.Enum_type) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = Enum_type });
+						cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = Id_savegame });
                         object obj = cmd.ExecuteScalar();
                         Id = (Int64)obj;
                         _oldPrimaryKeyValue = _id;
@@ -551,9 +551,9 @@ namespace DAOData
                     cmd.Connection = connection;
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = "UPDATE [castig] SET [end_date]=@val1,[enum_type]=@val2,[id_savegame]=@val3 WHERE id=@val4";
-					cmd.Parameters.Add(IsNull(Fields.End_date) ? new SqliteParameter("@val1", System.Data.DbType.Single) { Value = 0.0f } : new SqliteParameter("@val1", DbType.Single) { Value = End_date });
-					cmd.Parameters.Add(IsNull(Fields.Enum_type) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = Enum_type });
-					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = Id_savegame });
+					cmd.Parameters.Add(IsNull(Fields.End_date) ? new SqliteParameter("@val1", System.Data.DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Single) { Value = End_date });
+					cmd.Parameters.Add(IsNull(Fields.Enum_type) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = Enum_type });
+					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = Id_savegame });
 					cmd.Parameters.AddWithValue("@val4", _oldPrimaryKeyValue);
                     if (_concurrency != ConcurrencyOptions.Ignore && !IsDataEqual())
                         throw new DAO.OutOfSyncException("castig: Row is out of sync with database! Changes not written to database!");

@@ -487,8 +487,8 @@ namespace DAOData
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = "INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
 
-                        cmd.Parameters.Add(IsNull(DAO.Social_network_friend.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
-                        cmd.Parameters.Add(IsNull(DAO.Social_network_friend.Fields.Youtuber_id) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _youtuber_id });
+                        cmd.Parameters.Add(IsNull(DAO.Social_network_friend.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
+                        cmd.Parameters.Add(IsNull(DAO.Social_network_friend.Fields.Youtuber_id) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _youtuber_id });
                         var id = cmd.ExecuteScalar();
                         _id = (Int64)id;
 
@@ -523,8 +523,8 @@ namespace DAOData
                     cmd.Connection = conn;
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET " + "[id_savegame]=@val1,[youtuber_id]=@val2" + " WHERE " + LayerGenPrimaryKey + "=@val3";
-                    cmd.Parameters.Add(IsNull(DAO.Social_network_friend.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
-                    cmd.Parameters.Add(IsNull(DAO.Social_network_friend.Fields.Youtuber_id) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _youtuber_id });
+                    cmd.Parameters.Add(IsNull(DAO.Social_network_friend.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
+                    cmd.Parameters.Add(IsNull(DAO.Social_network_friend.Fields.Youtuber_id) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _youtuber_id });
                     cmd.Parameters.AddWithValue("@val3", _oldPrimaryKeyValue);
                     if (_concurrency != DAO.Social_network_friend.ConcurrencyOptions.Ignore && !IsDataEqual())
                     {

@@ -740,13 +740,13 @@ namespace DAOData
 					cmd.CommandType = System.Data.CommandType.Text;
 					cmd.CommandText = "INSERT INTO [radio_station_data] ([genres],[image],[launch_date],[limit_songs],[name],[update_frequency],[value]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7); SELECT last_insert_rowid();";
 
-                    cmd.Parameters.Add(IsNull(Fields.Genres) == true ? new SqliteParameter("@val1", DbType.String) { Value = string.Empty } : new SqliteParameter("@val1", DbType.String) { Value = _genres });
-                    cmd.Parameters.Add(IsNull(Fields.Image) == true ? new SqliteParameter("@val2", DbType.String) { Value = string.Empty } : new SqliteParameter("@val2", DbType.String) { Value = _image });
-                    cmd.Parameters.Add(IsNull(Fields.Launch_date) == true ? new SqliteParameter("@val3", DbType.Single) { Value = 0.0F } : new SqliteParameter("@val3", DbType.Single) { Value = _launch_date });
-                    cmd.Parameters.Add(IsNull(Fields.Limit_songs) == true ? new SqliteParameter("@val4", DbType.Single) { Value = 0.0F } : new SqliteParameter("@val4", DbType.Single) { Value = _limit_songs });
-                    cmd.Parameters.Add(IsNull(Fields.Name) == true ? new SqliteParameter("@val5", DbType.String) { Value = string.Empty } : new SqliteParameter("@val5", DbType.String) { Value = _name });
-                    cmd.Parameters.Add(IsNull(Fields.Update_frequency) == true ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _update_frequency });
-                    cmd.Parameters.Add(IsNull(Fields.Value) == true ? new SqliteParameter("@val7", DbType.Single) { Value = 0.0F } : new SqliteParameter("@val7", DbType.Single) { Value = _value });
+                    cmd.Parameters.Add(IsNull(Fields.Genres) == true ? new SqliteParameter("@val1", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.String) { Value = _genres });
+                    cmd.Parameters.Add(IsNull(Fields.Image) == true ? new SqliteParameter("@val2", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.String) { Value = _image });
+                    cmd.Parameters.Add(IsNull(Fields.Launch_date) == true ? new SqliteParameter("@val3", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Single) { Value = _launch_date });
+                    cmd.Parameters.Add(IsNull(Fields.Limit_songs) == true ? new SqliteParameter("@val4", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Single) { Value = _limit_songs });
+                    cmd.Parameters.Add(IsNull(Fields.Name) == true ? new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.String) { Value = _name });
+                    cmd.Parameters.Add(IsNull(Fields.Update_frequency) == true ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _update_frequency });
+                    cmd.Parameters.Add(IsNull(Fields.Value) == true ? new SqliteParameter("@val7", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Single) { Value = _value });
 
 					try
 					{
@@ -792,13 +792,13 @@ namespace DAOData
 					cmd.CommandType = System.Data.CommandType.Text;
 					cmd.CommandText = "UPDATE [radio_station_data] SET [genres]=@val1,[image]=@val2,[launch_date]=@val3,[limit_songs]=@val4,[name]=@val5,[update_frequency]=@val6,[value]=@val7 WHERE id=@val8";
 
-                    cmd.Parameters.Add(IsNull(Fields.Genres) == true ? new SqliteParameter("@val1", DbType.String) { Value = string.Empty } : new SqliteParameter("@val1", DbType.String) { Value = _genres });
-                    cmd.Parameters.Add(IsNull(Fields.Image) == true ? new SqliteParameter("@val2", DbType.String) { Value = string.Empty } : new SqliteParameter("@val2", DbType.String) { Value = _image });
-                    cmd.Parameters.Add(IsNull(Fields.Launch_date) == true ? new SqliteParameter("@val3", DbType.Single) { Value = 0.0F } : new SqliteParameter("@val3", DbType.Single) { Value = _launch_date });
-                    cmd.Parameters.Add(IsNull(Fields.Limit_songs) == true ? new SqliteParameter("@val4", DbType.Single) { Value = 0.0F } : new SqliteParameter("@val4", DbType.Single) { Value = _limit_songs });
-                    cmd.Parameters.Add(IsNull(Fields.Name) == true ? new SqliteParameter("@val5", DbType.String) { Value = string.Empty } : new SqliteParameter("@val5", DbType.String) { Value = _name });
-                    cmd.Parameters.Add(IsNull(Fields.Update_frequency) == true ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _update_frequency });
-                    cmd.Parameters.Add(IsNull(Fields.Value) == true ? new SqliteParameter("@val7", DbType.Single) { Value = 0.0F } : new SqliteParameter("@val7", DbType.Single) { Value = _value });
+                    cmd.Parameters.Add(IsNull(Fields.Genres) == true ? new SqliteParameter("@val1", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.String) { Value = _genres });
+                    cmd.Parameters.Add(IsNull(Fields.Image) == true ? new SqliteParameter("@val2", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.String) { Value = _image });
+                    cmd.Parameters.Add(IsNull(Fields.Launch_date) == true ? new SqliteParameter("@val3", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Single) { Value = _launch_date });
+                    cmd.Parameters.Add(IsNull(Fields.Limit_songs) == true ? new SqliteParameter("@val4", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Single) { Value = _limit_songs });
+                    cmd.Parameters.Add(IsNull(Fields.Name) == true ? new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.String) { Value = _name });
+                    cmd.Parameters.Add(IsNull(Fields.Update_frequency) == true ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _update_frequency });
+                    cmd.Parameters.Add(IsNull(Fields.Value) == true ? new SqliteParameter("@val7", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Single) { Value = _value });
 
 					cmd.Parameters.AddWithValue("@val8", _oldPrimaryKeyValue);
 					

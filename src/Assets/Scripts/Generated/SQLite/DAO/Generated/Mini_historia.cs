@@ -1270,238 +1270,238 @@ namespace DAOData
 					    cmd.CommandText = sql;
 
 						if(IsNull(Fields.Cansancio_negativo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val1", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val1", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val1", System.Data.DbType.Int64){Value = _cansancio_negativo});
 						}
 
 
 						if(IsNull(Fields.Cansancio_positivo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val2", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val2", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val2", System.Data.DbType.Int64){Value = _cansancio_positivo});
 						}
 
 
 						if(IsNull(Fields.Channel_type)) {
-							cmd.Parameters.Add(new SqliteParameter("@val3", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val3", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val3", System.Data.DbType.Int64){Value = _channel_type});
 						}
 
 
 						if(IsNull(Fields.Description)) {
-							cmd.Parameters.Add(new SqliteParameter("@val4", System.Data.DbType.String){Value = String.Empty});
+							cmd.Parameters.Add(new SqliteParameter("@val4", System.Data.DbType.String){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val4", System.Data.DbType.String){Value = _description});
 						}
 
 
 						if(IsNull(Fields.Escenario)) {
-							cmd.Parameters.Add(new SqliteParameter("@val5", System.Data.DbType.String){Value = String.Empty});
+							cmd.Parameters.Add(new SqliteParameter("@val5", System.Data.DbType.String){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val5", System.Data.DbType.String){Value = _escenario});
 						}
 
 
 						if(IsNull(Fields.Fama_negativo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val6", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val6", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val6", System.Data.DbType.Int64){Value = _fama_negativo});
 						}
 
 
 						if(IsNull(Fields.Fama_positivo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val7", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val7", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val7", System.Data.DbType.Int64){Value = _fama_positivo});
 						}
 
 
 						if(IsNull(Fields.Hambre_negativo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val8", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val8", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val8", System.Data.DbType.Int64){Value = _hambre_negativo});
 						}
 
 
 						if(IsNull(Fields.Hambre_positivo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val9", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val9", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val9", System.Data.DbType.Int64){Value = _hambre_positivo});
 						}
 
 
 						if(IsNull(Fields.Item)) {
-							cmd.Parameters.Add(new SqliteParameter("@val10", System.Data.DbType.String){Value = String.Empty});
+							cmd.Parameters.Add(new SqliteParameter("@val10", System.Data.DbType.String){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val10", System.Data.DbType.String){Value = _item});
 						}
 
 
 						if(IsNull(Fields.Item_negativo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val11", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val11", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val11", System.Data.DbType.Int64){Value = _item_negativo});
 						}
 
 
 						if(IsNull(Fields.Item_positivo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val12", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val12", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val12", System.Data.DbType.Int64){Value = _item_positivo});
 						}
 
 
 						if(IsNull(Fields.Key_negative_button)) {
-							cmd.Parameters.Add(new SqliteParameter("@val13", System.Data.DbType.String){Value = String.Empty});
+							cmd.Parameters.Add(new SqliteParameter("@val13", System.Data.DbType.String){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val13", System.Data.DbType.String){Value = _key_negative_button});
 						}
 
 
 						if(IsNull(Fields.Key_negative_response)) {
-							cmd.Parameters.Add(new SqliteParameter("@val14", System.Data.DbType.String){Value = String.Empty});
+							cmd.Parameters.Add(new SqliteParameter("@val14", System.Data.DbType.String){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val14", System.Data.DbType.String){Value = _key_negative_response});
 						}
 
 
 						if(IsNull(Fields.Key_positive_button)) {
-							cmd.Parameters.Add(new SqliteParameter("@val15", System.Data.DbType.String){Value = String.Empty});
+							cmd.Parameters.Add(new SqliteParameter("@val15", System.Data.DbType.String){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val15", System.Data.DbType.String){Value = _key_positive_button});
 						}
 
 
 						if(IsNull(Fields.Key_positive_response)) {
-							cmd.Parameters.Add(new SqliteParameter("@val16", System.Data.DbType.String){Value = String.Empty});
+							cmd.Parameters.Add(new SqliteParameter("@val16", System.Data.DbType.String){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val16", System.Data.DbType.String){Value = _key_positive_response});
 						}
 
 
 						if(IsNull(Fields.Key_title)) {
-							cmd.Parameters.Add(new SqliteParameter("@val17", System.Data.DbType.String){Value = String.Empty});
+							cmd.Parameters.Add(new SqliteParameter("@val17", System.Data.DbType.String){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val17", System.Data.DbType.String){Value = _key_title});
 						}
 
 
 						if(IsNull(Fields.Keypoint)) {
-							cmd.Parameters.Add(new SqliteParameter("@val18", System.Data.DbType.String){Value = String.Empty});
+							cmd.Parameters.Add(new SqliteParameter("@val18", System.Data.DbType.String){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val18", System.Data.DbType.String){Value = _keypoint});
 						}
 
 
 						if(IsNull(Fields.Money_negativo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val19", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val19", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val19", System.Data.DbType.Int64){Value = _money_negativo});
 						}
 
 
 						if(IsNull(Fields.Money_positivo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val20", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val20", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val20", System.Data.DbType.Int64){Value = _money_positivo});
 						}
 
 
 						if(IsNull(Fields.Nivel_amigo_negativo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val21", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val21", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val21", System.Data.DbType.Int64){Value = _nivel_amigo_negativo});
 						}
 
 
 						if(IsNull(Fields.Nivel_amigo_positivo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val22", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val22", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val22", System.Data.DbType.Int64){Value = _nivel_amigo_positivo});
 						}
 
 
 						if(IsNull(Fields.Parent)) {
-							cmd.Parameters.Add(new SqliteParameter("@val23", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val23", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val23", System.Data.DbType.Int64){Value = _parent});
 						}
 
 
 						if(IsNull(Fields.Parent_answer)) {
-							cmd.Parameters.Add(new SqliteParameter("@val24", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val24", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val24", System.Data.DbType.Int64){Value = _parent_answer});
 						}
 
 
 						if(IsNull(Fields.Probabilidad)) {
-							cmd.Parameters.Add(new SqliteParameter("@val25", System.Data.DbType.Single){Value = 0.0f});
+							cmd.Parameters.Add(new SqliteParameter("@val25", System.Data.DbType.Single){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val25", System.Data.DbType.Single){Value = _probabilidad});
 						}
 
 
 						if(IsNull(Fields.Render_imagen)) {
-							cmd.Parameters.Add(new SqliteParameter("@val26", System.Data.DbType.String){Value = String.Empty});
+							cmd.Parameters.Add(new SqliteParameter("@val26", System.Data.DbType.String){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val26", System.Data.DbType.String){Value = _render_imagen});
 						}
 
 
 						if(IsNull(Fields.Repetible)) {
-							cmd.Parameters.Add(new SqliteParameter("@val27", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val27", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val27", System.Data.DbType.Int64){Value = _repetible});
 						}
 
 
 						if(IsNull(Fields.Status_subscriptores_negativo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val28", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val28", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val28", System.Data.DbType.Int64){Value = _status_subscriptores_negativo});
 						}
 
 
 						if(IsNull(Fields.Status_subscriptores_positivo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val29", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val29", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val29", System.Data.DbType.Int64){Value = _status_subscriptores_positivo});
 						}
 
 
 						if(IsNull(Fields.Subscriptores_negativo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val30", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val30", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val30", System.Data.DbType.Int64){Value = _subscriptores_negativo});
 						}
 
 
 						if(IsNull(Fields.Subscriptores_positivo)) {
-							cmd.Parameters.Add(new SqliteParameter("@val31", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val31", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val31", System.Data.DbType.Int64){Value = _subscriptores_positivo});
 						}
 
 
 						if(IsNull(Fields.Var_max)) {
-							cmd.Parameters.Add(new SqliteParameter("@val32", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val32", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val32", System.Data.DbType.Int64){Value = _var_max});
 						}
 
 
 						if(IsNull(Fields.Var_min)) {
-							cmd.Parameters.Add(new SqliteParameter("@val33", System.Data.DbType.Int64){Value = 0});
+							cmd.Parameters.Add(new SqliteParameter("@val33", System.Data.DbType.Int64){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val33", System.Data.DbType.Int64){Value = _var_min});
 						}
 
 
 						if(IsNull(Fields.Var_name)) {
-							cmd.Parameters.Add(new SqliteParameter("@val34", System.Data.DbType.String){Value = String.Empty});
+							cmd.Parameters.Add(new SqliteParameter("@val34", System.Data.DbType.String){Value = DBNull.Value});
 						} else {
 							cmd.Parameters.Add(new SqliteParameter("@val34", System.Data.DbType.String){Value = _var_name});
 						}
@@ -1533,205 +1533,205 @@ namespace DAOData
 				    cmd.CommandText = sql;
 					
 					if(IsNull(Fields.Cansancio_negativo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val1", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val1", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val1", System.Data.DbType.Int64){Value = _cansancio_negativo});
 					}
 
 					if(IsNull(Fields.Cansancio_positivo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val2", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val2", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val2", System.Data.DbType.Int64){Value = _cansancio_positivo});
 					}
 
 					if(IsNull(Fields.Channel_type)) {
-						cmd.Parameters.Add(new SqliteParameter("@val3", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val3", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val3", System.Data.DbType.Int64){Value = _channel_type});
 					}
 
 					if(IsNull(Fields.Description)) {
-						cmd.Parameters.Add(new SqliteParameter("@val4", System.Data.DbType.String){Value = String.Empty});
+						cmd.Parameters.Add(new SqliteParameter("@val4", System.Data.DbType.String){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val4", System.Data.DbType.String){Value = _description});
 					}
 
 					if(IsNull(Fields.Escenario)) {
-						cmd.Parameters.Add(new SqliteParameter("@val5", System.Data.DbType.String){Value = String.Empty});
+						cmd.Parameters.Add(new SqliteParameter("@val5", System.Data.DbType.String){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val5", System.Data.DbType.String){Value = _escenario});
 					}
 
 					if(IsNull(Fields.Fama_negativo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val6", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val6", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val6", System.Data.DbType.Int64){Value = _fama_negativo});
 					}
 
 					if(IsNull(Fields.Fama_positivo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val7", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val7", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val7", System.Data.DbType.Int64){Value = _fama_positivo});
 					}
 
 					if(IsNull(Fields.Hambre_negativo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val8", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val8", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val8", System.Data.DbType.Int64){Value = _hambre_negativo});
 					}
 
 					if(IsNull(Fields.Hambre_positivo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val9", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val9", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val9", System.Data.DbType.Int64){Value = _hambre_positivo});
 					}
 
 					if(IsNull(Fields.Item)) {
-						cmd.Parameters.Add(new SqliteParameter("@val10", System.Data.DbType.String){Value = String.Empty});
+						cmd.Parameters.Add(new SqliteParameter("@val10", System.Data.DbType.String){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val10", System.Data.DbType.String){Value = _item});
 					}
 
 					if(IsNull(Fields.Item_negativo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val11", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val11", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val11", System.Data.DbType.Int64){Value = _item_negativo});
 					}
 
 					if(IsNull(Fields.Item_positivo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val12", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val12", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val12", System.Data.DbType.Int64){Value = _item_positivo});
 					}
 
 					if(IsNull(Fields.Key_negative_button)) {
-						cmd.Parameters.Add(new SqliteParameter("@val13", System.Data.DbType.String){Value = String.Empty});
+						cmd.Parameters.Add(new SqliteParameter("@val13", System.Data.DbType.String){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val13", System.Data.DbType.String){Value = _key_negative_button});
 					}
 
 					if(IsNull(Fields.Key_negative_response)) {
-						cmd.Parameters.Add(new SqliteParameter("@val14", System.Data.DbType.String){Value = String.Empty});
+						cmd.Parameters.Add(new SqliteParameter("@val14", System.Data.DbType.String){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val14", System.Data.DbType.String){Value = _key_negative_response});
 					}
 
 					if(IsNull(Fields.Key_positive_button)) {
-						cmd.Parameters.Add(new SqliteParameter("@val15", System.Data.DbType.String){Value = String.Empty});
+						cmd.Parameters.Add(new SqliteParameter("@val15", System.Data.DbType.String){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val15", System.Data.DbType.String){Value = _key_positive_button});
 					}
 
 					if(IsNull(Fields.Key_positive_response)) {
-						cmd.Parameters.Add(new SqliteParameter("@val16", System.Data.DbType.String){Value = String.Empty});
+						cmd.Parameters.Add(new SqliteParameter("@val16", System.Data.DbType.String){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val16", System.Data.DbType.String){Value = _key_positive_response});
 					}
 
 					if(IsNull(Fields.Key_title)) {
-						cmd.Parameters.Add(new SqliteParameter("@val17", System.Data.DbType.String){Value = String.Empty});
+						cmd.Parameters.Add(new SqliteParameter("@val17", System.Data.DbType.String){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val17", System.Data.DbType.String){Value = _key_title});
 					}
 
 					if(IsNull(Fields.Keypoint)) {
-						cmd.Parameters.Add(new SqliteParameter("@val18", System.Data.DbType.String){Value = String.Empty});
+						cmd.Parameters.Add(new SqliteParameter("@val18", System.Data.DbType.String){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val18", System.Data.DbType.String){Value = _keypoint});
 					}
 
 					if(IsNull(Fields.Money_negativo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val19", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val19", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val19", System.Data.DbType.Int64){Value = _money_negativo});
 					}
 
 					if(IsNull(Fields.Money_positivo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val20", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val20", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val20", System.Data.DbType.Int64){Value = _money_positivo});
 					}
 
 					if(IsNull(Fields.Nivel_amigo_negativo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val21", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val21", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val21", System.Data.DbType.Int64){Value = _nivel_amigo_negativo});
 					}
 
 					if(IsNull(Fields.Nivel_amigo_positivo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val22", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val22", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val22", System.Data.DbType.Int64){Value = _nivel_amigo_positivo});
 					}
 
 					if(IsNull(Fields.Parent)) {
-						cmd.Parameters.Add(new SqliteParameter("@val23", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val23", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val23", System.Data.DbType.Int64){Value = _parent});
 					}
 
 					if(IsNull(Fields.Parent_answer)) {
-						cmd.Parameters.Add(new SqliteParameter("@val24", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val24", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val24", System.Data.DbType.Int64){Value = _parent_answer});
 					}
 
 					if(IsNull(Fields.Probabilidad)) {
-						cmd.Parameters.Add(new SqliteParameter("@val25", System.Data.DbType.Single){Value = 0.0f});
+						cmd.Parameters.Add(new SqliteParameter("@val25", System.Data.DbType.Single){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val25", System.Data.DbType.Single){Value = _probabilidad});
 					}
 
 					if(IsNull(Fields.Render_imagen)) {
-						cmd.Parameters.Add(new SqliteParameter("@val26", System.Data.DbType.String){Value = String.Empty});
+						cmd.Parameters.Add(new SqliteParameter("@val26", System.Data.DbType.String){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val26", System.Data.DbType.String){Value = _render_imagen});
 					}
 
 					if(IsNull(Fields.Repetible)) {
-						cmd.Parameters.Add(new SqliteParameter("@val27", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val27", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val27", System.Data.DbType.Int64){Value = _repetible});
 					}
 
 					if(IsNull(Fields.Status_subscriptores_negativo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val28", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val28", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val28", System.Data.DbType.Int64){Value = _status_subscriptores_negativo});
 					}
 
 					if(IsNull(Fields.Status_subscriptores_positivo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val29", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val29", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val29", System.Data.DbType.Int64){Value = _status_subscriptores_positivo});
 					}
 
 					if(IsNull(Fields.Subscriptores_negativo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val30", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val30", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val30", System.Data.DbType.Int64){Value = _subscriptores_negativo});
 					}
 
 					if(IsNull(Fields.Subscriptores_positivo)) {
-						cmd.Parameters.Add(new SqliteParameter("@val31", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val31", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val31", System.Data.DbType.Int64){Value = _subscriptores_positivo});
 					}
 
 					if(IsNull(Fields.Var_max)) {
-						cmd.Parameters.Add(new SqliteParameter("@val32", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val32", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val32", System.Data.DbType.Int64){Value = _var_max});
 					}
 
 					if(IsNull(Fields.Var_min)) {
-						cmd.Parameters.Add(new SqliteParameter("@val33", System.Data.DbType.Int64){Value = 0});
+						cmd.Parameters.Add(new SqliteParameter("@val33", System.Data.DbType.Int64){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val33", System.Data.DbType.Int64){Value = _var_min});
 					}
 
 					if(IsNull(Fields.Var_name)) {
-						cmd.Parameters.Add(new SqliteParameter("@val34", System.Data.DbType.String){Value = String.Empty});
+						cmd.Parameters.Add(new SqliteParameter("@val34", System.Data.DbType.String){Value = DBNull.Value});
 					} else {
 						cmd.Parameters.Add(new SqliteParameter("@val34", System.Data.DbType.String){Value = _var_name});
 					}

@@ -696,12 +696,12 @@ namespace DAOData
 							"VALUES ( "
 								+ LayerGenValueNames + " ); " + "SELECT last_insert_rowid();";
 						        
-						command.Parameters.Add(IsNull (Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = _channel_type});
-						command.Parameters.Add(IsNull (Fields.Name) ? new SqliteParameter("@val2", DbType.String) {Value = string.Empty} : new SqliteParameter("@val2", DbType.String){Value = _name});
-						command.Parameters.Add(IsNull (Fields.Target_age) ? new SqliteParameter("@val3", DbType.Single) {Value = 0f} : new SqliteParameter("@val3", DbType.Single){Value = _target_age});
-						command.Parameters.Add(IsNull (Fields.Target_know_entertain) ? new SqliteParameter("@val4", DbType.Single) {Value = 0f} : new SqliteParameter("@val4", DbType.Single){Value = _target_know_entertain});
-						command.Parameters.Add(IsNull (Fields.Target_serious_humor) ? new SqliteParameter("@val5", DbType.Single) {Value = 0f} : new SqliteParameter("@val5", DbType.Single){Value = _target_serious_humor});
-						command.Parameters.Add(IsNull (Fields.Target_sex) ? new SqliteParameter("@val6", DbType.Single) {Value = 0f} : new SqliteParameter("@val6", DbType.Single){Value = _target_sex});
+						command.Parameters.Add(IsNull (Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = _channel_type});
+						command.Parameters.Add(IsNull (Fields.Name) ? new SqliteParameter("@val2", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.String){Value = _name});
+						command.Parameters.Add(IsNull (Fields.Target_age) ? new SqliteParameter("@val3", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Single){Value = _target_age});
+						command.Parameters.Add(IsNull (Fields.Target_know_entertain) ? new SqliteParameter("@val4", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Single){Value = _target_know_entertain});
+						command.Parameters.Add(IsNull (Fields.Target_serious_humor) ? new SqliteParameter("@val5", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val5", DbType.Single){Value = _target_serious_humor});
+						command.Parameters.Add(IsNull (Fields.Target_sex) ? new SqliteParameter("@val6", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val6", DbType.Single){Value = _target_sex});
 
 						object pk = command.ExecuteScalar ();
 						_id = (long)pk ;
@@ -738,12 +738,12 @@ namespace DAOData
 								+ "[channel_type]=@val1,[name]=@val2,[target_age]=@val3,[target_know_entertain]=@val4,[target_serious_humor]=@val5,[target_sex]=@val6"
 								+ " WHERE id=@val7";
 						    
-						command.Parameters.Add(IsNull (Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = _channel_type});
-						command.Parameters.Add(IsNull (Fields.Name) ? new SqliteParameter("@val2", DbType.String) {Value = string.Empty} : new SqliteParameter("@val2", DbType.String){Value = _name});
-						command.Parameters.Add(IsNull (Fields.Target_age) ? new SqliteParameter("@val3", DbType.Single) {Value = 0f} : new SqliteParameter("@val3", DbType.Single){Value = _target_age});
-						command.Parameters.Add(IsNull (Fields.Target_know_entertain) ? new SqliteParameter("@val4", DbType.Single) {Value = 0f} : new SqliteParameter("@val4", DbType.Single){Value = _target_know_entertain});
-						command.Parameters.Add(IsNull (Fields.Target_serious_humor) ? new SqliteParameter("@val5", DbType.Single) {Value = 0f} : new SqliteParameter("@val5", DbType.Single){Value = _target_serious_humor});
-						command.Parameters.Add(IsNull (Fields.Target_sex) ? new SqliteParameter("@val6", DbType.Single) {Value = 0f} : new SqliteParameter("@val6", DbType.Single){Value = _target_sex});
+						command.Parameters.Add(IsNull (Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = _channel_type});
+						command.Parameters.Add(IsNull (Fields.Name) ? new SqliteParameter("@val2", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.String){Value = _name});
+						command.Parameters.Add(IsNull (Fields.Target_age) ? new SqliteParameter("@val3", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Single){Value = _target_age});
+						command.Parameters.Add(IsNull (Fields.Target_know_entertain) ? new SqliteParameter("@val4", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Single){Value = _target_know_entertain});
+						command.Parameters.Add(IsNull (Fields.Target_serious_humor) ? new SqliteParameter("@val5", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val5", DbType.Single){Value = _target_serious_humor});
+						command.Parameters.Add(IsNull (Fields.Target_sex) ? new SqliteParameter("@val6", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val6", DbType.Single){Value = _target_sex});
 						command.Parameters.AddWithValue("@val7", _oldPrimaryKeyValue); 
 						
 						if (_concurrency != ConcurrencyOptions.Ignore && ! IsDataEqual()) {
